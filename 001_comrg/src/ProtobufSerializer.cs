@@ -1,0 +1,456 @@
+namespace com.rg
+{
+	/// <summary>
+	/// Hand-written serializer for the obdelin configuration types. Each type has a Write and a
+	/// Read overload, chosen by the static type of the first argument.
+	/// </summary>
+	public sealed class ProtobufSerializer : ProtoBuf.Meta.TypeModel
+	{
+		private static void Write(global::obdelin.CONFIG_BUFF_ARRAY obj, ProtoBuf.ProtoWriter writer)
+		{
+			// Only the exact type is accepted. A derived instance throws instead of being written
+			// with the base layout and silently losing its extra members.
+			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BUFF_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUFF_ARRAY), obj.GetType());
+			System.Collections.Generic.List<global::obdelin.CONFIG_BUFF> items1 = obj.items;
+			// A null list writes nothing, so it reads back the same as an empty list.
+			if (items1 != null) { 
+			foreach (global::obdelin.CONFIG_BUFF i in items1)
+			{
+				// Each element is its own field 1 entry, unpacked, as a length-delimited
+				// sub-message. Reading relies on all elements sharing field number 1.
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+				// StartSubItem and EndSubItem must stay paired around the nested Write. EndSubItem
+				// fills in the length prefix that StartSubItem reserved.
+				ProtoBuf.SubItemToken t = ProtoBuf.ProtoWriter.StartSubItem(i, writer);
+				Write(i, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(t, writer);
+			}
+			} 
+			// Unknown fields captured on read are written back after the known ones, so a round
+			// trip keeps them.
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+		}
+		/// <summary>
+		/// Reads until ReadFieldHeader returns 0, at the end of the message or sub-item. A null obj
+		/// is created lazily on the first field and registered through NoteObject.
+		/// </summary>
+		private static global::obdelin.CONFIG_BUFF_ARRAY Read(global::obdelin.CONFIG_BUFF_ARRAY obj, ProtoBuf.ProtoReader reader)
+		{
+			int i;
+			while ((i = reader.ReadFieldHeader()) > 0) { switch (i)
+			{
+			case 1:
+			{
+				// The instance is created before the list is touched, because obj may still be
+				// null on the first field.
+				if ((object)obj == null) { global::obdelin.CONFIG_BUFF_ARRAY z = new global::obdelin.CONFIG_BUFF_ARRAY(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				System.Collections.Generic.List<global::obdelin.CONFIG_BUFF> items2 = obj.items;
+				if (items2 == null) items2 = new System.Collections.Generic.List<global::obdelin.CONFIG_BUFF>();
+				int read;
+				read = reader.FieldNumber;
+				// Consumes the whole run of consecutive field 1 entries in one pass.
+				// TryReadFieldHeader only advances when the next header has the same field number,
+				// so any other field drops back to the outer switch.
+				do
+				{
+					System.Collections.Generic.List<global::obdelin.CONFIG_BUFF> y = items2;
+					ProtoBuf.SubItemToken t = ProtoBuf.ProtoReader.StartSubItem(reader);
+					// Passing null makes the element reader allocate a fresh CONFIG_BUFF for each
+					// entry, never reusing one.
+					global::obdelin.CONFIG_BUFF x = Read((global::obdelin.CONFIG_BUFF)null, reader);
+					ProtoBuf.ProtoReader.EndSubItem(t, reader);
+					y.Add(x);
+				}
+				while (reader.TryReadFieldHeader(read));
+				// Known fields continue the loop so they skip the extension-data step below.
+				continue;
+			}
+			}
+			// Reached only for a field number the switch does not handle. The raw field is stored
+			// as extension data rather than dropped.
+			if ((object)obj == null) { global::obdelin.CONFIG_BUFF_ARRAY w = new global::obdelin.CONFIG_BUFF_ARRAY(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			reader.AppendExtensionData(obj);
+			}
+			// An empty message still returns a new, registered instance, never null.
+			if ((object)obj == null) { global::obdelin.CONFIG_BUFF_ARRAY v = new global::obdelin.CONFIG_BUFF_ARRAY(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			return obj;
+		}
+		private static void Write(global::obdelin.CONFIG_BROW_ARRAY obj, ProtoBuf.ProtoWriter writer)
+		{
+			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BROW_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BROW_ARRAY), obj.GetType());
+			System.Collections.Generic.List<global::obdelin.CONFIG_BROW> items3 = obj.items;
+			if (items3 != null) { 
+			foreach (global::obdelin.CONFIG_BROW i in items3)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken t = ProtoBuf.ProtoWriter.StartSubItem(i, writer);
+				Write(i, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(t, writer);
+			}
+			} 
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+		}
+		private static global::obdelin.CONFIG_BROW_ARRAY Read(global::obdelin.CONFIG_BROW_ARRAY obj, ProtoBuf.ProtoReader reader)
+		{
+			int i;
+			while ((i = reader.ReadFieldHeader()) > 0) { switch (i)
+			{
+			case 1:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BROW_ARRAY z = new global::obdelin.CONFIG_BROW_ARRAY(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				System.Collections.Generic.List<global::obdelin.CONFIG_BROW> items4 = obj.items;
+				if (items4 == null) items4 = new System.Collections.Generic.List<global::obdelin.CONFIG_BROW>();
+				int read;
+				read = reader.FieldNumber;
+				do
+				{
+					System.Collections.Generic.List<global::obdelin.CONFIG_BROW> y = items4;
+					ProtoBuf.SubItemToken t = ProtoBuf.ProtoReader.StartSubItem(reader);
+					global::obdelin.CONFIG_BROW x = Read((global::obdelin.CONFIG_BROW)null, reader);
+					ProtoBuf.ProtoReader.EndSubItem(t, reader);
+					y.Add(x);
+				}
+				while (reader.TryReadFieldHeader(read));
+				continue;
+			}
+			}
+			if ((object)obj == null) { global::obdelin.CONFIG_BROW_ARRAY w = new global::obdelin.CONFIG_BROW_ARRAY(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			reader.AppendExtensionData(obj);
+			}
+			if ((object)obj == null) { global::obdelin.CONFIG_BROW_ARRAY v = new global::obdelin.CONFIG_BROW_ARRAY(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			return obj;
+		}
+		private static void Write(global::obdelin.CONFIG_BUBBLE_ARRAY obj, ProtoBuf.ProtoWriter writer)
+		{
+			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BUBBLE_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUBBLE_ARRAY), obj.GetType());
+			System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE> items5 = obj.items;
+			if (items5 != null) { 
+			foreach (global::obdelin.CONFIG_BUBBLE i in items5)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken t = ProtoBuf.ProtoWriter.StartSubItem(i, writer);
+				Write(i, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(t, writer);
+			}
+			} 
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+		}
+		private static global::obdelin.CONFIG_BUBBLE_ARRAY Read(global::obdelin.CONFIG_BUBBLE_ARRAY obj, ProtoBuf.ProtoReader reader)
+		{
+			int i;
+			while ((i = reader.ReadFieldHeader()) > 0) { switch (i)
+			{
+			case 1:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE_ARRAY z = new global::obdelin.CONFIG_BUBBLE_ARRAY(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE> items6 = obj.items;
+				if (items6 == null) items6 = new System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE>();
+				int read;
+				read = reader.FieldNumber;
+				do
+				{
+					System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE> y = items6;
+					ProtoBuf.SubItemToken t = ProtoBuf.ProtoReader.StartSubItem(reader);
+					global::obdelin.CONFIG_BUBBLE x = Read((global::obdelin.CONFIG_BUBBLE)null, reader);
+					ProtoBuf.ProtoReader.EndSubItem(t, reader);
+					y.Add(x);
+				}
+				while (reader.TryReadFieldHeader(read));
+				continue;
+			}
+			}
+			if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE_ARRAY w = new global::obdelin.CONFIG_BUBBLE_ARRAY(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			reader.AppendExtensionData(obj);
+			}
+			if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE_ARRAY v = new global::obdelin.CONFIG_BUBBLE_ARRAY(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			return obj;
+		}
+		private static void Write(global::obdelin.CONFIG_BUFF obj, ProtoBuf.ProtoWriter writer)
+		{
+			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BUFF)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUFF), obj.GetType());
+			// id is written even when 0, unlike time. A reader therefore always sees field 1 and
+			// field 3 for every record.
+			int value1 = obj.id;
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(value1, writer);
+			string value2 = obj.name;
+			// Null and "" are both omitted, so either one reads back as the field's initial value
+			// rather than as "".
+			if (value2 != null && value2 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value2, writer);
+			}
+			int value3 = obj.type;
+			// type is always written, as id is. Negative values are still encoded as 10-byte
+			// varints by WriteInt32.
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(value3, writer);
+			int value4 = obj.time;
+			// A time of 0 is not written. On read the field keeps whatever value the new instance
+			// starts with.
+			if (value4 != 0)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(value4, writer);
+			}
+			string value5 = obj.icon;
+			if (value5 != null && value5 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value5, writer);
+			}
+			string value6 = obj.effect;
+			if (value6 != null && value6 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value6, writer);
+			}
+			string value7 = obj.target;
+			if (value7 != null && value7 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value7, writer);
+			}
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+		}
+		/// <summary>
+		/// Fields may arrive in any order and repeat. A later occurrence overwrites an earlier one,
+		/// which is the normal last-wins rule for protobuf scalars.
+		/// </summary>
+		private static global::obdelin.CONFIG_BUFF Read(global::obdelin.CONFIG_BUFF obj, ProtoBuf.ProtoReader reader)
+		{
+			int i;
+			while ((i = reader.ReadFieldHeader()) > 0) { switch (i)
+			{
+			case 1:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				int read;
+				read = reader.ReadInt32();
+				obj.id = read;
+				continue;
+			}
+			case 2:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				// A null string from the reader leaves the member unchanged instead of clearing
+				// it.
+				if (read != null) obj.name = read;
+				continue;
+			}
+			case 3:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				int read;
+				read = reader.ReadInt32();
+				obj.type = read;
+				continue;
+			}
+			case 4:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				int read;
+				read = reader.ReadInt32();
+				obj.time = read;
+				continue;
+			}
+			case 5:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.icon = read;
+				continue;
+			}
+			case 6:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.effect = read;
+				continue;
+			}
+			case 7:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.target = read;
+				continue;
+			}
+			}
+			if ((object)obj == null) { global::obdelin.CONFIG_BUFF w = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			reader.AppendExtensionData(obj);
+			}
+			if ((object)obj == null) { global::obdelin.CONFIG_BUFF v = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			return obj;
+		}
+		private static void Write(global::obdelin.CONFIG_BUBBLE obj, ProtoBuf.ProtoWriter writer)
+		{
+			// Same exact-type rule as the other writers.
+			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BUBBLE)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUBBLE), obj.GetType());
+			// Fields are written in ascending number order, 1 to 10. Readers do not depend on the
+			// order, but keeping it makes the output byte-stable.
+			int value1 = obj.id;
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(value1, writer);
+			string value2 = obj.kuang;
+			if (value2 != null && value2 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value2, writer);
+			}
+			// chai is always emitted, even when 0, matching id.
+			int value3 = obj.chai;
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(value3, writer);
+			string value4 = obj.name1;
+			if (value4 != null && value4 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value4, writer);
+			}
+			string value5 = obj.name2;
+			if (value5 != null && value5 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value5, writer);
+			}
+			int value6 = obj.time;
+			// time and speed are optional on the wire. A zero value is skipped, so it cannot be
+			// told apart from an absent field.
+			if (value6 != 0)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(value6, writer);
+			}
+			int value7 = obj.speed;
+			if (value7 != 0)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(value7, writer);
+			}
+			string value8 = obj.offset1;
+			if (value8 != null && value8 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value8, writer);
+			}
+			string value9 = obj.offset2;
+			if (value9 != null && value9 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value9, writer);
+			}
+			string value10 = obj.info;
+			if (value10 != null && value10 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value10, writer);
+			}
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+		}
+		/// <summary>
+		/// Same structure as the CONFIG_BUFF reader. Cases 1 to 10 mirror the writer's field
+		/// numbers, and any change in one side must be made in the other.
+		/// </summary>
+		private static global::obdelin.CONFIG_BUBBLE Read(global::obdelin.CONFIG_BUBBLE obj, ProtoBuf.ProtoReader reader)
+		{
+			int i;
+			while ((i = reader.ReadFieldHeader()) > 0) { switch (i)
+			{
+			case 1:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				int read;
+				read = reader.ReadInt32();
+				obj.id = read;
+				continue;
+			}
+			case 2:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.kuang = read;
+				continue;
+			}
+			case 3:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				int read;
+				read = reader.ReadInt32();
+				obj.chai = read;
+				continue;
+			}
+			case 4:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.name1 = read;
+				continue;
+			}
+			case 5:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.name2 = read;
+				continue;
+			}
+			case 6:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				int read;
+				read = reader.ReadInt32();
+				obj.time = read;
+				continue;
+			}
+			case 7:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				int read;
+				read = reader.ReadInt32();
+				obj.speed = read;
+				continue;
+			}
+			case 8:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.offset1 = read;
+				continue;
+			}
+			case 9:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.offset2 = read;
+				continue;
+			}
+			case 10:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.info = read;
+				continue;
+			}
+			}
+			// Unknown field numbers, for example ones added by a newer table layout, are preserved
+			// here and re-emitted by Write.
+			if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE w = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			reader.AppendExtensionData(obj);
+			}
+			// Covers a zero-length sub-item, where the loop body never runs.
+			if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE v = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			return obj;
+		}
+	}
+}

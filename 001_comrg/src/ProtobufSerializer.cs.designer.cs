@@ -1,0 +1,690 @@
+namespace com.rg {
+    using ProtoBuf;
+    using System;
+    using System.Collections.Generic;
+    
+    
+    public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
+        private static obdelin.CONFIG_MAGICGIRL Read(obdelin.CONFIG_MAGICGIRL instance, global::ProtoBuf.ProtoReader source) {
+            int num;
+            while ((num = source.ReadFieldHeader()) > 0) {
+                switch (num) {
+                    case 1:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        int tag = source.ReadInt32();
+                        instance.ID = tag;
+                        break;
+                    case 2:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string name = source.ReadString();
+                        if ((name != null)) {
+                            instance.name = name;
+                        }
+                        break;
+                    case 3:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        int nature = source.ReadInt32();
+                        instance.nature = nature;
+                        break;
+                    case 4:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string fette = source.ReadString();
+                        if ((fette != null)) {
+                            instance.fette = fette;
+                        }
+                        break;
+                    case 5:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string fettersname = source.ReadString();
+                        if ((fettersname != null)) {
+                            instance.fettersname = fettersname;
+                        }
+                        break;
+                    case 6:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string material1 = source.ReadString();
+                        if ((material1 != null)) {
+                            instance.material1 = material1;
+                        }
+                        break;
+                    case 7:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string material2 = source.ReadString();
+                        if ((material2 != null)) {
+                            instance.material2 = material2;
+                        }
+                        break;
+                    case 8:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string material3 = source.ReadString();
+                        if ((material3 != null)) {
+                            instance.material3 = material3;
+                        }
+                        break;
+                    case 9:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string material4 = source.ReadString();
+                        if ((material4 != null)) {
+                            instance.material4 = material4;
+                        }
+                        break;
+                    case 10:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string shop = source.ReadString();
+                        if ((shop != null)) {
+                            instance.shop = shop;
+                        }
+                        break;
+                    case 11:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string point = source.ReadString();
+                        if ((point != null)) {
+                            instance.point = point;
+                        }
+                        break;
+                    case 12:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string makeitem = source.ReadString();
+                        if ((makeitem != null)) {
+                            instance.makeitem = makeitem;
+                        }
+                        break;
+                    case 13:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string likeitem = source.ReadString();
+                        if ((likeitem != null)) {
+                            instance.likeitem = likeitem;
+                        }
+                        break;
+                    case 14:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        int buildis = source.ReadInt32();
+                        instance.buildis = buildis;
+                        break;
+                    case 15:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        int info = source.ReadInt32();
+                        instance.info = info;
+                        break;
+                    case 16:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string hp = source.ReadString();
+                        if ((hp != null)) {
+                            instance.hp = hp;
+                        }
+                        break;
+                    case 17:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string speed = source.ReadString();
+                        if ((speed != null)) {
+                            instance.speed = speed;
+                        }
+                        break;
+                    case 18:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string atk = source.ReadString();
+                        if ((atk != null)) {
+                            instance.atk = atk;
+                        }
+                        break;
+                    case 19:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string nameicon = source.ReadString();
+                        if ((nameicon != null)) {
+                            instance.nameicon = nameicon;
+                        }
+                        break;
+                    case 20:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string worktype = source.ReadString();
+                        if ((worktype != null)) {
+                            instance.worktype = worktype;
+                        }
+                        break;
+                    case 21:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string workbuff = source.ReadString();
+                        if ((workbuff != null)) {
+                            instance.workbuff = workbuff;
+                        }
+                        break;
+                    case 22:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string otherbuff = source.ReadString();
+                        if ((otherbuff != null)) {
+                            instance.otherbuff = otherbuff;
+                        }
+                        break;
+                    case 23:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string seiyuu = source.ReadString();
+                        if ((seiyuu != null)) {
+                            instance.seiyuu = seiyuu;
+                        }
+                        break;
+                    default:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        source.AppendExtensionData(instance);
+                        break;
+                }
+            }
+            if (((object)(instance)) == null) {
+                obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
+                ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                instance = tmp;
+            }
+            return instance;
+        }
+        
+        private static void Write(obdelin.CONFIG_MAGICGIRL_ARRAY instance, ProtoBuf.ProtoWriter dest) {
+            if ((instance.GetType() != typeof(obdelin.CONFIG_MAGICGIRL_ARRAY))) {
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_MAGICGIRL_ARRAY), instance.GetType());
+            }
+            List<obdelin.CONFIG_MAGICGIRL> list = instance.items;
+            if ((list != null)) {
+                List<obdelin.CONFIG_MAGICGIRL>.Enumerator enumerator = list.GetEnumerator();
+                while (enumerator.MoveNext()) {
+                    obdelin.CONFIG_MAGICGIRL i = enumerator.Current;
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(i, dest);
+                    Write(i, dest);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+                }
+            }
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+        }
+        
+        private static obdelin.CONFIG_MAGICGIRL_ARRAY Read(obdelin.CONFIG_MAGICGIRL_ARRAY instance, global::ProtoBuf.ProtoReader source) {
+            int num;
+            while ((num = source.ReadFieldHeader()) > 0) {
+                switch (num) {
+                    case 1:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL_ARRAY tmp = new obdelin.CONFIG_MAGICGIRL_ARRAY();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        List<obdelin.CONFIG_MAGICGIRL> items = instance.items;
+                        if ((items == null)) {
+                            items = new List<obdelin.CONFIG_MAGICGIRL>();
+                        }
+                        int fnum = source.FieldNumber;
+                        do {
+                            List<obdelin.CONFIG_MAGICGIRL> list = items;
+                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                            obdelin.CONFIG_MAGICGIRL instance_i_1 = null;
+                            obdelin.CONFIG_MAGICGIRL value = Read(instance_i_1, source);
+                            ProtoBuf.ProtoReader.EndSubItem(token, source);
+                            list.Add(value);
+                        }
+                        while (source.TryReadFieldHeader(fnum));
+                        break;
+                    default:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAGICGIRL_ARRAY tmp = new obdelin.CONFIG_MAGICGIRL_ARRAY();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        source.AppendExtensionData(instance);
+                        break;
+                }
+            }
+            if (((object)(instance)) == null) {
+                obdelin.CONFIG_MAGICGIRL_ARRAY tmp = new obdelin.CONFIG_MAGICGIRL_ARRAY();
+                ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                instance = tmp;
+            }
+            return instance;
+        }
+        
+        private static void Write(obdelin.CONFIG_MAIL instance, ProtoBuf.ProtoWriter dest) {
+            if ((instance.GetType() != typeof(obdelin.CONFIG_MAIL))) {
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_MAIL), instance.GetType());
+            }
+            int id = instance.id;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+            string title = instance.title;
+            if (((title != null)
+                        && !(title == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(title, dest);
+            }
+            string from = instance.from;
+            if (((from != null)
+                        && !(from == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(from, dest);
+            }
+            string ask = instance.ask;
+            if (((ask != null)
+                        && !(ask == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(ask, dest);
+            }
+            string desc = instance.desc;
+            if (((desc != null)
+                        && !(desc == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(desc, dest);
+            }
+            string bornnum = instance.bornnum;
+            if (((bornnum != null)
+                        && !(bornnum == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(bornnum, dest);
+            }
+            string money = instance.money;
+            if (((money != null)
+                        && !(money == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(money, dest);
+            }
+            string gem = instance.gem;
+            if (((gem != null)
+                        && !(gem == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(gem, dest);
+            }
+            string item = instance.item;
+            if (((item != null)
+                        && !(item == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(item, dest);
+            }
+            string manual = instance.manual;
+            if (((manual != null)
+                        && !(manual == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(manual, dest);
+            }
+            string exp = instance.exp;
+            if (((exp != null)
+                        && !(exp == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(exp, dest);
+            }
+            ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+        }
+        
+        private static obdelin.CONFIG_MAIL Read(obdelin.CONFIG_MAIL instance, ProtoBuf.ProtoReader source) {
+            int num;
+            while ((num = source.ReadFieldHeader()) > 0) {
+                switch (num) {
+                    case 1:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        int id = source.ReadInt32();
+                        instance.id = id;
+                        break;
+                    case 2:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string title = source.ReadString();
+                        if ((title != null)) {
+                            instance.title = title;
+                        }
+                        break;
+                    case 3:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string from = source.ReadString();
+                        if ((from != null)) {
+                            instance.from = from;
+                        }
+                        break;
+                    case 4:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string ask = source.ReadString();
+                        if ((ask != null)) {
+                            instance.ask = ask;
+                        }
+                        break;
+                    case 5:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string desc = source.ReadString();
+                        if ((desc != null)) {
+                            instance.desc = desc;
+                        }
+                        break;
+                    case 6:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string bornnum = source.ReadString();
+                        if ((bornnum != null)) {
+                            instance.bornnum = bornnum;
+                        }
+                        break;
+                    case 7:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string money = source.ReadString();
+                        if ((money != null)) {
+                            instance.money = money;
+                        }
+                        break;
+                    case 8:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string gem = source.ReadString();
+                        if ((gem != null)) {
+                            instance.gem = gem;
+                        }
+                        break;
+                    case 9:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string item = source.ReadString();
+                        if ((item != null)) {
+                            instance.item = item;
+                        }
+                        break;
+                    case 10:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string manual = source.ReadString();
+                        if ((manual != null)) {
+                            instance.manual = manual;
+                        }
+                        break;
+                    case 11:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        string exp = source.ReadString();
+                        if ((exp != null)) {
+                            instance.exp = exp;
+                        }
+                        break;
+                    default:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        source.AppendExtensionData(instance);
+                        break;
+                }
+            }
+            if (((object)(instance)) == null) {
+                obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
+                ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                instance = tmp;
+            }
+            return instance;
+        }
+        
+        private static void Write(obdelin.CONFIG_MAIL_ARRAY instance, ProtoBuf.ProtoWriter dest) {
+            if ((instance.GetType() != typeof(obdelin.CONFIG_MAIL_ARRAY))) {
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_MAIL_ARRAY), instance.GetType());
+            }
+            List<obdelin.CONFIG_MAIL> list = instance.items;
+            if ((list != null)) {
+                List<obdelin.CONFIG_MAIL>.Enumerator enumerator = list.GetEnumerator();
+                while (enumerator.MoveNext()) {
+                    obdelin.CONFIG_MAIL i = enumerator.Current;
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(i, dest);
+                    Write(i, dest);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+                }
+            }
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+        }
+        
+        private static obdelin.CONFIG_MAIL_ARRAY Read(obdelin.CONFIG_MAIL_ARRAY instance, global::ProtoBuf.ProtoReader source) {
+            int num;
+            while ((num = source.ReadFieldHeader()) > 0) {
+                switch (num) {
+                    case 1:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL_ARRAY tmp = new obdelin.CONFIG_MAIL_ARRAY();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        List<obdelin.CONFIG_MAIL> items = instance.items;
+                        if ((items == null)) {
+                            items = new List<obdelin.CONFIG_MAIL>();
+                        }
+                        int fnum = source.FieldNumber;
+                        do {
+                            List<obdelin.CONFIG_MAIL> list = items;
+                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                            obdelin.CONFIG_MAIL instance_i_1 = null;
+                            obdelin.CONFIG_MAIL value = Read(instance_i_1, source);
+                            ProtoBuf.ProtoReader.EndSubItem(token, source);
+                            list.Add(value);
+                        }
+                        while (source.TryReadFieldHeader(fnum));
+                        break;
+                    default:
+                        if (((object)(instance)) == null) {
+                            obdelin.CONFIG_MAIL_ARRAY tmp = new obdelin.CONFIG_MAIL_ARRAY();
+                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                            instance = tmp;
+                        }
+                        source.AppendExtensionData(instance);
+                        break;
+                }
+            }
+            if (((object)(instance)) == null) {
+                obdelin.CONFIG_MAIL_ARRAY tmp = new obdelin.CONFIG_MAIL_ARRAY();
+                ProtoBuf.ProtoReader.NoteObject(tmp, source);
+                instance = tmp;
+            }
+            return instance;
+        }
+        
+        private static void Write(obdelin.CONFIG_MAKE instance, ProtoBuf.ProtoWriter dest) {
+            if ((instance.GetType() != typeof(obdelin.CONFIG_MAKE))) {
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_MAKE), instance.GetType());
+            }
+            int id = instance.id;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+            string name = instance.name;
+            if (((name != null)
+                        && !(name == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(name, dest);
+            }
+            string type = instance.type;
+            if (((type != null)
+                        && !(type == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(type, dest);
+            }
+            string info = instance.info;
+            if (((info != null)
+                        && !(info == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(info, dest);
+            }
+            string desc = instance.desc;
+            if (((desc != null)
+                        && !(desc == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(desc, dest);
+            }
+            string material = instance.material;
+            if (((material != null)
+                        && !(material == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(material, dest);
+            }
+            string material2 = instance.material2;
+            if (((material2 != null)
+                        && !(material2 == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(material2, dest);
+            }
+            string unlockbui = instance.unlockbui;
+            if (((unlockbui != null)
+                        && !(unlockbui == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(unlockbui, dest);
+            }
+            string unlocklv = instance.unlocklv;
+            if (((unlocklv != null)
+                        && !(unlocklv == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(unlocklv, dest);
+            }
+            string unlockitem = instance.unlockitem;
+            if (((unlockitem != null)
+                        && !(unlockitem == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(unlockitem, dest);
+            }
+            string change = instance.change;
+            if (((change != null)
+                        && !(change == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(change, dest);
+            }
+            string icon = instance.icon;
+            if (((icon != null)
+                        && !(icon == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(icon, dest);
+            }
+            string star = instance.star;
+            if (((star != null)
+                        && !(star == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(star, dest);
+            }
+            ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+        }
+    }
+}
