@@ -1,0 +1,4 @@
+using Xunit;
+public class SerializerTests {
+	[Fact] public void Placeholder(){ Assert.True(true); }
+}
