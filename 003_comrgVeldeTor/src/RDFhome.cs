@@ -1,0 +1,8 @@
+namespace com.rg.VeldeTor{
+	/// <summary>
+	/// 好友家园: the friend's id.
+	/// </summary>
+	public class RDFhome{
+		public long fid;
+	}
+}
