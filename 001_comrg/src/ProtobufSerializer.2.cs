@@ -4,7 +4,7 @@ namespace com.rg
     /// This is a hand-written type model with one Read/Write overload per config type. Each
     /// overload is matched to its counterpart by field number and wire type.
     /// </summary>
-    public sealed class ProtobufSerializer : ProtoBuf.Meta.TypeModel
+    public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
         /// This reads one CONFIG_GROUND record, fields 1 through 16. Fields 1 and 8 are varints and
@@ -230,6 +230,112 @@ namespace com.rg
         }
 
         /// <summary>
+        /// This writes one CONFIG_GROUND record, fields 1 through 16, as the reader above numbers them.
+        /// id is always written; type and the strings are left out at 0, null or "".
+        /// </summary>
+        private static void Write(obdelin.CONFIG_GROUND obj, ProtoBuf.ProtoWriter dest)
+        {
+            if (((object)obj).GetType() != typeof(obdelin.CONFIG_GROUND))
+            {
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_GROUND), ((object)obj).GetType());
+            }
+            var value1 = obj.id;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(value1, dest);
+            var value2 = obj.name;
+            if (value2 != null && value2 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value2, dest);
+            }
+            var value3 = obj.desc;
+            if (value3 != null && value3 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value3, dest);
+            }
+            var value4 = obj.icon;
+            if (value4 != null && value4 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value4, dest);
+            }
+            var value5 = obj.function;
+            if (value5 != null && value5 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value5, dest);
+            }
+            var value6 = obj.locked;
+            if (value6 != null && value6 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value6, dest);
+            }
+            var value7 = obj.walk;
+            if (value7 != null && value7 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value7, dest);
+            }
+            var value8 = obj.type;
+            if (value8 != 0)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
+                ProtoBuf.ProtoWriter.WriteInt32(value8, dest);
+            }
+            var value9 = obj.iconsize;
+            if (value9 != null && value9 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value9, dest);
+            }
+            var value10 = obj.buildoffset;
+            if (value10 != null && value10 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value10, dest);
+            }
+            var value11 = obj.iconmap;
+            if (value11 != null && value11 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value11, dest);
+            }
+            var value12 = obj.afterwar;
+            if (value12 != null && value12 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value12, dest);
+            }
+            var value13 = obj.builddi;
+            if (value13 != null && value13 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value13, dest);
+            }
+            var value14 = obj.turn;
+            if (value14 != null && value14 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value14, dest);
+            }
+            var value15 = obj.size;
+            if (value15 != null && value15 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value15, dest);
+            }
+            var value16 = obj.click;
+            if (value16 != null && value16 != "")
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(value16, dest);
+            }
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
+        }
+
+        /// <summary>
         /// This writes every element of items as a nested, length-prefixed CONFIG_GROUND message
         /// under field 1, keeping the list's order.
         /// </summary>
@@ -312,7 +418,7 @@ namespace com.rg
                         var token = ProtoBuf.ProtoReader.StartSubItem(source);
                         // Passing null makes the nested Read build a fresh CONFIG_GROUND for every
                         // entry, so no entries share an instance.
-                        var item = Read(null, source);
+                        var item = Read((obdelin.CONFIG_GROUND)null, source);
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                         value.Add(item);
                     }
@@ -353,7 +459,7 @@ namespace com.rg
             // id is always written, even when it is zero. This differs from the other integer
             // fields, which are skipped at zero, so a zero id still appears on the wire.
             var val = obj.id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             // WriteInt32 encodes a negative value as a ten-byte varint. For example, -1 takes 1
             // header byte plus 10 bytes, while 300 takes 1 header byte plus 2 bytes.
             ProtoBuf.ProtoWriter.WriteInt32(val, dest);
@@ -388,7 +494,7 @@ namespace com.rg
                 // same applies to fields 17 through 30.
                 if (val2 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
                 }
             }
@@ -432,7 +538,7 @@ namespace com.rg
                 // cansell is written unconditionally, like id. Both always cost a header plus at
                 // least one varint byte, for example 2 bytes when the value is 0.
                 var val3 = obj.cansell;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
             }
             {
@@ -502,7 +608,7 @@ namespace com.rg
                 var val4 = obj.silver;
                 if (val4 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
                 }
             }
@@ -510,7 +616,7 @@ namespace com.rg
                 var val5 = obj.gold;
                 if (val5 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val5, dest);
                 }
             }
@@ -518,7 +624,7 @@ namespace com.rg
                 var val6 = obj.itemlv;
                 if (val6 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val6, dest);
                 }
             }
@@ -526,7 +632,7 @@ namespace com.rg
                 var val7 = obj.hotitem;
                 if (val7 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val7, dest);
                 }
             }
@@ -534,7 +640,7 @@ namespace com.rg
                 var val8 = obj.sale;
                 if (val8 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val8, dest);
                 }
             }
@@ -542,7 +648,7 @@ namespace com.rg
                 var val9 = obj.goodst;
                 if (val9 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val9, dest);
                 }
             }
@@ -550,7 +656,7 @@ namespace com.rg
                 var val10 = obj.orderexp;
                 if (val10 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val10, dest);
                 }
             }
@@ -558,7 +664,7 @@ namespace com.rg
                 var val11 = obj.ordergold;
                 if (val11 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val11, dest);
                 }
             }
@@ -566,7 +672,7 @@ namespace com.rg
                 var val12 = obj.ordernum;
                 if (val12 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val12, dest);
                 }
             }
@@ -574,7 +680,7 @@ namespace com.rg
                 var val13 = obj.atknum;
                 if (val13 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val13, dest);
                 }
             }
@@ -582,7 +688,7 @@ namespace com.rg
                 var val14 = obj.shoptype;
                 if (val14 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val14, dest);
                 }
             }
@@ -590,7 +696,7 @@ namespace com.rg
                 var val15 = obj.shopnum;
                 if (val15 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val15, dest);
                 }
             }
@@ -598,7 +704,7 @@ namespace com.rg
                 var val16 = obj.priceh;
                 if (val16 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val16, dest);
                 }
             }
@@ -606,7 +712,7 @@ namespace com.rg
                 var val17 = obj.coefficient;
                 if (val17 != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(val17, dest);
                 }
             }

@@ -4,7 +4,7 @@ namespace com.rg
 	/// Hand-written serializer for the obdelin configuration types. Each type has a Write and a
 	/// Read overload, chosen by the static type of the first argument.
 	/// </summary>
-	public sealed class ProtobufSerializer : ProtoBuf.Meta.TypeModel
+	public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 	{
 		private static void Write(global::obdelin.CONFIG_BUFF_ARRAY obj, ProtoBuf.ProtoWriter writer)
 		{
@@ -452,5 +452,203 @@ namespace com.rg
 			if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE v = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
 			return obj;
 		}
+		private static void Write(global::obdelin.CONFIG_BROW obj, ProtoBuf.ProtoWriter writer)
+		{
+			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BROW)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BROW), obj.GetType());
+			// id is written even when 0; the face strings are left out when null or "".
+			int value1 = obj.id;
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(value1, writer);
+			string value2 = obj.mouth;
+			if (value2 != null && value2 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value2, writer);
+			}
+			string value3 = obj.flipm;
+			if (value3 != null && value3 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value3, writer);
+			}
+			string value4 = obj.positionm;
+			if (value4 != null && value4 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value4, writer);
+			}
+			string value5 = obj.eye;
+			if (value5 != null && value5 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value5, writer);
+			}
+			string value6 = obj.flipe;
+			if (value6 != null && value6 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value6, writer);
+			}
+			string value7 = obj.positione;
+			if (value7 != null && value7 != "")
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(value7, writer);
+			}
+			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+		}
+		private static global::obdelin.CONFIG_BROW Read(global::obdelin.CONFIG_BROW obj, ProtoBuf.ProtoReader reader)
+		{
+			int i;
+			while ((i = reader.ReadFieldHeader()) > 0) { switch (i)
+			{
+			case 1:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				int read;
+				read = reader.ReadInt32();
+				obj.id = read;
+				continue;
+			}
+			case 2:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.mouth = read;
+				continue;
+			}
+			case 3:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.flipm = read;
+				continue;
+			}
+			case 4:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.positionm = read;
+				continue;
+			}
+			case 5:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.eye = read;
+				continue;
+			}
+			case 6:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.flipe = read;
+				continue;
+			}
+			case 7:
+			{
+				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				string read;
+				read = reader.ReadString();
+				if (read != null) obj.positione = read;
+				continue;
+			}
+			}
+			if ((object)obj == null) { global::obdelin.CONFIG_BROW w = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			reader.AppendExtensionData(obj);
+			}
+			if ((object)obj == null) { global::obdelin.CONFIG_BROW v = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			return obj;
+		}
+		/// <summary>
+		/// The table types that have hand-written overloads. A type's key is its index here.
+		/// </summary>
+		private static readonly System.Type[] mTypes = new System.Type[]
+		{
+			typeof(global::obdelin.CONFIG_BUFF_ARRAY),
+			typeof(global::obdelin.CONFIG_BROW_ARRAY),
+			typeof(global::obdelin.CONFIG_BUBBLE_ARRAY),
+			typeof(global::obdelin.CONFIG_GROUND_ARRAY),
+			typeof(global::obdelin.CONFIG_ITEM_ARRAY),
+			typeof(global::obdelin.CONFIG_ITEMSELL_ARRAY),
+			typeof(global::obdelin.CONFIG_LV_ARRAY),
+			typeof(global::obdelin.CONFIG_MAGICGIRL_ARRAY),
+			typeof(global::obdelin.CONFIG_MAIL_ARRAY),
+			typeof(global::obdelin.CONFIG_MAKE_ARRAY),
+			typeof(global::obdelin.CONFIG_MAPINFO_ARRAY),
+			typeof(global::obdelin.CONFIG_MAPMINE_ARRAY),
+		};
+		/// <summary>
+		/// Contract types with no hand-written overloads, keyed after mTypes in the order they are first
+		/// asked for. protobuf-net's own attribute model reads and writes them.
+		/// </summary>
+		private readonly System.Collections.Generic.List<System.Type> mOthers = new System.Collections.Generic.List<System.Type>();
+		protected override int GetKeyImpl(System.Type key)
+		{
+			int i = System.Array.IndexOf(mTypes, key);
+			if (i >= 0) return i;
+			// ProtoContract is not inherited, so a subtype of a contract type has no key and is not expected.
+			if (!System.Attribute.IsDefined(key, typeof(ProtoBuf.ProtoContractAttribute))) return -1;
+			i = mOthers.IndexOf(key);
+			if (i < 0) { i = mOthers.Count; mOthers.Add(key); }
+			return mTypes.Length + i;
+		}
+		protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
+		{
+			switch (key)
+			{
+			case 0: Write((global::obdelin.CONFIG_BUFF_ARRAY)value, dest); return;
+			case 1: Write((global::obdelin.CONFIG_BROW_ARRAY)value, dest); return;
+			case 2: Write((global::obdelin.CONFIG_BUBBLE_ARRAY)value, dest); return;
+			case 3: Write((global::obdelin.CONFIG_GROUND_ARRAY)value, dest); return;
+			case 4: Write((global::obdelin.CONFIG_ITEM_ARRAY)value, dest); return;
+			case 5: Write((global::obdelin.CONFIG_ITEMSELL_ARRAY)value, dest); return;
+			case 6: Write((global::obdelin.CONFIG_LV_ARRAY)value, dest); return;
+			case 7: Write((global::obdelin.CONFIG_MAGICGIRL_ARRAY)value, dest); return;
+			case 8: Write((global::obdelin.CONFIG_MAIL_ARRAY)value, dest); return;
+			case 9: Write((global::obdelin.CONFIG_MAKE_ARRAY)value, dest); return;
+			case 10: Write((global::obdelin.CONFIG_MAPINFO_ARRAY)value, dest); return;
+			case 11: Write((global::obdelin.CONFIG_MAPMINE_ARRAY)value, dest); return;
+			}
+			// The attribute model writes the message into a raw buffer, which is copied out unchanged.
+			ProtoBuf.IExtensible raw = new Raw();
+			ProtoBuf.IExtension ext = raw.GetExtensionObject(true);
+			System.IO.Stream s = ext.BeginAppend();
+			ProtoBuf.Meta.RuntimeTypeModel.Default.Serialize(s, value);
+			ext.EndAppend(s, true);
+			ProtoBuf.ProtoWriter.AppendExtensionData(raw, dest);
+		}
+		protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+		{
+			switch (key)
+			{
+			case 0: return Read((global::obdelin.CONFIG_BUFF_ARRAY)value, source);
+			case 1: return Read((global::obdelin.CONFIG_BROW_ARRAY)value, source);
+			case 2: return Read((global::obdelin.CONFIG_BUBBLE_ARRAY)value, source);
+			case 3: return Read((global::obdelin.CONFIG_GROUND_ARRAY)value, source);
+			case 4: return Read((global::obdelin.CONFIG_ITEM_ARRAY)value, source);
+			case 5: return Read((global::obdelin.CONFIG_ITEMSELL_ARRAY)value, source);
+			case 6: return Read((global::obdelin.CONFIG_LV_ARRAY)value, source);
+			case 7: return Read((global::obdelin.CONFIG_MAGICGIRL_ARRAY)value, source);
+			case 8: return Read((global::obdelin.CONFIG_MAIL_ARRAY)value, source);
+			case 9: return Read((global::obdelin.CONFIG_MAKE_ARRAY)value, source);
+			case 10: return Read((global::obdelin.CONFIG_MAPINFO_ARRAY)value, source);
+			case 11: return Read((global::obdelin.CONFIG_MAPMINE_ARRAY)value, source);
+			}
+			// Every field is copied raw into a buffer, which the attribute model then reads as one message.
+			ProtoBuf.IExtensible raw = new Raw();
+			while (source.ReadFieldHeader() > 0) source.AppendExtensionData(raw);
+			ProtoBuf.IExtension ext = raw.GetExtensionObject(true);
+			System.IO.Stream s = ext.BeginQuery();
+			object obj = ProtoBuf.Meta.RuntimeTypeModel.Default.Deserialize(s, value, mOthers[key - mTypes.Length]);
+			ext.EndQuery(s);
+			return obj;
+		}
+		private sealed class Raw : ProtoBuf.Extensible { }
 	}
 }

@@ -272,6 +272,139 @@ namespace com.rg {
             return instance;
         }
         
+        private static void Write(obdelin.CONFIG_MAGICGIRL instance, ProtoBuf.ProtoWriter dest) {
+            if ((instance.GetType() != typeof(obdelin.CONFIG_MAGICGIRL))) {
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_MAGICGIRL), instance.GetType());
+            }
+            int ID = instance.ID;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(ID, dest);
+            string name = instance.name;
+            if (((name != null)
+                        && !(name == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(name, dest);
+            }
+            int nature = instance.nature;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(nature, dest);
+            string fette = instance.fette;
+            if (((fette != null)
+                        && !(fette == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(fette, dest);
+            }
+            string fettersname = instance.fettersname;
+            if (((fettersname != null)
+                        && !(fettersname == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(fettersname, dest);
+            }
+            string material1 = instance.material1;
+            if (((material1 != null)
+                        && !(material1 == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(material1, dest);
+            }
+            string material2 = instance.material2;
+            if (((material2 != null)
+                        && !(material2 == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(material2, dest);
+            }
+            string material3 = instance.material3;
+            if (((material3 != null)
+                        && !(material3 == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(material3, dest);
+            }
+            string material4 = instance.material4;
+            if (((material4 != null)
+                        && !(material4 == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(material4, dest);
+            }
+            string shop = instance.shop;
+            if (((shop != null)
+                        && !(shop == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(shop, dest);
+            }
+            string point = instance.point;
+            if (((point != null)
+                        && !(point == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(point, dest);
+            }
+            string makeitem = instance.makeitem;
+            if (((makeitem != null)
+                        && !(makeitem == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(makeitem, dest);
+            }
+            string likeitem = instance.likeitem;
+            if (((likeitem != null)
+                        && !(likeitem == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(likeitem, dest);
+            }
+            int buildis = instance.buildis;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(buildis, dest);
+            int info = instance.info;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(info, dest);
+            string hp = instance.hp;
+            if (((hp != null)
+                        && !(hp == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(hp, dest);
+            }
+            string speed = instance.speed;
+            if (((speed != null)
+                        && !(speed == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(speed, dest);
+            }
+            string atk = instance.atk;
+            if (((atk != null)
+                        && !(atk == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(atk, dest);
+            }
+            string nameicon = instance.nameicon;
+            if (((nameicon != null)
+                        && !(nameicon == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(nameicon, dest);
+            }
+            string worktype = instance.worktype;
+            if (((worktype != null)
+                        && !(worktype == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(worktype, dest);
+            }
+            string workbuff = instance.workbuff;
+            if (((workbuff != null)
+                        && !(workbuff == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(workbuff, dest);
+            }
+            string otherbuff = instance.otherbuff;
+            if (((otherbuff != null)
+                        && !(otherbuff == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(otherbuff, dest);
+            }
+            string seiyuu = instance.seiyuu;
+            if (((seiyuu != null)
+                        && !(seiyuu == ""))) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(seiyuu, dest);
+            }
+            ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+        }
+        
         private static void Write(obdelin.CONFIG_MAGICGIRL_ARRAY instance, ProtoBuf.ProtoWriter dest) {
             if ((instance.GetType() != typeof(obdelin.CONFIG_MAGICGIRL_ARRAY))) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_MAGICGIRL_ARRAY), instance.GetType());

@@ -87,7 +87,7 @@ namespace com.rg.VeldeTor
         /// <summary>
         /// 得到Function
         /// </summary>
-        public obdelin.CONFIG_FUNCTION_ARRAY BuildFunctionArray
+        public obdelin.CONFIG_BUILD_FUNCTION_ARRAY BuildFunctionArray
         {
             get
             {
@@ -100,7 +100,7 @@ namespace com.rg.VeldeTor
                 {
                     TextAsset asset = (TextAsset)tempAssetRef.GetAsset();
 
-                    DataTable<obdelin.CONFIG_FUNCTION_ARRAY> dataTable = new DataTable<obdelin.CONFIG_FUNCTION_ARRAY>();
+                    DataTable<obdelin.CONFIG_BUILD_FUNCTION_ARRAY> dataTable = new DataTable<obdelin.CONFIG_BUILD_FUNCTION_ARRAY>();
 
                     m_buildFunctionArray = dataTable.Load(asset.bytes);
 
@@ -111,7 +111,7 @@ namespace com.rg.VeldeTor
                 return m_buildFunctionArray;
             }
         }
-        private obdelin.CONFIG_FUNCTION_ARRAY m_buildFunctionArray;
+        private obdelin.CONFIG_BUILD_FUNCTION_ARRAY m_buildFunctionArray;
         /// <summary>
         /// 得到GirlInfo
         /// </summary>
@@ -1135,7 +1135,7 @@ namespace com.rg.VeldeTor
             }
         }
         private obdelin.CONFIG_BUFF_ARRAY m_buffArray;
-        public obdelin.CONFIG_FIELD_ARRAY FieldArray
+        public obdelin.ACT_FIELD_ARRAY FieldArray
         {
             get
             {
@@ -1149,7 +1149,7 @@ namespace com.rg.VeldeTor
                 {
                     TextAsset asset = (TextAsset)tempAssetRef.GetAsset();
 
-                    DataTable<obdelin.CONFIG_FIELD_ARRAY> dataTable = new DataTable<obdelin.CONFIG_FIELD_ARRAY>();
+                    DataTable<obdelin.ACT_FIELD_ARRAY> dataTable = new DataTable<obdelin.ACT_FIELD_ARRAY>();
 
                     m_fieldArray = dataTable.Load(asset.bytes);
 
@@ -1161,7 +1161,7 @@ namespace com.rg.VeldeTor
 
             }
         }
-        private obdelin.CONFIG_FIELD_ARRAY m_fieldArray;
+        private obdelin.ACT_FIELD_ARRAY m_fieldArray;
 
         public obdelin.CONFIG_ACT_FIELD_ARRAY ActFieldArray
         {
