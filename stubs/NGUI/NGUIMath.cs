@@ -1,0 +1,35 @@
+// Stand-in for NGUI's NGUIMath: pivot offsets, colour packing and the bounds of widgets.
+using UnityEngine;
+
+public static class NGUIMath {
+	public static Vector2 GetPivotOffset(UIWidget.Pivot pv) {
+		int i = (int)pv;
+		return new Vector2(i % 3 * 0.5f, 1 - i / 3 * 0.5f);
+	}
+
+	// 0xRRGGBBAA
+	public static Color IntToColor(int val) {
+		return new Color((val >> 24 & 0xff) / 255f, (val >> 16 & 0xff) / 255f, (val >> 8 & 0xff) / 255f, (val & 0xff) / 255f);
+	}
+	public static int ColorToInt(Color c) {
+		Color32 c32 = c;
+		return c32.r << 24 | c32.g << 16 | c32.b << 8 | c32.a;
+	}
+
+	public static Bounds CalculateRelativeWidgetBounds(Transform t) { return CalculateRelativeWidgetBounds(t, t, false); }
+	public static Bounds CalculateRelativeWidgetBounds(Transform t, bool considerInactive) { return CalculateRelativeWidgetBounds(t, t, considerInactive); }
+	public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content) { return CalculateRelativeWidgetBounds(relativeTo, content, false); }
+	// The widgets under content, in relativeTo's local space.
+	public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content, bool considerInactive) {
+		bool any = false;
+		Bounds b = new Bounds();
+		foreach (UIWidget w in content.GetComponentsInChildren<UIWidget>(considerInactive)) {
+			if (!considerInactive && !w.enabled) continue;
+			foreach (Vector3 c in w.worldCorners) {
+				Vector3 p = relativeTo.InverseTransformPoint(c);
+				if (any) b.Encapsulate(p); else { b = new Bounds(p, Vector3.zero); any = true; }
+			}
+		}
+		return b;
+	}
+}

@@ -1,0 +1,18 @@
+// Stand-in for NGUI's UIBasicSprite: how a sprite or texture fills its rectangle.
+using UnityEngine;
+
+public abstract class UIBasicSprite : UIWidget {
+	public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
+	public enum FillDirection { Horizontal, Vertical, Radial90, Radial180, Radial360 }
+	public enum Flip { Nothing, Horizontally, Vertically, Both }
+
+	protected float mFillAmount = 1;
+	public Type type;
+	public FillDirection fillDirection;
+	public Flip flip;
+	public bool invert;
+	public bool fillCenter = true;
+	public float fillAmount { get { return mFillAmount; } set { mFillAmount = Mathf.Clamp01(value); } }
+
+	protected string Fill() { return type == Type.Filled && mFillAmount < 1 ? " fill " + mFillAmount.ToString("0.##") : ""; }
+}

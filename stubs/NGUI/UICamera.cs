@@ -1,0 +1,97 @@
+// Stand-in for NGUI's UICamera: turns the Player's touch (Input's mouse) into OnPress(true/false), OnSelect,
+// OnClick, OnDragStart, OnDrag(delta) and OnDragEnd, sent to the topmost object under it that has an enabled
+// BoxCollider (highest panel depth, then widget depth; a hidden or clipped-away widget is not hit).
+using UnityEngine;
+
+public class UICamera : MonoBehaviour {
+	public enum EventType { World_3D, UI_3D, World_2D, UI_2D }
+
+	public EventType eventType = EventType.UI_3D;
+	public int eventReceiverMask = -1;
+	public bool useMouse = true, useTouch = true, allowMultiTouch = true, useKeyboard = true, useController;
+	public float mouseDragThreshold = 4, mouseClickThreshold = 10, touchDragThreshold = 40, touchClickThreshold = 40;
+
+	public static UICamera current;
+	public static Camera currentCamera;
+	public static int currentTouchID = -100;
+	public static Vector2 lastTouchPosition;
+	public static Vector3 lastWorldPosition;
+	public static GameObject hoveredObject, genericEventHandler, fallThrough;
+	public static bool isDragging;
+	static GameObject sSelected, sPressed;
+	static Vector2 sPressPos, sLastPos;
+	static bool sDragStarted;
+
+	public Camera cachedCamera { get { return GetComponent<Camera>(); } }
+	public static bool inputHasFocus { get { return UIInput.selection != null; } }
+
+	public static GameObject selectedObject {
+		get { return sSelected; }
+		set {
+			if (sSelected == value) return;
+			GameObject old = sSelected;
+			sSelected = value;
+			Notify(old, "OnSelect", false);
+			Notify(value, "OnSelect", true);
+		}
+	}
+
+	public static void Notify(GameObject go, string funcName, object obj) {
+		if (go == null || !go.activeInHierarchy) return;
+		go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
+		if (genericEventHandler != null && genericEventHandler != go) genericEventHandler.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
+	}
+
+	void Update() {
+		if (current != null && current != this && current.isActiveAndEnabled) return;
+		current = this;
+		currentCamera = cachedCamera;
+		Vector2 pos = new Vector2(Input.mousePosition.x - Screen.width / 2f, Input.mousePosition.y - Screen.height / 2f);
+		if (Input.GetMouseButtonDown(0)) {
+			currentTouchID = -1;
+			lastTouchPosition = sPressPos = sLastPos = pos;
+			sDragStarted = false;
+			sPressed = hoveredObject = Raycast(pos);
+			if (sPressed == null) sPressed = fallThrough;
+			selectedObject = sPressed;
+			Notify(sPressed, "OnPress", true);
+		} else if (sPressed != null && (Input.GetMouseButton(0) || Input.GetMouseButtonUp(0))) {
+			Vector2 delta = pos - sLastPos;
+			lastTouchPosition = sLastPos = pos;
+			if (!sDragStarted && (pos - sPressPos).magnitude > mouseDragThreshold) {
+				sDragStarted = isDragging = true;
+				Notify(sPressed, "OnDragStart", null);
+			}
+			if (sDragStarted && delta.sqrMagnitude > 0) Notify(sPressed, "OnDrag", delta);
+		}
+		if (Input.GetMouseButtonUp(0) && sPressed != null) {
+			GameObject pressed = sPressed;
+			sPressed = null;
+			if (sDragStarted) Notify(pressed, "OnDragEnd", null);
+			Notify(pressed, "OnPress", false);
+			if ((pos - sPressPos).magnitude < mouseClickThreshold && Raycast(pos) == pressed) Notify(pressed, "OnClick", null);
+			isDragging = sDragStarted = false;
+			currentTouchID = -100;
+		}
+	}
+
+	// The topmost object with a collider holding the point (UI space = layout pixels).
+	public static GameObject Raycast(Vector2 pos) {
+		Vector3 world = new Vector3(pos.x, pos.y, 0);
+		lastWorldPosition = world;
+		GameObject best = null;
+		long bestDepth = long.MinValue;
+		foreach (GameObject go in Player.sObjects) {
+			if (go.mDead || !go.activeInHierarchy) continue;
+			BoxCollider box = go.Has<BoxCollider>();
+			if (box == null || !box.enabled || !box.Holds(world)) continue;
+			UIWidget w = go.Has<UIWidget>() ?? go.GetComponentInChildren<UIWidget>();
+			if (w != null && w.finalAlpha <= 0.001f) continue;
+			UIPanel p = UIPanel.Find(go.transform);
+			if (p != null && !p.IsVisible(world)) continue;
+			long d = ((long)(p == null ? 0 : p.depth) << 32) + (w == null ? 0 : w.depth);
+			if (d >= bestDepth) { bestDepth = d; best = go; }
+		}
+		return best;
+	}
+}

@@ -1,0 +1,35 @@
+// Stand-in for NGUI's UIDrawCall, which draws the widgets: here the renderer behind Player.Screen(). It prints
+// one line per visible widget in draw order (panel depth, then widget depth): kind, atlas/sprite or texture name
+// or label text, centre (world x, y) and size, e.g. `sprite Base/Msg_Bg (0,0) 230x290`.
+using System.Collections.Generic;
+using System.Text;
+using UnityEngine;
+
+public class UIDrawCall : MonoBehaviour {
+	public enum Clipping { None = 0, TextureMask = 1, SoftClip = 3, ConstrainButDontClip = 4 }
+
+	internal static string Screen() {
+		List<(long, int, UIWidget)> shown = new List<(long, int, UIWidget)>();
+		foreach (GameObject go in Player.sObjects) {
+			if (go.mDead || !go.activeInHierarchy) continue;
+			foreach (Component c in go.mComps) {
+				UIWidget w = c as UIWidget;
+				if (w == null || w.mDead || w.Describe() == null || !w.isVisible) continue;
+				UIPanel p = w.panel;
+				shown.Add((((long)(p == null ? 0 : p.depth) << 32) + w.depth + ((long)1 << 31), shown.Count, w));
+			}
+		}
+		shown.Sort();	// equal depths keep the order they were made in
+		StringBuilder sb = new StringBuilder();
+		foreach ((long, int, UIWidget) e in shown) {
+			UIWidget w = e.Item3;
+			Vector3 c = w.transform.TransformPoint(w.localCenter), s = w.transform.lossyScale;
+			float a = w.finalAlpha;
+			sb.Append(w.Describe()).Append(" (").Append(Mathf.RoundToInt(c.x)).Append(',').Append(Mathf.RoundToInt(c.y)).Append(") ")
+				.Append(Mathf.RoundToInt(w.width * Mathf.Abs(s.x))).Append('x').Append(Mathf.RoundToInt(w.height * Mathf.Abs(s.y)));
+			if (a < 0.995f) sb.Append(" alpha ").Append(a.ToString("0.##"));
+			sb.Append('\n');
+		}
+		return sb.ToString();
+	}
+}

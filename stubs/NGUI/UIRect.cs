@@ -1,0 +1,21 @@
+// Stand-in for NGUI's UIRect: the base of widgets and panels; its alpha multiplies down to what lies under it.
+using UnityEngine;
+
+public abstract class UIRect : MonoBehaviour {
+	public abstract float alpha { get; set; }
+	public GameObject cachedGameObject { get { return gameObject; } }
+	public Transform cachedTransform { get { return transform; } }
+
+	// The nearest widget or panel above this one.
+	public UIRect parent {
+		get {
+			for (Transform t = transform.parent; t != null; t = t.parent) {
+				UIRect r = t.gameObject.Has<UIRect>();
+				if (r != null) return r;
+			}
+			return null;
+		}
+	}
+	public float finalAlpha { get { UIRect p = parent; return alpha * (p == null ? 1 : p.finalAlpha); } }
+	public UIRoot root { get { return GetComponentInParent<UIRoot>(); } }
+}

@@ -1,0 +1,24 @@
+// Stand-in for UnityEngine.AudioSource and AudioClip (Unity engine, not available here): nothing is heard; what
+// plays is kept, for as long as the clip lasts (a blank clip lasts 0 s; a looping one until stopped).
+namespace UnityEngine {
+	public class AudioSource : Behaviour {
+		public AudioClip clip;
+		public float volume = 1, pitch = 1;
+		public bool loop, mute, playOnAwake = true;
+		float mStart = -1;
+		public bool isPlaying { get { return mStart >= 0 && (loop || Time.time < mStart + (clip == null ? 0 : clip.length)); } }
+		public void Play() { mStart = Time.time; }
+		public void Stop() { mStart = -1; }
+		public void Pause() { mStart = -1; }
+		public void PlayOneShot(AudioClip c) { }
+		public void PlayOneShot(AudioClip c, float volumeScale) { }
+	}
+
+	public class AudioClip : Object {
+		public float length;
+	}
+
+	public class AudioListener : Behaviour {
+		public static float volume = 1;
+	}
+}

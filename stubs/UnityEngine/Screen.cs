@@ -1,0 +1,11 @@
+// Stand-in for UnityEngine.Screen (Unity engine, not available here): the 1136x640 layout, one pixel a unit.
+namespace UnityEngine {
+	public static class Screen {
+		public static int width = 1136;
+		public static int height = 640;
+		public static float dpi = 160;
+		public static bool fullScreen = true;
+		public static int sleepTimeout;
+		public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+	}
+}

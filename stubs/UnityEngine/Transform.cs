@@ -1,0 +1,85 @@
+// Stand-in for UnityEngine.Transform (Unity engine, not available here): the hierarchy and its local and
+// world position, rotation and scale.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine {
+	public class Transform : Component, IEnumerable {
+		internal Transform mParent;
+		internal List<Transform> mChildren = new List<Transform>();
+		public Vector3 localPosition;
+		public Quaternion localRotation = Quaternion.identity;
+		public Vector3 localScale = Vector3.one;
+
+		public Transform parent { get { return mParent; } set { SetParent(value, true); } }
+		public void SetParent(Transform p) { SetParent(p, true); }
+		public void SetParent(Transform p, bool worldPositionStays) {
+			if (p == mParent) return;
+			Vector3 pos = position, scale = lossyScale;
+			Quaternion rot = rotation;
+			bool was = gameObject.activeInHierarchy;
+			if (mParent != null) mParent.mChildren.Remove(this);
+			mParent = p;
+			if (p != null) p.mChildren.Add(this);
+			if (worldPositionStays) {
+				position = pos;
+				rotation = rot;
+				Vector3 ps = p == null ? Vector3.one : p.lossyScale;
+				localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
+			}
+			if (was != gameObject.activeInHierarchy) Player.Enabled(gameObject, !was);
+		}
+		static float Div(float a, float b) { return b == 0 ? a : a / b; }
+
+		public Transform root { get { return mParent == null ? this : mParent.root; } }
+		public int childCount { get { return mChildren.Count; } }
+		public Transform GetChild(int index) { return mChildren[index]; }
+		public IEnumerator GetEnumerator() { return mChildren.ToArray().GetEnumerator(); }
+		public int GetSiblingIndex() { return mParent == null ? 0 : mParent.mChildren.IndexOf(this); }
+		public void SetAsLastSibling() { if (mParent != null) { mParent.mChildren.Remove(this); mParent.mChildren.Add(this); } }
+		public void SetAsFirstSibling() { if (mParent != null) { mParent.mChildren.Remove(this); mParent.mChildren.Insert(0, this); } }
+		public bool IsChildOf(Transform p) {
+			for (Transform t = this; t != null; t = t.mParent) if (t == p) return true;
+			return false;
+		}
+		// A direct child by name, or a path "a/b".
+		public Transform Find(string path) {
+			Transform t = this;
+			foreach (string part in path.Split('/')) {
+				Transform found = null;
+				foreach (Transform c in t.mChildren) if (c.name == part && !c.mDead) { found = c; break; }
+				if (found == null) return null;
+				t = found;
+			}
+			return t;
+		}
+		public Transform FindChild(string path) { return Find(path); }
+
+		public Vector3 position {
+			get { return mParent == null ? localPosition : mParent.TransformPoint(localPosition); }
+			set { localPosition = mParent == null ? value : mParent.InverseTransformPoint(value); }
+		}
+		public Quaternion rotation {
+			get { return mParent == null ? localRotation : mParent.rotation * localRotation; }
+			set { localRotation = mParent == null ? value : Quaternion.Inverse(mParent.rotation) * value; }
+		}
+		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+		public Vector3 lossyScale { get { return mParent == null ? localScale : Vector3.Scale(mParent.lossyScale, localScale); } }
+
+		public Vector3 TransformPoint(Vector3 p) {
+			Vector3 v = localPosition + localRotation * Vector3.Scale(localScale, p);
+			return mParent == null ? v : mParent.TransformPoint(v);
+		}
+		public Vector3 InverseTransformPoint(Vector3 p) {
+			Vector3 v = Quaternion.Inverse(localRotation) * ((mParent == null ? p : mParent.InverseTransformPoint(p)) - localPosition);
+			return new Vector3(Div(v.x, localScale.x), Div(v.y, localScale.y), Div(v.z, localScale.z));
+		}
+		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
+		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
+		public void Translate(Vector3 d) { localPosition += localRotation * d; }
+		public void Rotate(Vector3 euler) { localRotation = localRotation * Quaternion.Euler(euler); }
+		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
+		public void DetachChildren() { foreach (Transform c in mChildren.ToArray()) c.parent = null; }
+	}
+}
