@@ -1,12 +1,23 @@
-// Stand-in for NGUI's TweenColor: tints the widget on the object (else the first one under it), alpha included.
+// Stand-in for NGUI's TweenColor: tints the widget on the object, alpha included; on an object without a widget it
+// fades the panel there (alpha only), else tints the first widget under it.
 using UnityEngine;
 
 public class TweenColor : UITweener {
 	public Color from = Color.white, to = Color.white;
-	UIWidget Widget { get { return gameObject.Has<UIWidget>() ?? GetComponentInChildren<UIWidget>(); } }
+	UIRect Rect { get { return gameObject.Has<UIRect>() ?? GetComponentInChildren<UIWidget>(); } }
 	public Color value {
-		get { UIWidget w = Widget; return w == null ? Color.white : w.color; }
-		set { UIWidget w = Widget; if (w != null) w.color = value; }
+		get {
+			UIRect r = Rect;
+			if (r is UIWidget) return ((UIWidget)r).color;
+			Color c = Color.white;
+			if (r != null) c.a = r.alpha;
+			return c;
+		}
+		set {
+			UIRect r = Rect;
+			if (r is UIWidget) ((UIWidget)r).color = value;
+			else if (r != null) r.alpha = value.a;
+		}
 	}
 	protected override void OnUpdate(float f, bool isFinished) { value = Color.Lerp(from, to, f); }
 	public override void SetStartToCurrentValue() { from = value; }

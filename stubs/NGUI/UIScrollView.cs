@@ -26,7 +26,7 @@ public class UIScrollView : MonoBehaviour {
 	public Bounds bounds { get { return NGUIMath.CalculateRelativeWidgetBounds(transform, transform); } }
 	public bool shouldMove {
 		get {
-			if (!disableDragIfFits) return true;
+			if (!disableDragIfFits || panel == null) return true;
 			Bounds b = bounds;
 			Vector4 c = panel.ClipRect;
 			return canMoveHorizontally && b.size.x > c.z - c.x + 0.5f || canMoveVertically && b.size.y > c.w - c.y + 0.5f;
@@ -60,6 +60,7 @@ public class UIScrollView : MonoBehaviour {
 
 	// Content smaller than the clip region sits at contentPivot; larger content leaves no gap at an edge.
 	public bool RestrictWithinBounds(bool instant) {
+		if (panel == null) return false;
 		Bounds b = bounds;
 		Vector4 c = panel.ClipRect;
 		Vector2 pv = NGUIMath.GetPivotOffset(contentPivot);
@@ -75,6 +76,7 @@ public class UIScrollView : MonoBehaviour {
 
 	// 0..1 across the scrollable range: x 0 = left edges together, y 0 = top edges together.
 	public void SetDragAmount(float x, float y, bool updateScrollbars) {
+		if (panel == null) return;
 		Bounds b = bounds;
 		Vector4 c = panel.ClipRect;
 		float dx = canMoveHorizontally ? c.x - x * (b.size.x - (c.z - c.x)) - b.min.x : 0;

@@ -13,6 +13,7 @@ namespace UnityEngine {
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
 		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 		public static Object Load(string path, Type type) {
+			if (type == typeof(Texture)) type = typeof(Texture2D);
 			string key = type.FullName + ":" + path;
 			Object o;
 			if (sLoaded.TryGetValue(key, out o) && o != null) return o;
