@@ -40,7 +40,7 @@ public abstract class UITweener : MonoBehaviour {
 		if (Time.time < mStartTime - 1e-4f) return;
 		mFactor += duration == 0 ? (amountPerDelta > 0 ? 1 : -1) : amountPerDelta * delta;
 		if (style == Style.Loop) {
-			if (mFactor > 1) mFactor -= Mathf.Floor(mFactor);
+			if (mFactor > 1 || mFactor < 0) mFactor -= Mathf.Floor(mFactor);
 		} else if (style == Style.PingPong) {
 			if (mFactor > 1) { mFactor = 1 - (mFactor - Mathf.Floor(mFactor)); mAmountPerDelta = -mAmountPerDelta; }
 			else if (mFactor < 0) { mFactor = -mFactor; mFactor -= Mathf.Floor(mFactor); mAmountPerDelta = -mAmountPerDelta; }

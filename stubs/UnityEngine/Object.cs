@@ -13,7 +13,7 @@ namespace UnityEngine {
 		}
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public static implicit operator bool(Object o) { return o != null; }
-		public override bool Equals(object o) { return o is Object ? this == (Object)o : o == null && mDead; }
+		public override bool Equals(object o) { return ReferenceEquals(this, o) || o == null && mDead; }
 		public override int GetHashCode() { return GetInstanceID(); }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 

@@ -13,10 +13,11 @@ namespace UnityEngine {
 		internal static List<GameObject> sObjects = new List<GameObject>();
 		static List<Coroutine> sRoutines = new List<Coroutine>();
 		static List<KeyValuePair<Object, float>> sKills = new List<KeyValuePair<Object, float>>();
-		static Dictionary<string, MethodInfo> sMethods = new Dictionary<string, MethodInfo>();
+		static Dictionary<(Type, string), MethodInfo> sMethods = new Dictionary<(Type, string), MethodInfo>();
 		internal static Func<string> sDraw;	// the renderer, set by NGUI
 		internal static TextWriter sOut = Console.Out;
 		internal static bool sQuit;
+		static double sTime;	// summed in double, so Time.time stays exact at whole seconds
 
 		// One command a line until quit or the end of the input.
 		public static void Run(TextReader input, TextWriter output) {
@@ -24,17 +25,18 @@ namespace UnityEngine {
 			while (!sQuit && (line = input.ReadLine()) != null) if (!Do(line, output)) break;
 		}
 
-		// One command: tap X Y, drag X1 Y1 X2 Y2, type TEXT, wait S, screen, quit. Returns false on quit.
+		// One command: tap X Y, drag X1 Y1 X2 Y2, type TEXT, wait S, screen, quit ('#' starts a comment). Returns
+		// false on quit. X and Y are in the 1136x640 layout centred on 0,0, y up.
 		public static bool Do(string line, TextWriter output) {
 			TextWriter was = sOut;
 			sOut = output;
 			try {
 				line = line.Trim();
 				int sp = line.IndexOf(' ');
-				string cmd = sp < 0 ? line : line.Substring(0, sp), rest = sp < 0 ? "" : line.Substring(sp + 1).Trim();
-				float[] a = Array.ConvertAll(rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), Num);
+				string cmd = line.StartsWith("#") ? "" : sp < 0 ? line : line.Substring(0, sp), rest = sp < 0 ? "" : line.Substring(sp + 1).Trim();
+				float[] a = cmd == "type" ? null : Array.ConvertAll(rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), Num);
 				switch (cmd) {
-					case "": case "#": break;
+					case "": break;
 					case "tap": Tap(a[0], a[1]); break;
 					case "drag": Drag(a[0], a[1], a[2], a[3]); break;
 					case "type": Type(rest); break;
@@ -50,15 +52,13 @@ namespace UnityEngine {
 			}
 			return !sQuit;
 		}
-		static float Num(string s) {
-			float f;
-			return float.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out f) ? f : 0;
-		}
+		static float Num(string s) { return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture); }
 
 		public static void Frame() {
 			Time.frameCount++;
-			Time.time += Time.deltaTime;
-			Time.realtimeSinceStartup += Time.Step;
+			sTime += (double)Time.timeScale / 30;
+			Time.time = (float)sTime;
+			Time.realtimeSinceStartup = (float)(Time.frameCount / 30.0);
 			sObjects.RemoveAll(go => go.mDead);
 			GameObject[] objs = sObjects.ToArray();
 			foreach (GameObject go in objs) Each(go, "Start");
@@ -86,7 +86,7 @@ namespace UnityEngine {
 		}
 
 		public static void Wait(float seconds) {
-			for (int n = (int)Math.Ceiling(seconds / Time.Step - 1e-3); n > 0; n--) Frame();
+			for (int n = (int)Math.Ceiling(seconds / Time.Step - 1e-3); n > 0 && !sQuit; n--) Frame();
 		}
 
 		// Presses on one frame, releases on the next, then a few frames.
@@ -138,6 +138,7 @@ namespace UnityEngine {
 			Input.inputString = "";
 			Input.mousePosition = Vector3.zero;
 			Time.time = Time.realtimeSinceStartup = 0;
+			sTime = 0;
 			Time.frameCount = 0;
 			Time.timeScale = 1;
 			Random.InitState(1);
@@ -164,7 +165,7 @@ namespace UnityEngine {
 		// Calls a message method by name (with or without its one argument); an exception is logged, as Unity does.
 		internal static void Call(Component c, string method, object arg) {
 			Type type = c.GetType();
-			string key = type.FullName + ":" + method;
+			(Type, string) key = (type, method);
 			MethodInfo mi;
 			if (!sMethods.TryGetValue(key, out mi)) {
 				for (Type t = type; mi == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
