@@ -14,5 +14,5 @@ public abstract class UIBasicSprite : UIWidget {
 	public bool fillCenter = true;
 	public float fillAmount { get { return mFillAmount; } set { mFillAmount = Mathf.Clamp01(value); } }
 
-	protected string Fill() { return type == Type.Filled && mFillAmount < 1 ? " fill " + mFillAmount.ToString("0.##") : ""; }
+	internal string Fill() { return type == Type.Filled && mFillAmount < 1 ? " fill " + mFillAmount.ToString("0.##") : ""; }
 }

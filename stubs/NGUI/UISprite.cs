@@ -10,5 +10,5 @@ public class UISprite : UIBasicSprite {
 		set { mSpriteName = value; }
 	}
 	public bool isValid { get { return atlas != null && !string.IsNullOrEmpty(spriteName); } }
-	internal override string Describe() { return "sprite " + (atlas == null ? "" : atlas.name) + "/" + spriteName + Fill(); }
+	internal override string Describe() { return "sprite " + (atlas == null ? "" : atlas.name) + "/" + spriteName; }
 }

@@ -11,5 +11,5 @@ public class UITexture : UIBasicSprite {
 		Texture t = mainTexture;
 		if (t != null && t.width > 2 && t.height > 2) SetDimensions(t.width, t.height);
 	}
-	internal override string Describe() { return "texture " + (mainTexture == null ? "" : mainTexture.name) + Fill(); }
+	internal override string Describe() { return "texture " + (mainTexture == null ? "" : mainTexture.name); }
 }

@@ -17,8 +17,4 @@ namespace UnityEngine {
 	public class AudioClip : Object {
 		public float length;
 	}
-
-	public class AudioListener : Behaviour {
-		public static float volume = 1;
-	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Bounds and Rect (Unity engine, not available here).
+// Stand-in for UnityEngine.Bounds (Unity engine, not available here).
 namespace UnityEngine {
 	public struct Bounds {
 		public Vector3 center, size;
@@ -17,14 +17,4 @@ namespace UnityEngine {
 		}
 	}
 
-	public struct Rect {
-		public float x, y, width, height;
-		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-		public float xMin { get { return x; } }
-		public float yMin { get { return y; } }
-		public float xMax { get { return x + width; } }
-		public float yMax { get { return y + height; } }
-		public Vector2 center { get { return new Vector2(x + width / 2, y + height / 2); } }
-		public bool Contains(Vector2 p) { return p.x >= x && p.x < xMax && p.y >= y && p.y < yMax; }
-	}
 }

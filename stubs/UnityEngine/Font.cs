@@ -3,7 +3,6 @@ namespace UnityEngine {
 	public class Font : Object {
 		public Font() { }
 		public Font(string name) { this.name = name; }
-		public bool dynamic { get { return true; } }
 	}
 
 	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }

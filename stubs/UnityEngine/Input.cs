@@ -5,15 +5,10 @@ namespace UnityEngine {
 		internal static bool sHeld, sDown, sUp;
 		public static Vector3 mousePosition { get; internal set; }
 		public static string inputString { get; internal set; } = "";
-		public static bool multiTouchEnabled = false;
 		public static bool GetMouseButton(int button) { return button == 0 && sHeld; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && sDown; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && sUp; }
-		public static int touchCount { get { return 0; } }
-		public static bool anyKeyDown { get { return sDown || inputString.Length > 0; } }
 		public static bool GetKeyDown(KeyCode key) { return false; }
-		public static bool GetKey(KeyCode key) { return false; }
-		public static bool GetKeyUp(KeyCode key) { return false; }
 	}
 
 	public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Delete = 127, Mouse0 = 323 }

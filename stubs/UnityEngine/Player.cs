@@ -32,8 +32,9 @@ namespace UnityEngine {
 			sOut = output;
 			try {
 				line = line.Trim();
+				if (line.StartsWith("#")) return !sQuit;
 				int sp = line.IndexOf(' ');
-				string cmd = line.StartsWith("#") ? "" : sp < 0 ? line : line.Substring(0, sp), rest = sp < 0 ? "" : line.Substring(sp + 1).Trim();
+				string cmd = sp < 0 ? line : line.Substring(0, sp), rest = sp < 0 ? "" : line.Substring(sp + 1).Trim();
 				float[] a = cmd == "type" ? null : Array.ConvertAll(rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), Num);
 				switch (cmd) {
 					case "": break;

@@ -6,8 +6,5 @@ namespace UnityEngine {
 		public static int Range(int min, int max) { return max <= min ? min : sRandom.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)sRandom.NextDouble() * (max - min); }
 		public static float value { get { return (float)sRandom.NextDouble(); } }
-		public static Vector2 insideUnitCircle {
-			get { float a = value * Mathf.PI * 2, r = Mathf.Sqrt(value); return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r); }
-		}
 	}
 }
