@@ -43,7 +43,7 @@ namespace com.rg.VeldeTor
         /// m_time is the frame rate for BuildFrame, FrameEffect and EyeFrame animations. Other
         /// types use 15. delay is waited before the first animation frame.
         /// </summary>
-        public Effect(Vector3 pos, EffectType type, string name, int frameCount, bool isLoop = false, int m_time = 15, float delay = 0,bool isStopFrame = false)
+        public Effect(Vector3 pos, EffectType type, string name, int frameCount = 0, bool isLoop = false, int m_time = 15, float delay = 0,bool isStopFrame = false)
         {
             mFrameCount = frameCount;
             mName = name;
@@ -430,7 +430,7 @@ namespace com.rg.VeldeTor
         /// Only destroys the spawned object after time seconds. The effect stays in EffectMgr's
         /// list, and DestroyEffect removes both.
         /// </summary>
-        public void RemoveEffect(float time)
+        public void RemoveEffect(float time = 0)
         {
             if (mGo != null)
             {

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace com.rg.VeldeTor
+{
+	/// <summary>
+	/// The home board: the buildings built on it (by id) and the container they stand in. While a
+	/// window or overlay is over it, it takes no input.
+	/// </summary>
+	public class NewBoard : RgContainer
+	{
+		public Dictionary<int, Build> mDicHadBuild = new Dictionary<int, Build>();
+		public RgContainer mHadBuildCont;
+		public bool mCanInput = true;
+
+		public void CantInputForUI()
+		{
+			mCanInput = false;
+		}
+
+		public void CanInputForUI()
+		{
+			mCanInput = true;
+		}
+	}
+}
