@@ -296,7 +296,7 @@ namespace com.rg.VeldeTor
                 {
                     if (mIsLoop)
                     {
-                        index = 0;
+                        index = 1;
                     }
                     else
                     {

@@ -1,16 +1,10 @@
-using UnityEngine;
-
 namespace com.rg.VeldeTor
 {
 	/// <summary>
-	/// A rotation tween that moves through the Euler angles, so a turn of 360 degrees or more spins
-	/// instead of taking the short way.
+	/// The rotation tween the wrappers' SetTweenRot and SetTweenTowardRot start; it turns through
+	/// the Euler angles, so a turn of 360 degrees or more spins.
 	/// </summary>
 	public class RgTweenRotation : TweenRotation
 	{
-		protected override void OnUpdate(float factor, bool isFinished)
-		{
-			cachedTransform.localEulerAngles = Vector3.Lerp(from, to, factor);
-		}
 	}
 }

@@ -33,6 +33,12 @@ namespace MakeTables
 			tRes.items.Add(new CONFIG_RESOURCE { id = 2, name = "水晶", desc = "珍贵的魔法水晶", icon = "gold", classify = "gold" });
 			tRes.items.Add(new CONFIG_RESOURCE { id = 3, name = "经验", desc = "升级所需的经验", icon = "exp", classify = "exp" });
 			Write(tDir, "resource", tRes);
+
+			CONFIG_TEXTUNIT_ARRAY tTexts = new CONFIG_TEXTUNIT_ARRAY();
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1097", info = "{0}：{1}" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15896", info = "水晶不足" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15897", info = "金币不足" });
+			Write(tDir, "textunit", tTexts);
 		}
 
 		static void Write(string _dir, string _name, object _table)
