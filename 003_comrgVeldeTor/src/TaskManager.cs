@@ -27,7 +27,7 @@ namespace com.rg.VeldeTor
 
 		/// <summary>
 		/// The first step runs at once, so what the routine builds before its first yield exists
-		/// when this returns.
+		/// when this returns. Tasks move on in the order they were started; _priority is not read.
 		/// </summary>
 		public ITask RunSimpleTask(IEnumerator _routine, uint _priority = 0)
 		{
