@@ -1,8 +1,8 @@
 namespace com.rg.VeldeTor
 {
 	/// <summary>
-	/// The home header: the gold, crystal and experience counters with their icons. Rewards fly to
-	/// these counters and refresh them.
+	/// The home header: the level, and the experience, gold and crystal counters with their icons.
+	/// Rewards fly to these counters and refresh them.
 	/// </summary>
 	public class UHomeInfo : RgContainer
 	{
@@ -10,9 +10,28 @@ namespace com.rg.VeldeTor
 		public RgLabel mGoldTxt;
 		public RgLabel mGemTxt;
 		public RgLabel mExpTxt;
+		public RgLabel mLvTxt;
 		public RgSprite tGoldIcon;
 		public RgSprite tGemIcon;
 		public RgSprite tExpIcon;
+
+		/// <summary>
+		/// A row along the top edge, filled from Dt.inst.dCub.
+		/// </summary>
+		public void AddStatic()
+		{
+			mHomeInfoCont = RgCreator.CreateContainer(this, "mHomeInfoCont", 0, 290);
+			mLvTxt = RgCreator.CreateText(mHomeInfoCont, string.Empty, -540, 0, 1, 24, UIWidget.Pivot.Left);
+			tExpIcon = RgCreator.CreateSprite(mHomeInfoCont, Atlas.Item, "exp", -430, 0, 1);
+			mExpTxt = RgCreator.CreateText(mHomeInfoCont, string.Empty, -400, 0, 1, 24, UIWidget.Pivot.Left);
+			tGoldIcon = RgCreator.CreateSprite(mHomeInfoCont, Atlas.Item, "silver", -250, 0, 1);
+			mGoldTxt = RgCreator.CreateText(mHomeInfoCont, string.Empty, -220, 0, 1, 24, UIWidget.Pivot.Left);
+			tGemIcon = RgCreator.CreateSprite(mHomeInfoCont, Atlas.Item, "gold", -70, 0, 1);
+			mGemTxt = RgCreator.CreateText(mHomeInfoCont, string.Empty, -40, 0, 1, 24, UIWidget.Pivot.Left);
+			UpdateGold();
+			UpdateGem();
+			UpdateExp();
+		}
 
 		public void UpdateGold()
 		{
@@ -24,13 +43,15 @@ namespace com.rg.VeldeTor
 			mGemTxt.Text = Dt.inst.dCub.g.ToString();
 		}
 
-		/// <summary>
-		/// Dt keeps no experience or bag figures yet; the header that shows them fills these in.
-		/// </summary>
 		public void UpdateExp()
 		{
+			mExpTxt.Text = Dt.inst.dCub.e.ToString();
+			mLvTxt.Text = "Lv." + Dt.inst.dCub.l;
 		}
 
+		/// <summary>
+		/// The header shows no bag figure.
+		/// </summary>
 		public void UpdateBag()
 		{
 		}
