@@ -8,13 +8,12 @@ using Xunit;
 
 // The game as a person starts it: the server stand-in on a free port, the start object on a fresh data folder,
 // then taps and waits through the title, the sign-in and the version check.
-[Collection("Player")]
-public class StartTests : IDisposable
+public abstract class GameRun : IDisposable
 {
 	protected GameServer mServer = new GameServer();
 	protected string mUrl;
 
-	public StartTests()
+	public GameRun()
 	{
 		TcpListener l = new TcpListener(IPAddress.Loopback, 0);
 		l.Start();
@@ -44,7 +43,11 @@ public class StartTests : IDisposable
 		Player.Tap(0, 0);
 		Player.Wait(0.5f);
 	}
+}
 
+[Collection("Player")]
+public class StartTests : GameRun
+{
 	[Fact]
 	public void J3_TitleThenTapStartsSignIn()
 	{

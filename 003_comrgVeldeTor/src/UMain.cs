@@ -59,8 +59,9 @@ namespace com.rg.VeldeTor
 
 		/// <summary>
 		/// A reply of RgNetwork, by its request: the server list enables the title's tap, the login
-		/// goes to the title's version check, and home closes the title and shows the header. A
-		/// refused login brings the tap prompt back; any other failure only shows its tip.
+		/// goes to the title's version check, and home closes the title and the update window and
+		/// shows the header. A refused login brings the tap prompt back; any other failure only shows
+		/// its tip.
 		/// </summary>
 		public void OnHttp(string _name, int _tag, string _err)
 		{
@@ -85,6 +86,11 @@ namespace com.rg.VeldeTor
 				if (uAccount != null)
 				{
 					uAccount.CloseWin(null);
+				}
+				if (uWinUncompress != null)
+				{
+					uWinUncompress.CloseWin();
+					uWinUncompress = UtilG.Destory(uWinUncompress);
 				}
 				UpdateHome();
 			}

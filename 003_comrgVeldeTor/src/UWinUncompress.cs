@@ -164,6 +164,7 @@ namespace com.rg.VeldeTor{
 			}else {
 				UWinTool.ShowTextPrompt(UMain.mr, "下载配置文件失败", 10,0);
 				Debug.Log("下载配置文件失败" + txtPath);
+				yield return RgNetwork.instance.StartCoroutine(TryNewTextCDNUrl(txtWWW));
 			}
 			assetTxt = assetTxt.Substring(0,assetTxt.Length-1);
 			string[] assetNames = assetTxt.Split('|');

@@ -51,12 +51,16 @@ public class GameServer{
 			lock (mState){
 				body = Answer(c.Request, "http://" + c.Request.Url.Authority + "/");
 			}
-			if (body == null){
-				c.Response.StatusCode = 404;
-			}else{
-				c.Response.OutputStream.Write(body, 0, body.Length);
+			try{
+				if (body == null){
+					c.Response.StatusCode = 404;
+				}else{
+					c.Response.OutputStream.Write(body, 0, body.Length);
+				}
+				c.Response.Close();
+			}catch (Exception){
+				// the client went away before the answer
 			}
-			c.Response.Close();
 		}
 	}
 

@@ -1,0 +1,62 @@
+using System.IO;
+using com.rg.VeldeTor;
+using LitJson;
+using UnityEngine;
+using Xunit;
+
+// The resource update between sign-in and home: data.txt, the bundles from the cdn hosts, LZMA into the data folder.
+[Collection("Player")]
+public class UpdateTests : GameRun
+{
+	// Frames until the home header shows; every screen on the way.
+	static string UntilHome()
+	{
+		string seen = "";
+		for (int i = 0; i < 300 && UMain.mr.uHomeInfo == null; i++)
+		{
+			Player.Frame();
+			seen += Player.Screen();
+		}
+		return seen;
+	}
+
+	[Fact]
+	public void J5_FreshPlayerUpdatesThenGoesHomeAndNextTimeStraightHome()
+	{
+		Start(null);
+		Player.Wait(3);
+		Player.Tap(0, 0);
+		string seen = UntilHome();
+		Assert.Contains("label \"33%\"", seen);
+		Assert.Contains("label \"66%\"", seen);
+		Assert.Contains("label \"100%\"", seen);
+		Assert.Null(UMain.mr.uWinUncompress);
+		Assert.DoesNotContain("uncompress01", Screen());
+		Assert.Contains("label \"5000\"", Screen());
+		Assert.Equal("1.0.1", PlayerPrefs.GetString("VERSION_KEY"));
+		// ui/home.unity3d is refused by the first cdn host (seed's off 1), so it came from the second.
+		foreach (JsonData a in mServer.mState["assets"])
+		{
+			string bundle = Path.Combine(Application.persistentDataPath, Path.ChangeExtension((string)a["n"], ".assetbundle"));
+			Assert.Equal((string)a["d"], File.ReadAllText(bundle));
+		}
+
+		Start(null);
+		Player.Wait(3);
+		Player.Tap(0, 0);
+		Assert.DoesNotContain("uncompress", UntilHome() + Screen());
+		Assert.Contains("label \"5000\"", Screen());
+	}
+
+	[Fact]
+	public void DataListRefusedByTheFirstHostComesFromTheNext()
+	{
+		Start(null);
+		Player.Wait(3);
+		Dt.inst.dlist[0].ser = new string[] { mUrl + "gone/", mUrl };
+		Player.Tap(0, 0);
+		UntilHome();
+		Assert.Contains("label \"5000\"", Screen());
+		Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "ui/login.assetbundle")));
+	}
+}
