@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using ProtoBuf;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// 登陆界面
