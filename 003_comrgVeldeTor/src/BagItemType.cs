@@ -5,6 +5,6 @@ namespace com.rg.VeldeTor
 	/// </summary>
 	public enum BagItemType
 	{
-		Item, Res
+		Item
 	}
 }

@@ -5,18 +5,11 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// Named game events ("Battle:OnDamage"): Notify hands the argument to every listener of the
-	/// name; the battle adds its listener with AddListener.
+	/// name.
 	/// </summary>
 	public static class EventManager
 	{
 		private static Dictionary<string, Action<object>> mListeners = new Dictionary<string, Action<object>>();
-
-		public static void AddListener(string _name, Action<object> _listener)
-		{
-			Action<object> tOld;
-			mListeners.TryGetValue(_name, out tOld);
-			mListeners[_name] = tOld + _listener;
-		}
 
 		public static void Notify(string _name, object _arg)
 		{

@@ -8,7 +8,6 @@ public class EventDelegate {
 	Callback mCallback;
 	public bool oneShot;
 	public EventDelegate(Callback call) { mCallback = call; }
-	public bool isValid { get { return mCallback != null; } }
 	public bool Execute() { if (mCallback == null) return false; mCallback(); return true; }
 	public override bool Equals(object o) { return o is EventDelegate ? mCallback == ((EventDelegate)o).mCallback : o is Callback && mCallback == (Callback)o; }
 	public override int GetHashCode() { return mCallback == null ? 0 : mCallback.GetHashCode(); }
@@ -25,11 +24,6 @@ public class EventDelegate {
 		foreach (EventDelegate d in list) if (d.Equals(ev)) return;
 		list.Add(new EventDelegate(ev.mCallback) { oneShot = oneShot });
 	}
-	public static EventDelegate Set(List<EventDelegate> list, Callback callback) {
-		list.Clear();
-		return Add(list, callback);
-	}
-	public static void Set(List<EventDelegate> list, EventDelegate ev) { list.Clear(); list.Add(ev); }
 	public static bool Remove(List<EventDelegate> list, Callback callback) { return list != null && list.RemoveAll(d => d.Equals(callback)) > 0; }
 	public static bool Remove(List<EventDelegate> list, EventDelegate ev) { return list != null && list.RemoveAll(d => d.Equals(ev)) > 0; }
 
@@ -41,5 +35,4 @@ public class EventDelegate {
 			d.Execute();
 		}
 	}
-	public static bool IsValid(List<EventDelegate> list) { return list != null && list.Exists(d => d.isValid); }
 }

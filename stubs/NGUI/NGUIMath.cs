@@ -12,12 +12,7 @@ public static class NGUIMath {
 		return new Color((val >> 24 & 0xff) / 255f, (val >> 16 & 0xff) / 255f, (val >> 8 & 0xff) / 255f, (val & 0xff) / 255f);
 	}
 	public static Color HexToColor(uint val) { return IntToColor((int)val); }
-	public static int ColorToInt(Color c) {
-		Color32 c32 = c;
-		return c32.r << 24 | c32.g << 16 | c32.b << 8 | c32.a;
-	}
 
-	public static Bounds CalculateRelativeWidgetBounds(Transform t) { return CalculateRelativeWidgetBounds(t, t, false); }
 	public static Bounds CalculateRelativeWidgetBounds(Transform t, bool considerInactive) { return CalculateRelativeWidgetBounds(t, t, considerInactive); }
 	public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content) { return CalculateRelativeWidgetBounds(relativeTo, content, false); }
 	// The widgets under content, in relativeTo's local space.

@@ -20,8 +20,6 @@ public class TweenColor : UITweener {
 		}
 	}
 	protected override void OnUpdate(float f, bool isFinished) { value = Color.Lerp(from, to, f); }
-	public override void SetStartToCurrentValue() { from = value; }
-	public override void SetEndToCurrentValue() { to = value; }
 
 	public static TweenColor Begin(GameObject go, float duration, Color color) {
 		TweenColor comp = Begin<TweenColor>(go, duration);

@@ -9,8 +9,6 @@ public class TweenPosition : UITweener {
 		set { if (worldSpace) transform.position = value; else transform.localPosition = value; }
 	}
 	protected override void OnUpdate(float f, bool isFinished) { value = from * (1 - f) + to * f; }
-	public override void SetStartToCurrentValue() { from = value; }
-	public override void SetEndToCurrentValue() { to = value; }
 
 	public static TweenPosition Begin(GameObject go, float duration, Vector3 pos) { return Begin(go, duration, pos, false); }
 	public static TweenPosition Begin(GameObject go, float duration, Vector3 pos, bool worldSpace) {

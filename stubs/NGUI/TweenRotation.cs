@@ -8,14 +8,4 @@ public class TweenRotation : UITweener {
 	protected override void OnUpdate(float f, bool isFinished) {
 		value = quaternionLerp ? Quaternion.Slerp(Quaternion.Euler(from), Quaternion.Euler(to), f) : Quaternion.Euler(from * (1 - f) + to * f);
 	}
-	public override void SetStartToCurrentValue() { from = value.eulerAngles; }
-	public override void SetEndToCurrentValue() { to = value.eulerAngles; }
-
-	public static TweenRotation Begin(GameObject go, float duration, Quaternion rot) {
-		TweenRotation comp = Begin<TweenRotation>(go, duration);
-		comp.from = comp.value.eulerAngles;
-		comp.to = rot.eulerAngles;
-		if (duration <= 0) { comp.Sample(1, true); comp.enabled = false; }
-		return comp;
-	}
 }

@@ -3,11 +3,8 @@ using UnityEngine;
 
 public class TweenScale : UITweener {
 	public Vector3 from = Vector3.one, to = Vector3.one;
-	public bool updateTable;
 	public Vector3 value { get { return transform.localScale; } set { transform.localScale = value; } }
 	protected override void OnUpdate(float f, bool isFinished) { value = from * (1 - f) + to * f; }
-	public override void SetStartToCurrentValue() { from = value; }
-	public override void SetEndToCurrentValue() { to = value; }
 
 	public static TweenScale Begin(GameObject go, float duration, Vector3 scale) {
 		TweenScale comp = Begin<TweenScale>(go, duration);

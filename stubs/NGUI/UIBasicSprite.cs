@@ -2,16 +2,12 @@
 using UnityEngine;
 
 public abstract class UIBasicSprite : UIWidget {
-	public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
-	public enum FillDirection { Horizontal, Vertical, Radial90, Radial180, Radial360 }
-	public enum Flip { Nothing, Horizontally, Vertically, Both }
+	public enum Type { Simple, Sliced, Filled }
+	public enum FillDirection { Horizontal }
 
 	protected float mFillAmount = 1;
 	public Type type;
 	public FillDirection fillDirection;
-	public Flip flip;
-	public bool invert;
-	public bool fillCenter = true;
 	public float fillAmount { get { return mFillAmount; } set { mFillAmount = Mathf.Clamp01(value); } }
 
 	internal string Fill() { return type == Type.Filled && mFillAmount < 1 ? " fill " + mFillAmount.ToString("0.##") : ""; }

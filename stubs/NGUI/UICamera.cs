@@ -4,26 +4,13 @@
 using UnityEngine;
 
 public class UICamera : MonoBehaviour {
-	public enum EventType { World_3D, UI_3D, World_2D, UI_2D }
-
-	public EventType eventType = EventType.UI_3D;
-	public int eventReceiverMask = -1;
-	public bool useMouse = true, useTouch = true, allowMultiTouch = true, useKeyboard = true, useController;
-	public float mouseDragThreshold = 4, mouseClickThreshold = 10, touchDragThreshold = 40, touchClickThreshold = 40;
+	public float mouseDragThreshold = 4, mouseClickThreshold = 10;
 
 	public static UICamera current;
-	public static Camera currentCamera;
-	public static int currentTouchID = -100;
-	public static Vector2 lastTouchPosition;
-	public static Vector3 lastWorldPosition;
-	public static GameObject hoveredObject, genericEventHandler, fallThrough;
-	public static bool isDragging;
+	public static GameObject genericEventHandler, fallThrough;
 	static GameObject sSelected, sPressed;
 	static Vector2 sPressPos, sLastPos;
 	static bool sDragStarted;
-
-	public Camera cachedCamera { get { return GetComponent<Camera>(); } }
-	public static bool inputHasFocus { get { return UIInput.selection != null; } }
 
 	public static GameObject selectedObject {
 		get { return sSelected; }
@@ -45,21 +32,19 @@ public class UICamera : MonoBehaviour {
 	void Update() {
 		if (current != null && current != this && current.isActiveAndEnabled) return;
 		current = this;
-		currentCamera = cachedCamera;
 		Vector2 pos = new Vector2(Input.mousePosition.x - Screen.width / 2f, Input.mousePosition.y - Screen.height / 2f);
 		if (Input.GetMouseButtonDown(0)) {
-			currentTouchID = -1;
-			lastTouchPosition = sPressPos = sLastPos = pos;
+			sPressPos = sLastPos = pos;
 			sDragStarted = false;
-			sPressed = hoveredObject = Raycast(pos);
+			sPressed = Raycast(pos);
 			if (sPressed == null) sPressed = fallThrough;
 			selectedObject = sPressed;
 			Notify(sPressed, "OnPress", true);
 		} else if (sPressed != null && (Input.GetMouseButton(0) || Input.GetMouseButtonUp(0))) {
 			Vector2 delta = pos - sLastPos;
-			lastTouchPosition = sLastPos = pos;
+			sLastPos = pos;
 			if (!sDragStarted && (pos - sPressPos).magnitude > mouseDragThreshold) {
-				sDragStarted = isDragging = true;
+				sDragStarted = true;
 				Notify(sPressed, "OnDragStart", null);
 			}
 			if (sDragStarted && delta.sqrMagnitude > 0) Notify(sPressed, "OnDrag", delta);
@@ -70,15 +55,13 @@ public class UICamera : MonoBehaviour {
 			if (sDragStarted) Notify(pressed, "OnDragEnd", null);
 			Notify(pressed, "OnPress", false);
 			if ((pos - sPressPos).magnitude < mouseClickThreshold && Raycast(pos) == pressed) Notify(pressed, "OnClick", null);
-			isDragging = sDragStarted = false;
-			currentTouchID = -100;
+			sDragStarted = false;
 		}
 	}
 
 	// The topmost object with a collider holding the point (UI space = layout pixels).
 	public static GameObject Raycast(Vector2 pos) {
 		Vector3 world = new Vector3(pos.x, pos.y, 0);
-		lastWorldPosition = world;
 		GameObject best = null;
 		long bestDepth = long.MinValue;
 		foreach (GameObject go in Player.sObjects) {

@@ -7,7 +7,7 @@ using System.Text;
 using UnityEngine;
 
 public class UIDrawCall : MonoBehaviour {
-	public enum Clipping { None = 0, TextureMask = 1, SoftClip = 3, ConstrainButDontClip = 4 }
+	public enum Clipping { None = 0, TextureMask = 1, SoftClip = 3 }
 
 	internal static string Screen() {
 		List<(long, int, UIWidget)> shown = new List<(long, int, UIWidget)>();

@@ -5,21 +5,15 @@ using System.Collections.Generic;
 using UnityEngine;
 
 public class UIInput : MonoBehaviour {
-	public enum InputType { Standard, AutoCorrect, Password }
-	public enum KeyboardType { Default, ASCIICapable, NumbersAndPunctuation, URL, NumberPad, PhonePad, NamePhonePad, EmailAddress }
-	public enum Validation { None, Integer, Float, Alphanumeric, Username, Name, Filename }
-	public enum OnReturnKey { Default, Submit, NewLine }
+	public enum InputType { Standard, Password }
+	public enum Validation { None, Integer, Float, Alphanumeric, Username, Filename }
 
 	public static UIInput current, selection;
 	public UILabel label;
 	public InputType inputType;
-	public KeyboardType keyboardType;
 	public Validation validation;
-	public OnReturnKey onReturnKey;
 	public int characterLimit;
-	public string savedAs;
-	public bool hideInput;
-	public Color activeTextColor = Color.white, caretColor = new Color(1, 1, 1, 0.8f), selectionColor = new Color(1, 0.87f, 0.55f, 0.5f);
+	public Color caretColor = new Color(1, 1, 1, 0.8f);
 	public List<EventDelegate> onSubmit = new List<EventDelegate>(), onChange = new List<EventDelegate>();
 	string mValue = "", mDefaultText;
 
@@ -79,7 +73,6 @@ public class UIInput : MonoBehaviour {
 		EventDelegate.Execute(list);
 		current = was;
 	}
-	public void RemoveFocus() { isSelected = false; }
 
 	public void UpdateLabel() {
 		if (label == null) return;

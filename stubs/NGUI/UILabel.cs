@@ -3,33 +3,25 @@
 using UnityEngine;
 
 public class UILabel : UIWidget {
-	public enum Effect { None, Shadow, Outline, Outline8 }
-	public enum Overflow { ShrinkContent, ClampContent, ResizeFreely, ResizeHeight }
+	public enum Effect { None, Outline }
+	public enum Overflow { ShrinkContent, ResizeFreely, ResizeHeight }
 
 	string mText = "";
-	int mFontSize = 16, mSpacingX, mSpacingY, mOverflowWidth, mMaxLines;
+	int mFontSize = 16, mSpacingX, mSpacingY, mMaxLines;
 	Overflow mOverflow = Overflow.ShrinkContent;
-	public Font trueTypeFont;
-	public UIFont bitmapFont;
 	public FontStyle fontStyle;
-	public NGUIText.Alignment alignment;
 	public Effect effectStyle;
 	public Color effectColor = Color.black;
 	public Vector2 effectDistance = Vector2.one;
 	public bool supportEncoding = true;
 	public bool multiLine = true;
-	public bool applyGradient;
-	public Color gradientTop = Color.white, gradientBottom = Color.white;
 
 	public string text { get { return mText; } set { mText = value ?? ""; ProcessText(); } }
 	public int fontSize { get { return mFontSize; } set { mFontSize = value; ProcessText(); } }
 	public int spacingX { get { return mSpacingX; } set { mSpacingX = value; ProcessText(); } }
 	public int spacingY { get { return mSpacingY; } set { mSpacingY = value; ProcessText(); } }
 	public Overflow overflowMethod { get { return mOverflow; } set { mOverflow = value; ProcessText(); } }
-	// The widest a ResizeFreely label grows before it wraps (0: no limit).
-	public int overflowWidth { get { return mOverflowWidth; } set { mOverflowWidth = value; ProcessText(); } }
 	public int maxLineCount { get { return mMaxLines; } set { mMaxLines = value; ProcessText(); } }
-	public Object ambigiousFont { get { return (Object)bitmapFont ?? trueTypeFont; } set { trueTypeFont = value as Font; bitmapFont = value as UIFont; } }
 	public override int width { get { return base.width; } set { base.width = value; ProcessText(); } }
 
 	// The text as shown: colour codes and symbols stripped, wrapped, cut to maxLineCount.
@@ -37,7 +29,7 @@ public class UILabel : UIWidget {
 	public Vector2 printedSize { get; private set; }
 	public void ProcessText() {
 		string[] lines = (supportEncoding ? NGUIText.StripSymbols(mText) : mText).Split('\n');
-		int wrap = mOverflow == Overflow.ResizeFreely ? mOverflowWidth : mWidth;
+		int wrap = mOverflow == Overflow.ResizeFreely ? 0 : mWidth;
 		System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
 		float widest = 0;
 		foreach (string line in lines) {

@@ -4,18 +4,14 @@ using System.Collections.Generic;
 using UnityEngine;
 
 public class UIPanel : UIRect {
-	public enum RenderQueue { Automatic, StartAt, Explicit, BuildQueue }
+	public enum RenderQueue { Automatic, BuildQueue }
 
 	float mAlpha = 1;
 	public int depth;
-	public int sortingOrder;
 	public RenderQueue renderQueue = RenderQueue.Automatic;
-	public int startingRenderQueue = 3000;
 	public UIDrawCall.Clipping clipping = UIDrawCall.Clipping.None;
 	public Vector4 baseClipRegion;
 	public Vector2 clipOffset;
-	public Vector2 clipSoftness = new Vector2(4, 4);
-	public bool widgetsAreStatic, cullWhileDragging, useSortingOrder;
 	public override float alpha { get { return mAlpha; } set { mAlpha = Mathf.Clamp01(value); } }
 
 	// The live panels of the scene.
@@ -35,7 +31,6 @@ public class UIPanel : UIRect {
 	public Vector4 finalClipRegion {
 		get { return hasClipping ? new Vector4(baseClipRegion.x + clipOffset.x, baseClipRegion.y + clipOffset.y, baseClipRegion.z, baseClipRegion.w) : new Vector4(0, 0, Screen.width, Screen.height); }
 	}
-	public Vector2 GetViewSize() { Vector4 c = finalClipRegion; return new Vector2(c.z, c.w); }
 	// The clip region in this panel's local space: left, bottom, right, top.
 	internal Vector4 ClipRect { get { Vector4 c = finalClipRegion; return new Vector4(c.x - c.z / 2, c.y - c.w / 2, c.x + c.z / 2, c.y + c.w / 2); } }
 
@@ -63,8 +58,4 @@ public class UIPanel : UIRect {
 		}
 		return true;
 	}
-
-	public void Refresh() { }
-	public void SetDirty() { }
-	public void RebuildAllDrawCalls() { }
 }

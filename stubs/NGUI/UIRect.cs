@@ -3,8 +3,6 @@ using UnityEngine;
 
 public abstract class UIRect : MonoBehaviour {
 	public abstract float alpha { get; set; }
-	public GameObject cachedGameObject { get { return gameObject; } }
-	public Transform cachedTransform { get { return transform; } }
 
 	// The nearest widget or panel above this one.
 	public UIRect parent {
@@ -17,5 +15,4 @@ public abstract class UIRect : MonoBehaviour {
 		}
 	}
 	public float finalAlpha { get { UIRect p = parent; return alpha * (p == null ? 1 : p.finalAlpha); } }
-	public UIRoot root { get { return GetComponentInParent<UIRoot>(); } }
 }

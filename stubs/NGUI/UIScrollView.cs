@@ -1,25 +1,22 @@
 // Stand-in for NGUI's UIScrollView, on a clipping panel: a drag moves the panel's object and shifts its clipOffset
-// back, so the content moves inside a clip region that stays put. On release (or while dragging, without the
-// spring) the content is put back within the clip region at once; there is no momentum.
+// back, so the content moves inside a clip region that stays put. On release the content is put back
+// within the clip region at once; there is no momentum.
 using UnityEngine;
 
 public class UIScrollView : MonoBehaviour {
 	public enum Movement { Horizontal, Vertical, Unrestricted, Custom }
-	public enum DragEffect { None, Momentum, MomentumAndSpring }
+	public enum DragEffect { MomentumAndSpring }
 	public delegate void OnDragNotification();
 
 	public Movement movement = Movement.Horizontal;
 	public DragEffect dragEffect = DragEffect.MomentumAndSpring;
-	public bool restrictWithinPanel = true, disableDragIfFits, smoothDragStart = true, iOSDragEmulation = true;
-	public float momentumAmount = 35, scrollWheelFactor = 0.25f;
+	public bool restrictWithinPanel = true, disableDragIfFits;
+	public float momentumAmount = 35;
 	public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
 	public Vector2 customMovement = new Vector2(1, 0);
 	public OnDragNotification onDragStarted, onDragFinished, onStoppedMoving;
-	bool mPressed;
 
 	public UIPanel panel { get { return GetComponent<UIPanel>(); } }
-	public bool isDragging { get { return mPressed; } }
-	public Vector3 currentMomentum { get { return Vector3.zero; } set { } }
 	public bool canMoveHorizontally { get { return movement == Movement.Horizontal || movement == Movement.Unrestricted || movement == Movement.Custom && customMovement.x != 0; } }
 	public bool canMoveVertically { get { return movement == Movement.Vertical || movement == Movement.Unrestricted || movement == Movement.Custom && customMovement.y != 0; } }
 	// The content, in the panel's local space.
@@ -34,7 +31,6 @@ public class UIScrollView : MonoBehaviour {
 	}
 
 	public void Press(bool pressed) {
-		mPressed = pressed;
 		if (pressed) { if (onDragStarted != null) onDragStarted(); return; }
 		if (restrictWithinPanel) RestrictWithinBounds(true);
 		if (onDragFinished != null) onDragFinished();
@@ -46,16 +42,12 @@ public class UIScrollView : MonoBehaviour {
 		Vector3 move = new Vector3(canMoveHorizontally ? delta.x : 0, canMoveVertically ? delta.y : 0);
 		if (movement == Movement.Custom) move = new Vector3(delta.x * customMovement.x, delta.y * customMovement.y);
 		MoveRelative(move);
-		if (restrictWithinPanel && dragEffect != DragEffect.MomentumAndSpring) RestrictWithinBounds(true);
 	}
 
 	public virtual void MoveRelative(Vector3 relative) {
 		transform.localPosition += relative;
 		UIPanel p = panel;
 		if (p != null) p.clipOffset -= new Vector2(relative.x, relative.y);
-	}
-	public void MoveAbsolute(Vector3 absolute) {
-		MoveRelative(transform.InverseTransformPoint(absolute) - transform.InverseTransformPoint(Vector3.zero));
 	}
 
 	// Content smaller than the clip region sits at contentPivot; larger content leaves no gap at an edge.
@@ -73,23 +65,4 @@ public class UIScrollView : MonoBehaviour {
 		if (b1 - b0 <= c1 - c0) return c0 + pv * (c1 - c0 - (b1 - b0)) - b0;
 		return b0 > c0 ? c0 - b0 : b1 < c1 ? c1 - b1 : 0;
 	}
-
-	// 0..1 across the scrollable range: x 0 = left edges together, y 0 = top edges together.
-	public void SetDragAmount(float x, float y, bool updateScrollbars) {
-		if (panel == null) return;
-		Bounds b = bounds;
-		Vector4 c = panel.ClipRect;
-		float dx = canMoveHorizontally ? c.x - x * (b.size.x - (c.z - c.x)) - b.min.x : 0;
-		float dy = canMoveVertically ? c.w + y * (b.size.y - (c.w - c.y)) - b.max.y : 0;
-		MoveRelative(new Vector3(dx, dy));
-	}
-	public void ResetPosition() {
-		Vector2 pv = NGUIMath.GetPivotOffset(contentPivot);
-		SetDragAmount(pv.x, 1 - pv.y, false);
-	}
-	public void InvalidateBounds() { }
-	public void UpdatePosition() { }
-	public void UpdateScrollbars() { }
-	public void DisableSpring() { }
-	public void Scroll(float delta) { }
 }

@@ -1,7 +1,5 @@
 // Stand-in for NGUI's UISprite: a sprite of an atlas, known here by the atlas and sprite names. On a blank
 // placeholder (missing art) the sprite is named after its object.
-using UnityEngine;
-
 public class UISprite : UIBasicSprite {
 	string mSpriteName;
 	public UIAtlas atlas;
@@ -9,6 +7,5 @@ public class UISprite : UIBasicSprite {
 		get { return mSpriteName ?? (gameObject.mBlank ? name.Replace("(Clone)", "") : ""); }
 		set { mSpriteName = value; }
 	}
-	public bool isValid { get { return atlas != null && !string.IsNullOrEmpty(spriteName); } }
 	internal override string Describe() { return "sprite " + (atlas == null ? "" : atlas.name) + "/" + spriteName; }
 }

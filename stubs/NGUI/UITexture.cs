@@ -4,7 +4,6 @@ using UnityEngine;
 public class UITexture : UIBasicSprite {
 	Texture mTexture;
 	Material mMat;
-	public Shader shader;
 	public override Texture mainTexture { get { return mTexture ?? (mMat == null ? null : mMat.mainTexture); } set { mTexture = value; } }
 	public override Material material { get { return mMat; } set { mMat = value; } }
 	public override void MakePixelPerfect() {

@@ -14,7 +14,6 @@ public abstract class UITweener : MonoBehaviour {
 	public AnimationCurve animationCurve;
 	public bool ignoreTimeScale = true, steeperCurves;
 	public float delay, duration = 1;
-	public int tweenGroup;
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
 	public GameObject eventReceiver;
 	public string callWhenFinished;
@@ -29,8 +28,6 @@ public abstract class UITweener : MonoBehaviour {
 			return mAmountPerDelta;
 		}
 	}
-	public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); } }
-	public bool isForward { get { return amountPerDelta > 0; } }
 
 	protected virtual void Start() { Update(); }
 
@@ -78,26 +75,6 @@ public abstract class UITweener : MonoBehaviour {
 	}
 
 	protected abstract void OnUpdate(float factor, bool isFinished);
-
-	public void Play(bool forward) {
-		mAmountPerDelta = Mathf.Abs(amountPerDelta) * (forward ? 1 : -1);
-		enabled = true;
-		Update();
-	}
-	public void PlayForward() { Play(true); }
-	public void PlayReverse() { Play(false); }
-	public void Toggle() { mAmountPerDelta = mFactor > 0 ? -amountPerDelta : Mathf.Abs(amountPerDelta); enabled = true; }
-	public void ResetToBeginning() {
-		mStarted = false;
-		mFactor = amountPerDelta < 0 ? 1 : 0;
-		Sample(mFactor, false);
-	}
-	public virtual void SetStartToCurrentValue() { }
-	public virtual void SetEndToCurrentValue() { }
-
-	public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
-	public void AddOnFinished(EventDelegate.Callback del) { EventDelegate.Add(onFinished, del); }
-	public void RemoveOnFinished(EventDelegate del) { EventDelegate.Remove(onFinished, del); }
 
 	// The tween of that type on the object (added if missing), set to play once from the start.
 	public static T Begin<T>(GameObject go, float duration) where T : UITweener { return Begin<T>(go, duration, 0); }

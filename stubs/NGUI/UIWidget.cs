@@ -3,7 +3,7 @@
 using UnityEngine;
 
 public class UIWidget : UIRect {
-	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right }
 
 	static UIWidget() { Player.sDraw = UIDrawCall.Screen; }
 
@@ -11,12 +11,10 @@ public class UIWidget : UIRect {
 	protected Pivot mPivot = Pivot.Center;
 	protected int mWidth = 100, mHeight = 100, mDepth;
 	public bool autoResizeBoxCollider;
-	public bool keepAspectRatio;
 
 	public Color color { get { return mColor; } set { mColor = value; } }
 	public override float alpha { get { return mColor.a; } set { mColor.a = value; } }
 	public Pivot pivot { get { return mPivot; } set { mPivot = value; } }
-	public Pivot rawPivot { get { return mPivot; } set { mPivot = value; } }
 	public int depth { get { return mDepth; } set { mDepth = value; } }
 	public virtual int width { get { return mWidth; } set { mWidth = Mathf.Max(value, minWidth); Changed(); } }
 	public virtual int height { get { return mHeight; } set { mHeight = Mathf.Max(value, minHeight); Changed(); } }
@@ -25,14 +23,12 @@ public class UIWidget : UIRect {
 	public void SetDimensions(int w, int h) { width = w; height = h; }
 	protected virtual void Changed() { if (autoResizeBoxCollider) ResizeCollider(); }
 	public void ResizeCollider() { if (gameObject.Has<BoxCollider>() != null) NGUITools.UpdateWidgetCollider(gameObject); }
-	public virtual void MarkAsChanged() { }
 	public virtual void MakePixelPerfect() { }
 
 	public virtual Material material { get; set; }
 	public virtual Texture mainTexture { get { return material == null ? null : material.mainTexture; } set { } }
 
 	public Vector2 pivotOffset { get { return NGUIMath.GetPivotOffset(mPivot); } }
-	public Vector2 localSize { get { return new Vector2(width, height); } }
 	// left, bottom, right, top in local space
 	public Vector4 drawingDimensions {
 		get {

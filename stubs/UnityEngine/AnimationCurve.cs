@@ -5,13 +5,7 @@ using System.Collections.Generic;
 namespace UnityEngine {
 	public class AnimationCurve {
 		List<Keyframe> mKeys = new List<Keyframe>();
-		public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
-		public Keyframe[] keys {
-			get { return mKeys.ToArray(); }
-			set { mKeys = new List<Keyframe>(value); mKeys.Sort((a, b) => a.time.CompareTo(b.time)); }
-		}
 		public int length { get { return mKeys.Count; } }
-		public int AddKey(float time, float value) { mKeys.Add(new Keyframe(time, value)); keys = keys; return mKeys.FindIndex(k => k.time == time); }
 		public float Evaluate(float t) {
 			if (mKeys.Count == 0) return 0;
 			if (t <= mKeys[0].time) return mKeys[0].value;
@@ -23,20 +17,9 @@ namespace UnityEngine {
 			}
 			return mKeys[mKeys.Count - 1].value;
 		}
-		public static AnimationCurve Linear(float t0, float v0, float t1, float v1) {
-			float k = t1 == t0 ? 0 : (v1 - v0) / (t1 - t0);
-			return new AnimationCurve(new Keyframe(t0, v0, 0, k), new Keyframe(t1, v1, k, 0));
-		}
-		public static AnimationCurve EaseInOut(float t0, float v0, float t1, float v1) {
-			return new AnimationCurve(new Keyframe(t0, v0), new Keyframe(t1, v1));
-		}
 	}
 
 	public struct Keyframe {
 		public float time, value, inTangent, outTangent;
-		public Keyframe(float time, float value) : this(time, value, 0, 0) { }
-		public Keyframe(float time, float value, float inTangent, float outTangent) {
-			this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent;
-		}
 	}
 }

@@ -7,11 +7,7 @@ namespace UnityEngine {
 	public static class Application {
 		public static string persistentDataPath = Environment.GetEnvironmentVariable("VELDETOR_DATA") is string s && s.Length > 0
 			? s : Path.Combine(Path.GetTempPath(), "VeldeTor");
-		public static RuntimePlatform platform = RuntimePlatform.Android;
-		public static int targetFrameRate = 30;
 		public static void OpenURL(string url) { Player.sOut.WriteLine("open " + url); }
 		public static void Quit() { Player.sQuit = true; }
 	}
-
-	public enum RuntimePlatform { WindowsEditor, WindowsPlayer, Android, IPhonePlayer, OSXEditor }
 }

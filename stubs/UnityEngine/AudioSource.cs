@@ -3,15 +3,13 @@
 namespace UnityEngine {
 	public class AudioSource : Behaviour {
 		public AudioClip clip;
-		public float volume = 1, pitch = 1;
-		public bool loop, mute, playOnAwake = true;
+		public float volume = 1;
+		public bool loop;
 		float mStart = -1;
 		public bool isPlaying { get { return mStart >= 0 && (loop || Time.time < mStart + (clip == null ? 0 : clip.length)); } }
 		public void Play() { mStart = Time.time; }
 		public void Stop() { mStart = -1; }
-		public void Pause() { mStart = -1; }
 		public void PlayOneShot(AudioClip c) { }
-		public void PlayOneShot(AudioClip c, float volumeScale) { }
 	}
 
 	public class AudioClip : Object {

@@ -4,22 +4,6 @@ namespace UnityEngine {
 	public class Camera : Behaviour {
 		public bool orthographic = true;
 		public float orthographicSize = 5;
-		public float depth;
-		public float nearClipPlane = 0.3f, farClipPlane = 1000;
-		public int cullingMask = -1;
-		public Color backgroundColor = Color.black;
-		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
-		public float aspect { get { return (float)Screen.width / Screen.height; } }
-		public int pixelWidth { get { return Screen.width; } }
-		public int pixelHeight { get { return Screen.height; } }
-
-		public static Camera main {
-			get {
-				foreach (GameObject go in Player.sObjects)
-					if (!go.mDead && go.tag == "MainCamera" && go.activeInHierarchy) return go.GetComponent<Camera>();
-				return null;
-			}
-		}
 
 		float PixelsPerUnit { get { return Screen.height / 2f / orthographicSize; } }
 		public Vector3 WorldToScreenPoint(Vector3 p) {
@@ -33,5 +17,5 @@ namespace UnityEngine {
 		}
 	}
 
-	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
+	public enum CameraClearFlags { Depth = 3 }
 }

@@ -3,7 +3,6 @@
 namespace UnityEngine {
 	public class Collider : Component {
 		public bool enabled = true;
-		public bool isTrigger;
 	}
 
 	public class BoxCollider : Collider {

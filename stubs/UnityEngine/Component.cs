@@ -5,17 +5,12 @@ namespace UnityEngine {
 		public GameObject gameObject { get { return mGo; } }
 		public Transform transform { get { return mGo.transform; } }
 		public override string name { get { return mGo.name; } set { mGo.name = value; } }
-		public string tag { get { return mGo.tag; } set { mGo.tag = value; } }
 		// The old (Unity 4) shortcut.
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public T GetComponent<T>() { return mGo.GetComponent<T>(); }
 		public Component GetComponent(System.Type type) { return mGo.GetComponent(type); }
-		public T[] GetComponents<T>() { return mGo.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return mGo.GetComponentInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>() { return mGo.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return mGo.GetComponentsInChildren<T>(includeInactive); }
 		public T GetComponentInParent<T>() { return mGo.GetComponentInParent<T>(); }
-		public void SendMessage(string method) { mGo.SendMessage(method); }
-		public void SendMessage(string method, object value) { mGo.SendMessage(method, value); }
 	}
 }

@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.YieldInstruction, Coroutine, WaitForSeconds, WaitForEndOfFrame and
-// CustomYieldInstruction (Unity engine, not available here): what a coroutine may yield.
+// Stand-in for UnityEngine.YieldInstruction, Coroutine, WaitForSeconds and CustomYieldInstruction
+// (Unity engine, not available here): what a coroutine may yield.
 using System.Collections;
 
 namespace UnityEngine {
@@ -18,8 +18,6 @@ namespace UnityEngine {
 		internal float mSeconds;
 		public WaitForSeconds(float seconds) { mSeconds = seconds; }
 	}
-
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
 
 	public abstract class CustomYieldInstruction : IEnumerator {
 		public abstract bool keepWaiting { get; }

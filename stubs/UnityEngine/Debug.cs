@@ -4,10 +4,7 @@ namespace UnityEngine {
 		public static bool logEnabled = true;
 		static void Write(string kind, object message) { if (logEnabled) System.Console.Error.WriteLine(kind + message); }
 		public static void Log(object message) { Write("", message); }
-		public static void LogWarning(object message) { Write("warning: ", message); }
 		public static void LogError(object message) { Write("error: ", message); }
 		public static void LogException(System.Exception e) { Write("exception: ", e); }
-		public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
-		public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
 	}
 }

@@ -1,9 +1,4 @@
-// Stand-in for UnityEngine.Font and FontStyle (Unity engine, not available here): a name only.
+// Stand-in for UnityEngine.FontStyle (Unity engine, not available here).
 namespace UnityEngine {
-	public class Font : Object {
-		public Font() { }
-		public Font(string name) { this.name = name; }
-	}
-
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
+	public enum FontStyle { Normal, Bold }
 }

@@ -14,9 +14,6 @@ namespace UnityEngine {
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, false) { }
-		public GameObject(string name, params Type[] components) : this(name, false) {
-			foreach (Type t in components) AddComponent(t);
-		}
 		internal GameObject(string name, bool asset) {
 			this.name = name;
 			mAsset = asset;
@@ -27,12 +24,10 @@ namespace UnityEngine {
 		}
 
 		public Transform transform { get { return (Transform)mComps[0]; } }
-		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return mActive; } }
 		public bool activeInHierarchy {
 			get { return mActive && !mAsset && !mDead && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
-		public bool isStatic { get; set; }
 
 		public void SetActive(bool value) {
 			if (mActive == value) return;
@@ -66,11 +61,6 @@ namespace UnityEngine {
 			foreach (Component c in mComps) if (c.GetType().Name == type) return c;
 			return null;
 		}
-		public T[] GetComponents<T>() {
-			List<T> list = new List<T>();
-			foreach (Component c in mComps) if (c is T) list.Add((T)(object)c);
-			return list.ToArray();
-		}
 		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
 		public T GetComponentInChildren<T>(bool includeInactive) {
 			T[] all = GetComponentsInChildren<T>(includeInactive);
@@ -95,29 +85,9 @@ namespace UnityEngine {
 		}
 
 		// Calls the method of that name on every MonoBehaviour of this object.
-		public void SendMessage(string method) { SendMessage(method, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string method, object value) { SendMessage(method, value, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string method, object value, SendMessageOptions options) {
 			foreach (Component c in mComps.ToArray()) if (c is MonoBehaviour && !c.mDead) Player.Call(c, method, value);
-		}
-		public void BroadcastMessage(string method, object value) {
-			foreach (MonoBehaviour m in GetComponentsInChildren<MonoBehaviour>()) if (!m.mDead) Player.Call(m, method, value);
-		}
-
-		// By name, or a path "a/b/c" from a root.
-		public static GameObject Find(string name) {
-			string[] parts = name.Trim('/').Split('/');
-			foreach (GameObject go in Player.sObjects) {
-				if (go.mDead || !go.activeInHierarchy || go.transform.parent != null) continue;
-				Transform t = parts.Length == 1 ? Search(go.transform, parts[0]) : go.name == parts[0] ? go.transform.Find(string.Join("/", parts, 1, parts.Length - 1)) : null;
-				if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
-			}
-			return null;
-		}
-		static Transform Search(Transform t, string name) {
-			if (t.name == name) return t;
-			foreach (Transform c in t.mChildren) { Transform f = Search(c, name); if (f != null) return f; }
-			return null;
 		}
 
 		internal GameObject Clone(Transform parent) {

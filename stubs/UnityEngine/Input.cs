@@ -8,8 +8,5 @@ namespace UnityEngine {
 		public static bool GetMouseButton(int button) { return button == 0 && sHeld; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && sDown; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && sUp; }
-		public static bool GetKeyDown(KeyCode key) { return false; }
 	}
-
-	public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Delete = 127, Mouse0 = 323 }
 }

@@ -14,6 +14,5 @@ namespace UnityEngine {
 	}
 
 	public class Shader : Object {
-		public static Shader Find(string name) { return new Shader { name = name }; }
 	}
 }

@@ -6,9 +6,5 @@ namespace UnityEngine {
 	public class MonoBehaviour : Behaviour {
 		internal bool mStarted;
 		public Coroutine StartCoroutine(IEnumerator routine) { return Player.Start(this, routine); }
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.mDone = true; }
-		public void StopCoroutine(IEnumerator routine) { Player.Stop(this, routine); }
-		public void StopAllCoroutines() { Player.Stop(this, null); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

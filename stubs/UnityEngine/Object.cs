@@ -12,7 +12,6 @@ namespace UnityEngine {
 			return an || bn ? an && bn : (object)a == (object)b;
 		}
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
-		public static implicit operator bool(Object o) { return o != null; }
 		public override bool Equals(object o) { return ReferenceEquals(this, o) || o == null && mDead; }
 		public override int GetHashCode() { return GetInstanceID(); }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
@@ -21,11 +20,7 @@ namespace UnityEngine {
 		public static void Destroy(Object o, float t) { if ((object)o != null) Player.Kill(o, t); }
 		public static void Destroy(Object o) { Destroy(o, 0); }
 		public static void DestroyImmediate(Object o, bool allowDestroyingAssets) { if ((object)o != null) Player.KillNow(o); }
-		public static void DestroyImmediate(Object o) { DestroyImmediate(o, false); }
-		public static void DontDestroyOnLoad(Object o) { }
 
-		public static Object Instantiate(Object o) { return Clone(o, null); }
-		public static Object Instantiate(Object o, Transform parent) { return Clone(o, parent); }
 		public static Object Instantiate(Object o, Vector3 position, Quaternion rotation) {
 			Object c = Clone(o, null);
 			Transform t = c is GameObject ? ((GameObject)c).transform : c is Component ? ((Component)c).transform : null;
@@ -33,7 +28,6 @@ namespace UnityEngine {
 			return c;
 		}
 		public static T Instantiate<T>(T o) where T : Object { return (T)Clone(o, null); }
-		public static T Instantiate<T>(T o, Transform parent) where T : Object { return (T)Clone(o, parent); }
 
 		static Object Clone(Object o, Transform parent) {
 			if (o is GameObject) return ((GameObject)o).Clone(parent);

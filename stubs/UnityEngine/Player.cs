@@ -194,10 +194,6 @@ namespace UnityEngine {
 			return co;
 		}
 
-		internal static void Stop(MonoBehaviour owner, IEnumerator routine) {
-			foreach (Coroutine co in sRoutines) if (co.mOwner == owner && (routine == null || co.mRoutine == routine)) co.mDone = true;
-		}
-
 		static void Step(Coroutine co) {
 			if (co.mDone || co.mFrame == Time.frameCount) return;
 			if ((object)co.mOwner != null && (co.mOwner.mDead || co.mOwner.mGo.mDead)) { co.mDone = true; return; }

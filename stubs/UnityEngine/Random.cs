@@ -4,7 +4,5 @@ namespace UnityEngine {
 		static System.Random sRandom = new System.Random(1);
 		public static void InitState(int seed) { sRandom = new System.Random(seed); }
 		public static int Range(int min, int max) { return max <= min ? min : sRandom.Next(min, max); }
-		public static float Range(float min, float max) { return min + (float)sRandom.NextDouble() * (max - min); }
-		public static float value { get { return (float)sRandom.NextDouble(); } }
 	}
 }

@@ -10,7 +10,6 @@ namespace UnityEngine {
 		public static string root = Path.Combine(AppContext.BaseDirectory, "Resources");
 		static Dictionary<string, Object> sLoaded = new Dictionary<string, Object>();
 
-		public static Object Load(string path) { return Load(path, typeof(Object)); }
 		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 		public static Object Load(string path, Type type) {
 			if (type == typeof(Texture)) type = typeof(Texture2D);
@@ -58,19 +57,6 @@ namespace UnityEngine {
 			return null;
 		}
 
-		public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest { asset = Load(path, type) }; }
-		public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-		public static void UnloadAsset(Object o) { }
-		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 		internal static void Clear() { sLoaded.Clear(); }
-	}
-
-	public class AsyncOperation : YieldInstruction {
-		public bool isDone { get { return true; } }
-		public float progress { get { return 1; } }
-	}
-
-	public class ResourceRequest : AsyncOperation {
-		public Object asset;
 	}
 }

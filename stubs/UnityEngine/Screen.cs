@@ -3,9 +3,5 @@ namespace UnityEngine {
 	public static class Screen {
 		public static int width = 1136;
 		public static int height = 640;
-		public static float dpi = 160;
-		public static bool fullScreen = true;
-		public static int sleepTimeout;
-		public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
 	}
 }

@@ -6,7 +6,6 @@ namespace UnityEngine {
 		public static float deltaTime { get { return Step * timeScale; } }
 		public static float unscaledDeltaTime { get { return Step; } }
 		public static float time { get; internal set; }
-		public static float unscaledTime { get { return realtimeSinceStartup; } }
 		public static float realtimeSinceStartup { get; internal set; }
 		public static int frameCount { get; internal set; }
 	}

@@ -12,7 +12,6 @@ namespace UnityEngine {
 		public Vector3 localScale = Vector3.one;
 
 		public Transform parent { get { return mParent; } set { SetParent(value, true); } }
-		public void SetParent(Transform p) { SetParent(p, true); }
 		public void SetParent(Transform p, bool worldPositionStays) {
 			if (p == mParent) return;
 			Vector3 pos = position, scale = lossyScale;
@@ -31,28 +30,8 @@ namespace UnityEngine {
 		}
 		static float Div(float a, float b) { return b == 0 ? a : a / b; }
 
-		public Transform root { get { return mParent == null ? this : mParent.root; } }
-		public int childCount { get { return mChildren.Count; } }
 		public Transform GetChild(int index) { return mChildren[index]; }
 		public IEnumerator GetEnumerator() { return mChildren.ToArray().GetEnumerator(); }
-		public int GetSiblingIndex() { return mParent == null ? 0 : mParent.mChildren.IndexOf(this); }
-		public void SetAsLastSibling() { if (mParent != null) { mParent.mChildren.Remove(this); mParent.mChildren.Add(this); } }
-		public void SetAsFirstSibling() { if (mParent != null) { mParent.mChildren.Remove(this); mParent.mChildren.Insert(0, this); } }
-		public bool IsChildOf(Transform p) {
-			for (Transform t = this; t != null; t = t.mParent) if (t == p) return true;
-			return false;
-		}
-		// A direct child by name, or a path "a/b".
-		public Transform Find(string path) {
-			Transform t = this;
-			foreach (string part in path.Split('/')) {
-				Transform found = null;
-				foreach (Transform c in t.mChildren) if (c.name == part && !c.mDead) { found = c; break; }
-				if (found == null) return null;
-				t = found;
-			}
-			return t;
-		}
 
 		public Vector3 position {
 			get { return mParent == null ? localPosition : mParent.TransformPoint(localPosition); }
@@ -63,7 +42,6 @@ namespace UnityEngine {
 			set { localRotation = mParent == null ? value : Quaternion.Inverse(mParent.rotation) * value; }
 		}
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 lossyScale { get { return mParent == null ? localScale : Vector3.Scale(mParent.lossyScale, localScale); } }
 
 		public Vector3 TransformPoint(Vector3 p) {

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.WWW and WWWForm (Unity engine, not available here): http(s) and file:// for real. The
+// Stand-in for UnityEngine.WWW (Unity engine, not available here): http(s) and file:// for real. The
 // request starts at once; reading any result waits until it is done, so a coroutine yielding it resumes on the
 // next frame with the answer, and a run repeats.
 using System;
@@ -17,8 +17,6 @@ namespace UnityEngine {
 		public Dictionary<string, string> responseHeaders = new Dictionary<string, string>();
 
 		public WWW(string url) : this(url, null, null) { }
-		public WWW(string url, byte[] postData) : this(url, postData, null) { }
-		public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
 		public WWW(string url, byte[] postData, Dictionary<string, string> headers) {
 			this.url = url;
 			mTask = Task.Run(() => Fetch(postData, headers));
@@ -54,12 +52,9 @@ namespace UnityEngine {
 
 		void Done() { mTask.Wait(); }
 		public bool isDone { get { Done(); return true; } }
-		public float progress { get { Done(); return 1; } }
 		public string error { get { Done(); return mError; } }
 		public byte[] bytes { get { Done(); return mBytes; } }
 		public string text { get { Done(); return Decode(mBytes); } }
-		public int bytesDownloaded { get { return bytes.Length; } }
-		public Texture2D texture { get { Texture2D t = new Texture2D(); t.LoadImage(bytes); return t; } }
 		public override bool keepWaiting { get { return !isDone; } }
 		public void Dispose() { }
 
@@ -71,13 +66,5 @@ namespace UnityEngine {
 		// UTF-8, lower-case %xx, a space as '+', like Unity's.
 		public static string EscapeURL(string s) { return System.Web.HttpUtility.UrlEncode(s); }
 		public static string UnEscapeURL(string s) { return System.Web.HttpUtility.UrlDecode(s); }
-	}
-
-	public class WWWForm {
-		List<string> mFields = new List<string>();
-		public Dictionary<string, string> headers = new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } };
-		public void AddField(string name, string value) { mFields.Add(WWW.EscapeURL(name) + "=" + WWW.EscapeURL(value)); }
-		public void AddField(string name, int value) { AddField(name, value.ToString()); }
-		public byte[] data { get { return System.Text.Encoding.UTF8.GetBytes(string.Join("&", mFields)); } }
 	}
 }
