@@ -16,7 +16,7 @@ namespace com.rg.VeldeTor
 
 		public RgContainer()
 		{
-			mGo = Cam.instance != null ? NGUITools.AddChild(Cam.instance.mUIRoot) : new GameObject();
+			mGo = NGUITools.AddChild(Cam.instance.mUIRoot);
 			mGo.name = GetType().Name;
 		}
 
