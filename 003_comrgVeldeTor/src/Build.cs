@@ -6,14 +6,13 @@ namespace com.rg.VeldeTor
 	public class Build : RgContainer
 	{
 		public obdelin.CONFIG_BUILD mData;
-		public Effect mBuildEff;
 
 		/// <summary>
 		/// Starts the building's own scene effect (its table's effectsc) where it stands.
 		/// </summary>
 		public void CreateBuildEff()
 		{
-			mBuildEff = EffectMgr.inst.AddEffect(tf.position, EffectType.BuildSceneEffect, mData.effectsc);
+			EffectMgr.inst.AddEffect(tf.position, EffectType.BuildSceneEffect, mData.effectsc);
 		}
 	}
 }
