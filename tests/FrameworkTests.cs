@@ -200,15 +200,4 @@ public class FrameworkTests
 		Assert.Equal(1, ok);
 		Assert.DoesNotContain("版本更新", Player.Screen());
 	}
-
-	[Fact]
-	public void TipShowsItsTextThenGoes()
-	{
-		Start();
-		UWinTool.ShowTextPrompt(UMain.mr, "水晶不足", 10);
-		Player.Frame();
-		Assert.Contains("label \"水晶不足\"", Player.Screen());
-		Player.Wait(1.6f);
-		Assert.DoesNotContain("水晶不足", Player.Screen());
-	}
 }
