@@ -38,7 +38,7 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// Null is ignored. _callback runs once the task is stopped.
+		/// Null is ignored. _callback runs once the task is stopped; the next Tick drops it.
 		/// </summary>
 		public void StopTask(ITask _task, MDele.MCallback _callback = null)
 		{
@@ -46,7 +46,6 @@ namespace com.rg.VeldeTor
 			if (tTask != null)
 			{
 				tTask.IsFinished = true;
-				mTasks.Remove(tTask);
 				if (_callback != null)
 				{
 					_callback();
