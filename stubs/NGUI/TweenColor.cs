@@ -25,7 +25,6 @@ public class TweenColor : UITweener {
 		TweenColor comp = Begin<TweenColor>(go, duration);
 		comp.from = comp.value;
 		comp.to = color;
-		if (duration <= 0) { comp.Sample(1, true); comp.enabled = false; }
-		return comp;
+		return EndIfInstant(comp);
 	}
 }

@@ -3,9 +3,5 @@ using UnityEngine;
 
 public class TweenRotation : UITweener {
 	public Vector3 from, to;
-	public bool quaternionLerp;
-	public Quaternion value { get { return transform.localRotation; } set { transform.localRotation = value; } }
-	protected override void OnUpdate(float f, bool isFinished) {
-		value = quaternionLerp ? Quaternion.Slerp(Quaternion.Euler(from), Quaternion.Euler(to), f) : Quaternion.Euler(from * (1 - f) + to * f);
-	}
+	protected override void OnUpdate(float f, bool isFinished) { transform.localRotation = Quaternion.Euler(from * (1 - f) + to * f); }
 }
