@@ -1,11 +1,10 @@
-// Stand-in for UnityEngine.YieldInstruction, Coroutine, WaitForSeconds and CustomYieldInstruction
-// (Unity engine, not available here): what a coroutine may yield.
+// Stand-in for UnityEngine.Coroutine and WaitForSeconds (Unity engine, not available here): a running coroutine,
+// and what it may yield to wait a while. Anything else yielded (null, a WWW) waits one frame; an IEnumerator runs
+// as a nested coroutine.
 using System.Collections;
 
 namespace UnityEngine {
-	public class YieldInstruction { }
-
-	public sealed class Coroutine : YieldInstruction {
+	public sealed class Coroutine {
 		internal MonoBehaviour mOwner;
 		internal IEnumerator mRoutine;
 		internal bool mDone;
@@ -14,15 +13,8 @@ namespace UnityEngine {
 		internal int mFrame = -1;
 	}
 
-	public sealed class WaitForSeconds : YieldInstruction {
+	public sealed class WaitForSeconds {
 		internal float mSeconds;
 		public WaitForSeconds(float seconds) { mSeconds = seconds; }
-	}
-
-	public abstract class CustomYieldInstruction : IEnumerator {
-		public abstract bool keepWaiting { get; }
-		public object Current { get { return null; } }
-		public bool MoveNext() { return keepWaiting; }
-		public void Reset() { }
 	}
 }

@@ -17,7 +17,6 @@ namespace UnityEngine {
 		internal static Func<string> sDraw;	// the renderer, set by NGUI
 		internal static TextWriter sOut = Console.Out;
 		internal static bool sQuit;
-		static double sTime;	// summed in double, so Time.time stays exact at whole seconds
 
 		// One command a line until quit or the end of the input.
 		public static void Run(TextReader input, TextWriter output) {
@@ -57,9 +56,7 @@ namespace UnityEngine {
 
 		public static void Frame() {
 			Time.frameCount++;
-			sTime += (double)Time.timeScale / 30;
-			Time.time = (float)sTime;
-			Time.realtimeSinceStartup = (float)(Time.frameCount / 30.0);
+			Time.time = (float)(Time.frameCount / 30.0);
 			sObjects.RemoveAll(go => go.mDead);
 			GameObject[] objs = sObjects.ToArray();
 			foreach (GameObject go in objs) Each(go, "Start");
@@ -138,10 +135,8 @@ namespace UnityEngine {
 			Input.sHeld = Input.sDown = Input.sUp = false;
 			Input.inputString = "";
 			Input.mousePosition = Vector3.zero;
-			Time.time = Time.realtimeSinceStartup = 0;
-			sTime = 0;
+			Time.time = 0;
 			Time.frameCount = 0;
-			Time.timeScale = 1;
 			Random.InitState(1);
 			PlayerPrefs.Reload();
 			Resources.Clear();
@@ -175,9 +170,10 @@ namespace UnityEngine {
 				sMethods[key] = mi;
 			}
 			if (mi == null) return;
-			object[] args = new object[mi.GetParameters().Length];
+			ParameterInfo[] ps = mi.GetParameters();
+			object[] args = new object[ps.Length];
 			if (args.Length == 1) {
-				Type pt = mi.GetParameters()[0].ParameterType;
+				Type pt = ps[0].ParameterType;
 				args[0] = arg != null && pt.IsInstanceOfType(arg) ? arg : pt.IsValueType ? Activator.CreateInstance(pt) : null;
 			}
 			try {
@@ -196,12 +192,11 @@ namespace UnityEngine {
 
 		static void Step(Coroutine co) {
 			if (co.mDone || co.mFrame == Time.frameCount) return;
-			if ((object)co.mOwner != null && (co.mOwner.mDead || co.mOwner.mGo.mDead)) { co.mDone = true; return; }
-			if ((object)co.mOwner != null && !co.mOwner.mGo.activeInHierarchy) return;
+			if (co.mOwner.mDead || co.mOwner.mGo.mDead) { co.mDone = true; return; }
+			if (!co.mOwner.mGo.activeInHierarchy) return;
 			object w = co.mWait;
 			if (w is WaitForSeconds && Time.time + 1e-4f < co.mUntil) return;
 			if (w is Coroutine && !((Coroutine)w).mDone) return;
-			if (w is CustomYieldInstruction && ((CustomYieldInstruction)w).keepWaiting) return;
 			Move(co);
 		}
 
@@ -217,7 +212,7 @@ namespace UnityEngine {
 			}
 			object w = co.mRoutine.Current;
 			if (w is WaitForSeconds) co.mUntil = Time.time + ((WaitForSeconds)w).mSeconds;
-			else if (w is IEnumerator && !(w is CustomYieldInstruction)) w = Start(co.mOwner, (IEnumerator)w);
+			else if (w is IEnumerator) w = Start(co.mOwner, (IEnumerator)w);
 			co.mWait = w;
 		}
 
