@@ -72,7 +72,7 @@ public class UICamera : MonoBehaviour {
 			if (w != null && w.finalAlpha <= 0.001f) continue;
 			UIPanel p = UIPanel.Find(go.transform);
 			if (p != null && !p.IsVisible(world)) continue;
-			long d = ((long)(p == null ? 0 : p.depth) << 32) + (w == null ? 0 : w.depth);
+			long d = UIPanel.Order(p, w);
 			if (d >= bestDepth) { bestDepth = d; best = go; }
 		}
 		return best;

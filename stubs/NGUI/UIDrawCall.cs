@@ -7,7 +7,7 @@ using System.Text;
 using UnityEngine;
 
 public class UIDrawCall : MonoBehaviour {
-	public enum Clipping { None = 0, TextureMask = 1, SoftClip = 3 }
+	public enum Clipping { None, SoftClip }
 
 	internal static string Screen() {
 		List<(long, int, UIWidget)> shown = new List<(long, int, UIWidget)>();
@@ -16,8 +16,7 @@ public class UIDrawCall : MonoBehaviour {
 			foreach (Component c in go.mComps) {
 				UIWidget w = c as UIWidget;
 				if (w == null || w.mDead || w.Describe() == null || !w.isVisible) continue;
-				UIPanel p = w.panel;
-				shown.Add((((long)(p == null ? 0 : p.depth) << 32) + w.depth + ((long)1 << 31), shown.Count, w));
+				shown.Add((UIPanel.Order(w.panel, w), shown.Count, w));
 			}
 		}
 		shown.Sort();	// equal depths keep the order they were made in

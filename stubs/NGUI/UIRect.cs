@@ -5,14 +5,6 @@ public abstract class UIRect : MonoBehaviour {
 	public abstract float alpha { get; set; }
 
 	// The nearest widget or panel above this one.
-	public UIRect parent {
-		get {
-			for (Transform t = transform.parent; t != null; t = t.parent) {
-				UIRect r = t.gameObject.Has<UIRect>();
-				if (r != null) return r;
-			}
-			return null;
-		}
-	}
+	public UIRect parent { get { return transform.parent == null ? null : transform.parent.GetComponentInParent<UIRect>(); } }
 	public float finalAlpha { get { UIRect p = parent; return alpha * (p == null ? 1 : p.finalAlpha); } }
 }

@@ -49,7 +49,7 @@ public class UIWidget : UIRect {
 	// The nearest panel above (or on) this widget.
 	public UIPanel panel { get { return GetComponentInParent<UIPanel>(); } }
 	public bool isVisible {
-		get { return enabled && gameObject.activeInHierarchy && finalAlpha > 0.001f && (panel == null || panel.IsVisible(this)); }
+		get { return enabled && gameObject.activeInHierarchy && finalAlpha > 0.001f && (panel == null || panel.IsVisible(worldCorners)); }
 	}
 
 	// What the renderer prints for it ("sprite atlas/name"); null for a plain widget, which draws nothing.
