@@ -1,13 +1,12 @@
-// Stand-in for NGUI's UICamera: turns the Player's touch (Input's mouse) into OnPress(true/false), OnSelect,
-// OnClick, OnDragStart, OnDrag(delta) and OnDragEnd, sent to the topmost object under it that has an enabled
+// Stand-in for NGUI's UICamera: turns the Player's touch (Input) into OnPress(true/false), OnSelect, OnClick and
+// OnDrag(delta) once it has moved past a threshold, sent to the topmost object under it that has an enabled
 // BoxCollider (highest panel depth, then widget depth; a hidden or clipped-away widget is not hit).
 using UnityEngine;
 
 public class UICamera : MonoBehaviour {
-	public float mouseDragThreshold = 4, mouseClickThreshold = 10;
+	const float DragThreshold = 4, ClickThreshold = 10;
 
-	public static UICamera current;
-	public static GameObject genericEventHandler, fallThrough;
+	static UICamera sCurrent;
 	static GameObject sSelected, sPressed;
 	static Vector2 sPressPos, sLastPos;
 	static bool sDragStarted;
@@ -23,38 +22,31 @@ public class UICamera : MonoBehaviour {
 		}
 	}
 
-	public static void Notify(GameObject go, string funcName, object obj) {
-		if (go == null || !go.activeInHierarchy) return;
-		go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
-		if (genericEventHandler != null && genericEventHandler != go) genericEventHandler.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
+	static void Notify(GameObject go, string funcName, object obj) {
+		if (go != null && go.activeInHierarchy) go.SendMessage(funcName, obj);
 	}
 
 	void Update() {
-		if (current != null && current != this && current.isActiveAndEnabled) return;
-		current = this;
-		Vector2 pos = new Vector2(Input.mousePosition.x - Screen.width / 2f, Input.mousePosition.y - Screen.height / 2f);
-		if (Input.GetMouseButtonDown(0)) {
+		if (sCurrent != null && sCurrent != this && sCurrent.isActiveAndEnabled) return;
+		sCurrent = this;
+		Vector2 pos = Input.sPos;
+		if (Input.sDown) {
 			sPressPos = sLastPos = pos;
 			sDragStarted = false;
 			sPressed = Raycast(pos);
-			if (sPressed == null) sPressed = fallThrough;
 			selectedObject = sPressed;
 			Notify(sPressed, "OnPress", true);
-		} else if (sPressed != null && (Input.GetMouseButton(0) || Input.GetMouseButtonUp(0))) {
+		} else if (sPressed != null && (Input.sHeld || Input.sUp)) {
 			Vector2 delta = pos - sLastPos;
 			sLastPos = pos;
-			if (!sDragStarted && (pos - sPressPos).magnitude > mouseDragThreshold) {
-				sDragStarted = true;
-				Notify(sPressed, "OnDragStart", null);
-			}
+			if ((pos - sPressPos).magnitude > DragThreshold) sDragStarted = true;
 			if (sDragStarted && delta.sqrMagnitude > 0) Notify(sPressed, "OnDrag", delta);
 		}
-		if (Input.GetMouseButtonUp(0) && sPressed != null) {
+		if (Input.sUp && sPressed != null) {
 			GameObject pressed = sPressed;
 			sPressed = null;
-			if (sDragStarted) Notify(pressed, "OnDragEnd", null);
 			Notify(pressed, "OnPress", false);
-			if ((pos - sPressPos).magnitude < mouseClickThreshold && Raycast(pos) == pressed) Notify(pressed, "OnClick", null);
+			if ((pos - sPressPos).magnitude < ClickThreshold && Raycast(pos) == pressed) Notify(pressed, "OnClick", null);
 			sDragStarted = false;
 		}
 	}

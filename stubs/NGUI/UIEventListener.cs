@@ -7,16 +7,13 @@ public class UIEventListener : MonoBehaviour {
 	public delegate void VectorDelegate(GameObject go, Vector2 delta);
 
 	public object parameter;
-	public VoidDelegate onClick, onDragStart, onDragEnd;
-	public BoolDelegate onPress, onSelect;
+	public VoidDelegate onClick;
+	public BoolDelegate onPress;
 	public VectorDelegate onDrag;
 
 	void OnClick() { if (onClick != null) onClick(gameObject); }
 	void OnPress(bool isPressed) { if (onPress != null) onPress(gameObject, isPressed); }
-	void OnSelect(bool selected) { if (onSelect != null) onSelect(gameObject, selected); }
-	void OnDragStart() { if (onDragStart != null) onDragStart(gameObject); }
 	void OnDrag(Vector2 delta) { if (onDrag != null) onDrag(gameObject, delta); }
-	void OnDragEnd() { if (onDragEnd != null) onDragEnd(gameObject); }
 
 	public static UIEventListener Get(GameObject go) {
 		UIEventListener listener = go.GetComponent<UIEventListener>();

@@ -4,62 +4,36 @@
 using UnityEngine;
 
 public class UIScrollView : MonoBehaviour {
-	public enum Movement { Horizontal, Vertical, Unrestricted, Custom }
+	public enum Movement { Horizontal, Vertical }
 	public enum DragEffect { MomentumAndSpring }
-	public delegate void OnDragNotification();
 
 	public Movement movement = Movement.Horizontal;
 	public DragEffect dragEffect = DragEffect.MomentumAndSpring;
-	public bool restrictWithinPanel = true, disableDragIfFits;
+	public bool restrictWithinPanel = true;
 	public float momentumAmount = 35;
 	public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
-	public Vector2 customMovement = new Vector2(1, 0);
-	public OnDragNotification onDragStarted, onDragFinished, onStoppedMoving;
 
-	public UIPanel panel { get { return GetComponent<UIPanel>(); } }
-	public bool canMoveHorizontally { get { return movement == Movement.Horizontal || movement == Movement.Unrestricted || movement == Movement.Custom && customMovement.x != 0; } }
-	public bool canMoveVertically { get { return movement == Movement.Vertical || movement == Movement.Unrestricted || movement == Movement.Custom && customMovement.y != 0; } }
-	// The content, in the panel's local space.
-	public Bounds bounds { get { return NGUIMath.CalculateRelativeWidgetBounds(transform, transform); } }
-	public bool shouldMove {
-		get {
-			if (!disableDragIfFits || panel == null) return true;
-			Bounds b = bounds;
-			Vector4 c = panel.ClipRect;
-			return canMoveHorizontally && b.size.x > c.z - c.x + 0.5f || canMoveVertically && b.size.y > c.w - c.y + 0.5f;
-		}
-	}
+	UIPanel panel { get { return GetComponent<UIPanel>(); } }
+	bool horizontal { get { return movement == Movement.Horizontal; } }
 
-	public void Press(bool pressed) {
-		if (pressed) { if (onDragStarted != null) onDragStarted(); return; }
-		if (restrictWithinPanel) RestrictWithinBounds(true);
-		if (onDragFinished != null) onDragFinished();
-		if (onStoppedMoving != null) onStoppedMoving();
-	}
+	public void Press(bool pressed) { if (!pressed && restrictWithinPanel) RestrictWithinBounds(); }
 
-	public void Drag(Vector2 delta) {
-		if (!shouldMove) return;
-		Vector3 move = new Vector3(canMoveHorizontally ? delta.x : 0, canMoveVertically ? delta.y : 0);
-		if (movement == Movement.Custom) move = new Vector3(delta.x * customMovement.x, delta.y * customMovement.y);
-		MoveRelative(move);
-	}
+	public void Drag(Vector2 delta) { MoveRelative(horizontal ? new Vector3(delta.x, 0) : new Vector3(0, delta.y)); }
 
-	public virtual void MoveRelative(Vector3 relative) {
+	void MoveRelative(Vector3 relative) {
 		transform.localPosition += relative;
 		UIPanel p = panel;
 		if (p != null) p.clipOffset -= new Vector2(relative.x, relative.y);
 	}
 
 	// Content smaller than the clip region sits at contentPivot; larger content leaves no gap at an edge.
-	public bool RestrictWithinBounds(bool instant) {
-		if (panel == null) return false;
-		Bounds b = bounds;
+	void RestrictWithinBounds() {
+		if (panel == null) return;
+		Bounds b = NGUIMath.CalculateRelativeWidgetBounds(transform, transform);
 		Vector4 c = panel.ClipRect;
 		Vector2 pv = NGUIMath.GetPivotOffset(contentPivot);
-		Vector3 d = new Vector3(canMoveHorizontally ? Fit(b.min.x, b.max.x, c.x, c.z, pv.x) : 0, canMoveVertically ? Fit(b.min.y, b.max.y, c.y, c.w, pv.y) : 0);
-		if (d.sqrMagnitude < 0.01f) return false;
-		MoveRelative(d);
-		return true;
+		Vector3 d = horizontal ? new Vector3(Fit(b.min.x, b.max.x, c.x, c.z, pv.x), 0) : new Vector3(0, Fit(b.min.y, b.max.y, c.y, c.w, pv.y));
+		if (d.sqrMagnitude >= 0.01f) MoveRelative(d);
 	}
 	static float Fit(float b0, float b1, float c0, float c1, float pv) {
 		if (b1 - b0 <= c1 - c0) return c0 + pv * (c1 - c0 - (b1 - b0)) - b0;

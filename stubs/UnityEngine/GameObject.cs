@@ -9,8 +9,6 @@ namespace UnityEngine {
 		internal bool mActive = true;
 		internal bool mAsset;	// a loaded prefab, outside the scene
 		internal bool mBlank;	// a placeholder for missing art
-		public int layer;
-		public string tag = "Untagged";
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, false) { }
@@ -85,8 +83,7 @@ namespace UnityEngine {
 		}
 
 		// Calls the method of that name on every MonoBehaviour of this object.
-		public void SendMessage(string method, object value) { SendMessage(method, value, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string method, object value, SendMessageOptions options) {
+		public void SendMessage(string method, object value) {
 			foreach (Component c in mComps.ToArray()) if (c is MonoBehaviour && !c.mDead) Player.Call(c, method, value);
 		}
 
@@ -99,7 +96,7 @@ namespace UnityEngine {
 		}
 		GameObject Clone(Transform parent, List<Component> fresh) {
 			GameObject go = new GameObject(name, false);
-			go.mActive = mActive; go.mBlank = mBlank; go.layer = layer; go.tag = tag;
+			go.mActive = mActive; go.mBlank = mBlank;
 			Transform tf = transform, ctf = go.transform;
 			ctf.localPosition = tf.localPosition; ctf.localRotation = tf.localRotation; ctf.localScale = tf.localScale;
 			if (parent != null) ctf.SetParent(parent, false);
@@ -114,6 +111,4 @@ namespace UnityEngine {
 			return go;
 		}
 	}
-
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 }

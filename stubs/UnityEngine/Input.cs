@@ -1,12 +1,10 @@
-// Stand-in for UnityEngine.Input (Unity engine, not available here): one mouse/touch that the Player drives, in
-// screen pixels (origin bottom left), and the text typed this frame.
+// Stand-in for UnityEngine.Input (Unity engine, not available here): the one touch that the Player drives, in the
+// 1136x640 layout centred on 0,0 (y up), and the text typed this frame. The client reads none of it; NGUI's
+// UICamera and UIInput do.
 namespace UnityEngine {
 	public static class Input {
 		internal static bool sHeld, sDown, sUp;
-		public static Vector3 mousePosition { get; internal set; }
-		public static string inputString { get; internal set; } = "";
-		public static bool GetMouseButton(int button) { return button == 0 && sHeld; }
-		public static bool GetMouseButtonDown(int button) { return button == 0 && sDown; }
-		public static bool GetMouseButtonUp(int button) { return button == 0 && sUp; }
+		internal static Vector2 sPos;
+		internal static string sText = "";
 	}
 }

@@ -107,9 +107,9 @@ namespace UnityEngine {
 			Frame();
 			Wait(0.1f);
 		}
-		// Layout coordinates (centred, y up) to screen pixels; press true/false, or null to move.
+		// Press true/false, or null to move.
 		static void Touch(float x, float y, bool? press) {
-			Input.mousePosition = new Vector3(x + UnityEngine.Screen.width / 2f, y + UnityEngine.Screen.height / 2f, 0);
+			Input.sPos = new Vector2(x, y);
 			Input.sDown = press == true;
 			Input.sUp = press == false;
 			if (press != null) Input.sHeld = press.Value;
@@ -117,9 +117,9 @@ namespace UnityEngine {
 
 		// Into the selected input field.
 		public static void Type(string text) {
-			Input.inputString = text;
+			Input.sText = text;
 			Frame();
-			Input.inputString = "";
+			Input.sText = "";
 			Wait(0.1f);
 		}
 
@@ -133,8 +133,8 @@ namespace UnityEngine {
 			sRoutines.Clear();
 			sKills.Clear();
 			Input.sHeld = Input.sDown = Input.sUp = false;
-			Input.inputString = "";
-			Input.mousePosition = Vector3.zero;
+			Input.sText = "";
+			Input.sPos = new Vector2(0, 0);
 			Time.time = 0;
 			Time.frameCount = 0;
 			Random.InitState(1);
