@@ -8,19 +8,16 @@ public static class NGUIMath {
 	}
 
 	// 0xRRGGBBAA
-	public static Color IntToColor(int val) {
+	public static Color HexToColor(uint val) {
 		return new Color((val >> 24 & 0xff) / 255f, (val >> 16 & 0xff) / 255f, (val >> 8 & 0xff) / 255f, (val & 0xff) / 255f);
 	}
-	public static Color HexToColor(uint val) { return IntToColor((int)val); }
 
-	public static Bounds CalculateRelativeWidgetBounds(Transform t, bool considerInactive) { return CalculateRelativeWidgetBounds(t, t, considerInactive); }
-	public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content) { return CalculateRelativeWidgetBounds(relativeTo, content, false); }
-	// The widgets under content, in relativeTo's local space.
-	public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content, bool considerInactive) {
+	// The enabled widgets under content, in relativeTo's local space.
+	public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content) {
 		bool any = false;
 		Bounds b = new Bounds();
-		foreach (UIWidget w in content.GetComponentsInChildren<UIWidget>(considerInactive)) {
-			if (!considerInactive && !w.enabled) continue;
+		foreach (UIWidget w in content.GetComponentsInChildren<UIWidget>(false)) {
+			if (!w.enabled) continue;
 			foreach (Vector3 c in w.worldCorners) {
 				Vector3 p = relativeTo.InverseTransformPoint(c);
 				if (any) b.Encapsulate(p); else { b = new Bounds(p, Vector3.zero); any = true; }

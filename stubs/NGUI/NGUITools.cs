@@ -2,13 +2,9 @@
 using UnityEngine;
 
 public static class NGUITools {
-	public static GameObject AddChild(GameObject parent) { return AddChild(parent, true); }
-	public static GameObject AddChild(GameObject parent, bool undo) {
+	public static GameObject AddChild(GameObject parent) {
 		GameObject go = new GameObject();
-		if (parent != null) {
-			go.transform.SetParent(parent.transform, false);
-			go.layer = parent.layer;
-		}
+		if (parent != null) go.transform.SetParent(parent.transform, false);
 		return go;
 	}
 	// A copy of the prefab under parent, at its origin.
@@ -20,32 +16,22 @@ public static class NGUITools {
 			t.localPosition = Vector3.zero;
 			t.localRotation = Quaternion.identity;
 			t.localScale = Vector3.one;
-			go.layer = parent.layer;
 		}
 		return go;
 	}
 
 	// A box the size of the widget on the object (else of the widgets under it).
-	public static BoxCollider AddWidgetCollider(GameObject go) { return AddWidgetCollider(go, false); }
-	public static BoxCollider AddWidgetCollider(GameObject go, bool considerInactive) {
+	public static BoxCollider AddWidgetCollider(GameObject go) {
 		BoxCollider box = go.Has<BoxCollider>() ?? go.AddComponent<BoxCollider>();
-		UpdateWidgetCollider(box, considerInactive);
-		return box;
-	}
-	public static void UpdateWidgetCollider(GameObject go) { UpdateWidgetCollider(go, false); }
-	public static void UpdateWidgetCollider(GameObject go, bool considerInactive) {
-		BoxCollider box = go.Has<BoxCollider>();
-		if (box != null) UpdateWidgetCollider(box, considerInactive);
-	}
-	public static void UpdateWidgetCollider(BoxCollider box, bool considerInactive) {
-		UIWidget w = box.gameObject.Has<UIWidget>();
+		UIWidget w = go.Has<UIWidget>();
 		if (w != null) {
 			box.center = w.localCenter;
 			box.size = new Vector3(w.width, w.height, 0);
 		} else {
-			Bounds b = NGUIMath.CalculateRelativeWidgetBounds(box.transform, considerInactive);
+			Bounds b = NGUIMath.CalculateRelativeWidgetBounds(go.transform, go.transform);
 			box.center = b.center;
 			box.size = new Vector3(b.size.x, b.size.y, 0);
 		}
+		return box;
 	}
 }

@@ -8,7 +8,7 @@ public class UITexture : UIBasicSprite {
 	public override Material material { get { return mMat; } set { mMat = value; } }
 	public override void MakePixelPerfect() {
 		Texture t = mainTexture;
-		if (t != null && t.width > 2 && t.height > 2) SetDimensions(t.width, t.height);
+		if (t != null && t.width > 2 && t.height > 2) { width = t.width; height = t.height; }
 	}
 	internal override string Describe() { return "texture " + (mainTexture == null ? "" : mainTexture.name); }
 }

@@ -9,40 +9,36 @@ public class UIWidget : UIRect {
 
 	protected Color mColor = Color.white;
 	protected Pivot mPivot = Pivot.Center;
+	protected const int MinSize = 2;
 	protected int mWidth = 100, mHeight = 100, mDepth;
-	public bool autoResizeBoxCollider;
 
 	public Color color { get { return mColor; } set { mColor = value; } }
 	public override float alpha { get { return mColor.a; } set { mColor.a = value; } }
 	public Pivot pivot { get { return mPivot; } set { mPivot = value; } }
 	public int depth { get { return mDepth; } set { mDepth = value; } }
-	public virtual int width { get { return mWidth; } set { mWidth = Mathf.Max(value, minWidth); Changed(); } }
-	public virtual int height { get { return mHeight; } set { mHeight = Mathf.Max(value, minHeight); Changed(); } }
-	public virtual int minWidth { get { return 2; } }
-	public virtual int minHeight { get { return 2; } }
-	public void SetDimensions(int w, int h) { width = w; height = h; }
-	protected virtual void Changed() { if (autoResizeBoxCollider) ResizeCollider(); }
-	public void ResizeCollider() { if (gameObject.Has<BoxCollider>() != null) NGUITools.UpdateWidgetCollider(gameObject); }
+	public virtual int width { get { return mWidth; } set { mWidth = Mathf.Max(value, MinSize); } }
+	public int height { get { return mHeight; } set { mHeight = Mathf.Max(value, MinSize); } }
 	public virtual void MakePixelPerfect() { }
 
 	public virtual Material material { get; set; }
 	public virtual Texture mainTexture { get { return material == null ? null : material.mainTexture; } set { } }
 
-	public Vector2 pivotOffset { get { return NGUIMath.GetPivotOffset(mPivot); } }
 	// left, bottom, right, top in local space
 	public Vector4 drawingDimensions {
 		get {
-			Vector2 po = pivotOffset;
+			Vector2 po = NGUIMath.GetPivotOffset(mPivot);
 			float x0 = -po.x * width, y0 = -po.y * height;
 			return new Vector4(x0, y0, x0 + width, y0 + height);
 		}
 	}
 	// bottom left, top left, top right, bottom right
-	public Vector3[] localCorners {
-		get { Vector4 d = drawingDimensions; return new[] { new Vector3(d.x, d.y), new Vector3(d.x, d.w), new Vector3(d.z, d.w), new Vector3(d.z, d.y) }; }
-	}
 	public Vector3[] worldCorners {
-		get { Vector3[] c = localCorners; for (int i = 0; i < 4; i++) c[i] = transform.TransformPoint(c[i]); return c; }
+		get {
+			Vector4 d = drawingDimensions;
+			Vector3[] c = { new Vector3(d.x, d.y), new Vector3(d.x, d.w), new Vector3(d.z, d.w), new Vector3(d.z, d.y) };
+			for (int i = 0; i < 4; i++) c[i] = transform.TransformPoint(c[i]);
+			return c;
+		}
 	}
 	public Vector3 localCenter { get { Vector4 d = drawingDimensions; return new Vector3((d.x + d.z) / 2, (d.y + d.w) / 2); } }
 
