@@ -9,7 +9,7 @@ public static class NGUITools {
 	}
 	// A copy of the prefab under parent, at its origin.
 	public static GameObject AddChild(GameObject parent, GameObject prefab) {
-		GameObject go = Object.Instantiate(prefab);
+		GameObject go = prefab.Clone();
 		if (go != null && parent != null) {
 			Transform t = go.transform;
 			t.SetParent(parent.transform, false);

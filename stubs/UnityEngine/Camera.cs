@@ -16,6 +16,4 @@ namespace UnityEngine {
 			return transform.position + transform.rotation * v;
 		}
 	}
-
-	public enum CameraClearFlags { Depth = 3 }
 }

@@ -8,7 +8,6 @@ namespace UnityEngine {
 		// The old (Unity 4) shortcut.
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public T GetComponent<T>() { return mGo.GetComponent<T>(); }
-		public Component GetComponent(System.Type type) { return mGo.GetComponent(type); }
 		public T GetComponentInChildren<T>() { return mGo.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return mGo.GetComponentsInChildren<T>(includeInactive); }
 		public T GetComponentInParent<T>() { return mGo.GetComponentInParent<T>(); }

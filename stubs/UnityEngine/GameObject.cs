@@ -55,13 +55,8 @@ namespace UnityEngine {
 				&& !typeof(Collider).IsAssignableFrom(type)) return AddComponent(type);
 			return null;
 		}
-		public Component GetComponent(string type) {
-			foreach (Component c in mComps) if (c.GetType().Name == type) return c;
-			return null;
-		}
-		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
-		public T GetComponentInChildren<T>(bool includeInactive) {
-			T[] all = GetComponentsInChildren<T>(includeInactive);
+		public T GetComponentInChildren<T>() {
+			T[] all = GetComponentsInChildren<T>(false);
 			return all.Length > 0 ? all[0] : default(T);
 		}
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
@@ -87,9 +82,10 @@ namespace UnityEngine {
 			foreach (Component c in mComps.ToArray()) if (c is MonoBehaviour && !c.mDead) Player.Call(c, method, value);
 		}
 
-		internal GameObject Clone(Transform parent) {
+		// A copy in the scene, children included, without a parent; the copies' Awake runs when all are made.
+		internal GameObject Clone() {
 			List<Component> fresh = new List<Component>();
-			GameObject go = Clone(parent, fresh);
+			GameObject go = Clone(null, fresh);
 			go.name = name.EndsWith("(Clone)") ? name : name + "(Clone)";
 			foreach (Component c in fresh) Player.Added(c);
 			return go;

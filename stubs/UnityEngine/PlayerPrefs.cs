@@ -30,7 +30,7 @@ namespace UnityEngine {
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { return Get(key) ?? defaultValue; }
 
-		public static void Save() {
+		static void Save() {
 			Directory.CreateDirectory(Application.persistentDataPath);
 			List<string> lines = new List<string>();
 			foreach (KeyValuePair<string, string> kv in Values) lines.Add(Escape(kv.Key) + "\t" + Escape(kv.Value));

@@ -2,7 +2,7 @@
 namespace UnityEngine {
 	public static class Random {
 		static System.Random sRandom = new System.Random(1);
-		public static void InitState(int seed) { sRandom = new System.Random(seed); }
+		internal static void InitState(int seed) { sRandom = new System.Random(seed); }
 		public static int Range(int min, int max) { return max <= min ? min : sRandom.Next(min, max); }
 	}
 }
