@@ -74,7 +74,7 @@ namespace UnityEngine {
 			if (go.mDead || !go.activeInHierarchy) return;
 			foreach (Component c in go.mComps.ToArray()) {
 				MonoBehaviour m = c as MonoBehaviour;
-				if (m == null || m.mDead || !m.enabled || m.mGo != go) continue;
+				if (m == null || m.mDead || !m.enabled) continue;
 				if (method == "Start") {
 					if (m.mStarted) continue;
 					m.mStarted = true;
