@@ -51,8 +51,7 @@ namespace UnityEngine {
 		}
 		public Component GetComponent(Type type) {
 			foreach (Component c in mComps) if (type.IsInstanceOfType(c)) return c;
-			if (mBlank && !type.IsAbstract && (typeof(Behaviour).IsAssignableFrom(type) || typeof(Renderer).IsAssignableFrom(type))
-				&& !typeof(Collider).IsAssignableFrom(type)) return AddComponent(type);
+			if (mBlank && !type.IsAbstract && (typeof(Behaviour).IsAssignableFrom(type) || typeof(Renderer).IsAssignableFrom(type))) return AddComponent(type);
 			return null;
 		}
 		public T GetComponentInChildren<T>() {

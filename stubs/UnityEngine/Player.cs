@@ -56,7 +56,6 @@ namespace UnityEngine {
 
 		public static void Frame() {
 			Time.frameCount++;
-			Time.time = (float)(Time.frameCount / 30.0);
 			sObjects.RemoveAll(go => go.mDead);
 			GameObject[] objs = sObjects.ToArray();
 			foreach (GameObject go in objs) Each(go, "Start");
@@ -135,7 +134,6 @@ namespace UnityEngine {
 			Input.sHeld = Input.sDown = Input.sUp = false;
 			Input.sText = "";
 			Input.sPos = new Vector2(0, 0);
-			Time.time = 0;
 			Time.frameCount = 0;
 			Random.InitState(1);
 			PlayerPrefs.Reload();

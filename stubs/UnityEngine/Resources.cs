@@ -12,7 +12,6 @@ namespace UnityEngine {
 
 		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 		public static Object Load(string path, Type type) {
-			if (type == typeof(Texture)) type = typeof(Texture2D);
 			string key = type.FullName + ":" + path;
 			Object o;
 			if (sLoaded.TryGetValue(key, out o) && o != null) return o;
@@ -28,7 +27,7 @@ namespace UnityEngine {
 			else {
 				o = (Object)Activator.CreateInstance(type, true);
 				o.name = name;
-				if (o is Texture2D && file != null) ((Texture2D)o).LoadImage(File.ReadAllBytes(file));
+				if (o is Texture && file != null) ((Texture)o).LoadImage(File.ReadAllBytes(file));
 			}
 			sLoaded[key] = o;
 			return o;

@@ -2,8 +2,8 @@
 namespace UnityEngine {
 	public static class Time {
 		internal const float Step = 1f / 30f;
-		public static float deltaTime { get { return Step; } }
-		public static float time { get; internal set; }
 		internal static int frameCount;
+		public static float deltaTime { get { return Step; } }
+		public static float time { get { return (float)(frameCount / 30.0); } }
 	}
 }
