@@ -10,7 +10,7 @@ public static class NGUITools {
 	// A copy of the prefab under parent, at its origin.
 	public static GameObject AddChild(GameObject parent, GameObject prefab) {
 		GameObject go = prefab.Clone();
-		if (go != null && parent != null) {
+		if (parent != null) {
 			Transform t = go.transform;
 			t.SetParent(parent.transform, false);
 			t.localPosition = Vector3.zero;
