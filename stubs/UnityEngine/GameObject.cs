@@ -9,8 +9,6 @@ namespace UnityEngine {
 		internal bool mActive = true;
 		internal bool mAsset;	// a loaded prefab, outside the scene
 		internal bool mBlank;	// a placeholder for missing art
-		public int layer;
-		public string tag = "Untagged";
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, false) { }
@@ -53,17 +51,11 @@ namespace UnityEngine {
 		}
 		public Component GetComponent(Type type) {
 			foreach (Component c in mComps) if (type.IsInstanceOfType(c)) return c;
-			if (mBlank && !type.IsAbstract && (typeof(Behaviour).IsAssignableFrom(type) || typeof(Renderer).IsAssignableFrom(type))
-				&& !typeof(Collider).IsAssignableFrom(type)) return AddComponent(type);
+			if (mBlank && !type.IsAbstract && (typeof(Behaviour).IsAssignableFrom(type) || typeof(Renderer).IsAssignableFrom(type))) return AddComponent(type);
 			return null;
 		}
-		public Component GetComponent(string type) {
-			foreach (Component c in mComps) if (c.GetType().Name == type) return c;
-			return null;
-		}
-		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
-		public T GetComponentInChildren<T>(bool includeInactive) {
-			T[] all = GetComponentsInChildren<T>(includeInactive);
+		public T GetComponentInChildren<T>() {
+			T[] all = GetComponentsInChildren<T>(false);
 			return all.Length > 0 ? all[0] : default(T);
 		}
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
@@ -85,21 +77,21 @@ namespace UnityEngine {
 		}
 
 		// Calls the method of that name on every MonoBehaviour of this object.
-		public void SendMessage(string method, object value) { SendMessage(method, value, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string method, object value, SendMessageOptions options) {
+		public void SendMessage(string method, object value) {
 			foreach (Component c in mComps.ToArray()) if (c is MonoBehaviour && !c.mDead) Player.Call(c, method, value);
 		}
 
-		internal GameObject Clone(Transform parent) {
+		// A copy in the scene, children included, without a parent; the copies' Awake runs when all are made.
+		internal GameObject Clone() {
 			List<Component> fresh = new List<Component>();
-			GameObject go = Clone(parent, fresh);
+			GameObject go = Clone(null, fresh);
 			go.name = name.EndsWith("(Clone)") ? name : name + "(Clone)";
 			foreach (Component c in fresh) Player.Added(c);
 			return go;
 		}
 		GameObject Clone(Transform parent, List<Component> fresh) {
 			GameObject go = new GameObject(name, false);
-			go.mActive = mActive; go.mBlank = mBlank; go.layer = layer; go.tag = tag;
+			go.mActive = mActive; go.mBlank = mBlank;
 			Transform tf = transform, ctf = go.transform;
 			ctf.localPosition = tf.localPosition; ctf.localRotation = tf.localRotation; ctf.localScale = tf.localScale;
 			if (parent != null) ctf.SetParent(parent, false);
@@ -114,6 +106,4 @@ namespace UnityEngine {
 			return go;
 		}
 	}
-
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 }
