@@ -18,6 +18,7 @@ namespace com.rg.VeldeTor{
 		public RDVersion dVersion = new RDVersion();
 		public List<RDList> dlist = new List<RDList>();
 		public RDCub dCub = new RDCub();
+		public List<RDBuild> dBuild = new List<RDBuild>();
 		public RDBag dBag = new RDBag();
 		public RDPoster dPoster = new RDPoster();
 		public RDGacha dGacha = new RDGacha();

@@ -12,6 +12,20 @@ namespace com.rg.VeldeTor
 		public RgContainer mHadBuildCont;
 		public bool mCanInput = true;
 
+		/// <summary>
+		/// The player's buildings from the home reply, by their place id.
+		/// </summary>
+		public void AddBuilds()
+		{
+			mHadBuildCont = RgCreator.CreateContainer(this, "mHadBuildCont");
+			foreach (RDBuild tData in Dt.inst.dBuild)
+			{
+				Build tBuild = new Build();
+				tBuild.mId = tData.i;
+				mDicHadBuild[tData.id] = tBuild;
+			}
+		}
+
 		public void CantInputForUI()
 		{
 			mCanInput = false;

@@ -2,7 +2,8 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// The home header: the level, and the experience, gold and crystal counters with their icons.
-	/// Rewards fly to these counters and refresh them.
+	/// Rewards fly to these counters and refresh them. IsAskFriend is set while a friend's home is
+	/// visited.
 	/// </summary>
 	public class UHomeInfo : RgContainer
 	{
@@ -14,6 +15,7 @@ namespace com.rg.VeldeTor
 		public RgSprite tGoldIcon;
 		public RgSprite tGemIcon;
 		public RgSprite tExpIcon;
+		public bool IsAskFriend;
 
 		/// <summary>
 		/// A row along the top edge, filled from Dt.inst.dCub.

@@ -12,6 +12,12 @@ namespace com.rg.VeldeTor
 		public UWinWait uWinWait;
 		public UAccount uAccount;
 		public UWinUncompress uWinUncompress;
+		public UMenu menu;
+		public UWinBagNew uWinBagNew;
+		public UWinAd uWinAd;
+		public UWinStall uWinStall;
+		public UWinListGoods uWinListGoods;
+		public UWinFriStall uWinFriStall;
 
 		public void UpdateAccount()
 		{
@@ -47,20 +53,125 @@ namespace com.rg.VeldeTor
 			uWinUncompress.Init(this);
 		}
 
+		public void UpdateWinBagNew(BagItemType _type)
+		{
+			uWinBagNew = new UWinBagNew();
+			uWinBagNew.mBagItemType = _type;
+			uWinBagNew.Init(this);
+		}
+
+		public void RemoveWinBagNew()
+		{
+			uWinBagNew = UtilG.Destory(uWinBagNew);
+		}
+
+		public void UpdateWinAd()
+		{
+			uWinAd = new UWinAd();
+			uWinAd.Init(this);
+		}
+
+		public void RemoveWinAd()
+		{
+			uWinAd = UtilG.Destory(uWinAd);
+		}
+
+		public void UpdateWinStall()
+		{
+			uWinStall = new UWinStall();
+			uWinStall.Init(this);
+		}
+
+		public void RemoveWinStall()
+		{
+			uWinStall = UtilG.Destory(uWinStall);
+		}
+
+		public void UpdateWinListGoods()
+		{
+			uWinListGoods = new UWinListGoods();
+			uWinListGoods.Init(this);
+		}
+
+		public void RemoveWinListGoods()
+		{
+			uWinListGoods = UtilG.Destory(uWinListGoods);
+		}
+
+		public void UpdateWinFriStall()
+		{
+			uWinFriStall = new UWinFriStall();
+			uWinFriStall.Init(this);
+		}
+
+		public void RemoveWinFriStall()
+		{
+			uWinFriStall = UtilG.Destory(uWinFriStall);
+		}
+
 		/// <summary>
-		/// The header, built anew.
+		/// The header, built anew; the board with the player's buildings and the menu, once.
 		/// </summary>
 		public void UpdateHome()
 		{
 			uHomeInfo = UtilG.Destory(uHomeInfo);
 			uHomeInfo = new UHomeInfo();
 			uHomeInfo.AddStatic();
+			if (newBoard == null)
+			{
+				newBoard = new NewBoard();
+				newBoard.AddBuilds();
+				menu = new UMenu();
+				menu.AddStatic();
+			}
+		}
+
+		/// <summary>
+		/// An "action" reply goes to the open window that sent it: the goods list back to the stall,
+		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage.
+		/// </summary>
+		private void OnAction(int _tag)
+		{
+			if (_tag == 1)
+			{
+				uWinListGoods.isMid = true;
+				uWinListGoods.FinishedCall();
+			}
+			else if (_tag == 2)
+			{
+				uWinStall.isMid = true;
+				uWinStall.FinishedCall();
+			}
+			else if (uWinListGoods != null)
+			{
+				uWinStall.UpdateStall();
+			}
+			else if (uWinStall != null)
+			{
+				if (uWinStall.mStallItemList[uWinStall.mCurIndex].itemState == UWinStall.StallItemState.Finish)
+				{
+					uWinStall.GetMoneyStall();
+				}
+				else
+				{
+					uWinStall.UpdateAd();
+				}
+			}
+			else if (uWinFriStall != null)
+			{
+				uWinFriStall.UpdateFriStall();
+			}
+			else if (uWinBagNew != null)
+			{
+				uWinBagNew.ExpendRefresh();
+			}
 		}
 
 		/// <summary>
 		/// A reply of RgNetwork, by its request: the server list enables the title's tap, the login
 		/// goes to the title's version check, and home closes the title and the update window and
-		/// shows the header. A refused login brings the tap prompt back; any other failure only shows
+		/// shows the header; the other replies open their window or go back to the one that sent
+		/// them. A refused login brings the tap prompt back; any other failure only shows
 		/// its tip.
 		/// </summary>
 		public void OnHttp(string _name, int _tag, string _err)
@@ -93,6 +204,42 @@ namespace com.rg.VeldeTor
 					uWinUncompress = UtilG.Destory(uWinUncompress);
 				}
 				UpdateHome();
+			}
+			else if (_name == "bag")
+			{
+				if (_tag == 5)
+				{
+					UpdateWinListGoods();
+				}
+				else
+				{
+					UpdateWinBagNew(BagItemType.Item);
+				}
+			}
+			else if (_name == "poster")
+			{
+				UpdateWinAd();
+			}
+			else if (_name == "utekiya")
+			{
+				UpdateWinStall();
+			}
+			else if (_name == "ftekiya")
+			{
+				UpdateWinFriStall();
+			}
+			else if (_name == "items" || _name == "action")
+			{
+				uHomeInfo.UpdateGold();
+				uHomeInfo.UpdateGem();
+				if (_name == "items")
+				{
+					uWinBagNew.SellRefresh();
+				}
+				else
+				{
+					OnAction(_tag);
+				}
 			}
 		}
 	}

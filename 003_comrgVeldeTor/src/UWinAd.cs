@@ -1,8 +1,6 @@
 using UnityEngine;
-using com.rg.chg;
 using System.Collections.Generic;
 using com.rg.VeldeTor;
-using rg_proto;
 using obdelin;
 
 namespace com.rg.VeldeTor

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using obdelin;
-using Mod.Ugi;
 using UnityEngine;
 
 namespace com.rg.VeldeTor

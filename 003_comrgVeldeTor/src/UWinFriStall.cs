@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DeployConfig;
-using DragonBones;
-using PCustomDataTypes;
-using Pb;
 using obdelin;
 using UnityEngine;
 

@@ -4,7 +4,7 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// The start: the one object of the first scene. It builds the cameras and UI root, the sound and
-	/// network hosts, the managers and the UI, opens the title screen and ticks the tasks and effects.
+	/// network hosts, the managers and the UI, opens the title screen and ticks the tasks, effects and lessons.
 	/// </summary>
 	public class VeldeTor : MonoBehaviour
 	{
@@ -19,6 +19,7 @@ namespace com.rg.VeldeTor
 			TableMgr.inst = new TableMgr();
 			TaskManager.inst = new TaskManager();
 			EffectMgr.inst = new EffectMgr();
+			LessonMgr.inst = new LessonMgr();
 			Dt.inst = new Dt();
 			BSGameSdk.onLogin -= OnLogin;
 			BSGameSdk.onLogin += OnLogin;
@@ -30,6 +31,7 @@ namespace com.rg.VeldeTor
 		{
 			TaskManager.inst.Tick();
 			EffectMgr.inst.Tick();
+			LessonMgr.inst.Tick();
 		}
 
 		/// <summary>

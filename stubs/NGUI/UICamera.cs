@@ -43,10 +43,11 @@ public class UICamera : MonoBehaviour {
 			if (sDragStarted && delta.sqrMagnitude > 0) Notify(sPressed, "OnDrag", delta);
 		}
 		if (Input.sUp && sPressed != null) {
-			GameObject pressed = sPressed;
+			// What is under the touch is taken before the release moves anything (a scroll view springing back).
+			GameObject pressed = sPressed, hit = Raycast(pos);
 			sPressed = null;
 			Notify(pressed, "OnPress", false);
-			if ((pos - sPressPos).magnitude < ClickThreshold && Raycast(pos) == pressed) Notify(pressed, "OnClick", null);
+			if ((pos - sPressPos).magnitude < ClickThreshold && hit == pressed) Notify(pressed, "OnClick", null);
 			sDragStarted = false;
 		}
 	}

@@ -3,10 +3,17 @@
 // GET {base}api?n={name}{query} answers a JSON object whose members are named after the client's Dt fields:
 //   network: dlist (ser and cdn at this server) and dVersion;
 //   server (&type=login|register&username=..&password=..): dVersion, or {"err": tip} when refused;
-//   home: dCub (s silver, g gems, e exp, l level), dBag, mguide; any other name: {}.
+//   home: dCub (s silver, g gems, e exp, l level), dBag, dBuild, mguide; bag: dBag; poster: dPoster;
+//   utekiya: dStall (gn the gems); ftekiya (&fid=): dFriStall, that seller's stall from fstalls;
+//   items &key=a3&a=item&c=count: sells at 5% of the item's price, dBag and dCub;
+//   action &key=h8 (enlarge storage a=1 resources/2 items, &c=1 gems for what is short), g1 (unlock a slot,
+//   5 gems), g2 (no cooldown, 1 gem), g3 (&b=item,count,price &a=slot &c=1 with an advert: list goods),
+//   g4 (withdraw, 1 gem), g5 (advert), g6 (&fid= &a=listing: buy from a friend's stall), g7 (collect a sold
+//   slot): the changed members; any other name: {}. What the state can't pay for answers {"err": tip}.
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
-// Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], Dt members.
+// Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], items
+// {id: {price, gold}}, fstalls {fid: dFriStall}, Dt members.
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -131,12 +138,208 @@ public class GameServer{
 				}
 				break;
 			case "home":
-				foreach (string key in new string[]{"dCub", "dBag", "mguide"}){
+				foreach (string key in new string[]{"dCub", "dBag", "dBuild", "mguide"}){
 					r[key] = mState[key];
+				}
+				break;
+			case "bag":
+				r["dBag"] = mState["dBag"];
+				break;
+			case "poster":
+				r["dPoster"] = mState["dPoster"];
+				break;
+			case "utekiya":
+				r["dStall"] = Stall();
+				break;
+			case "ftekiya":
+				r["dFriStall"] = mState["fstalls"][q["fid"]];
+				break;
+			case "items":
+				int id = int.Parse(q["a"]), count = int.Parse(q["c"]);
+				if (!Take(id, count)){
+					r["err"] = "物品不足";
+					break;
+				}
+				mState["dCub"]["s"] = (int)mState["dCub"]["s"] + count * Math.Max(1, (int)mState["items"][q["a"]]["price"] * 5 / 100);
+				r["dBag"] = mState["dBag"];
+				r["dCub"] = mState["dCub"];
+				break;
+			case "action":
+				string err = Action(q, r);
+				if (err != null){
+					r = new JsonData();
+					r["err"] = err;
 				}
 				break;
 		}
 		return r;
+	}
+
+	/// <summary>
+	/// Applies an action key to the state and puts the changed members into r; a tip when it can't be paid.
+	/// </summary>
+	private string Action(NameValueCollection q, JsonData r){
+		JsonData cub = mState["dCub"], bag = mState["dBag"], stall = mState["dStall"]["ts"];
+		int gems = (int)cub["g"];
+		JsonData slot = null;
+		switch (q["key"]){
+			case "h8":
+				string u = q["a"] == "1" ? "u1" : "u2", n = q["a"] == "1" ? "n1" : "n2";
+				int need = 0;
+				foreach (string part in ((string)bag[u]).Split(';')){
+					string[] p = part.Split(',');
+					need += Math.Max(0, int.Parse(p[1]) - Count(int.Parse(p[0]))) * (int)mState["items"][p[0]]["gold"];
+				}
+				if (need > 0 && (q["c"] != "1" || gems < need)){
+					return "钻石不足";
+				}
+				foreach (string part in ((string)bag[u]).Split(';')){
+					string[] p = part.Split(',');
+					Take(int.Parse(p[0]), Math.Min(int.Parse(p[1]), Count(int.Parse(p[0]))));
+				}
+				cub["g"] = gems - need;
+				bag[n] = (int)bag[n] + 50;
+				r["dBag"] = bag;
+				break;
+			case "g1":
+				if (gems < 5){
+					return "水晶不足";
+				}
+				cub["g"] = gems - 5;
+				slot = new JsonData();
+				slot["f"] = 0;
+				slot["id"] = 0;
+				slot["b"] = stall.Count + 1;
+				stall.Add(slot);
+				break;
+			case "g2":
+				if (gems < 1){
+					return "水晶不足";
+				}
+				cub["g"] = gems - 1;
+				mState["dStall"]["pt"] = 0;
+				break;
+			case "g3":
+				string[] goods = q["b"].Split(',');
+				slot = Find(stall, "b", q["a"]);
+				if (slot == null || (int)slot["f"] != 0 || !Take(int.Parse(goods[0]), int.Parse(goods[1]))){
+					return "物品不足";
+				}
+				slot["f"] = 1;
+				slot["id"] = 1000 + (int)slot["b"];
+				slot["item"] = q["b"];
+				slot["g"] = 0;
+				if (q["c"] == "1" && (int)mState["dStall"]["pt"] == 0){
+					slot["g"] = 10800;
+					mState["dStall"]["pt"] = 10800;
+				}
+				r["dBag"] = bag;
+				break;
+			case "g4":
+				slot = Find(stall, "id", q["a"]);
+				if (gems < 1){
+					return "水晶不足";
+				}
+				cub["g"] = gems - 1;
+				string[] back = ((string)slot["item"]).Split(',');
+				Give(int.Parse(back[0]), int.Parse(back[1]));
+				slot["f"] = 0;
+				r["dBag"] = bag;
+				break;
+			case "g5":
+				if ((int)mState["dStall"]["pt"] > 0){
+					return "广告冷却中";
+				}
+				Find(stall, "id", q["a"])["g"] = 10800;
+				mState["dStall"]["pt"] = 10800;
+				break;
+			case "g6":
+				JsonData fstall = mState["fstalls"][q["fid"]];
+				slot = Find(fstall["ts"], "id", q["a"]);
+				string[] item = ((string)slot["item"]).Split(',');
+				if ((int)slot["f"] != 1 || (int)slot["c"] != 0){
+					return "已售罄";
+				}
+				if ((int)cub["s"] < int.Parse(item[2])){
+					return "金币不足";
+				}
+				cub["s"] = (int)cub["s"] - int.Parse(item[2]);
+				Give(int.Parse(item[0]), int.Parse(item[1]));
+				slot["f"] = 2;
+				r["dFriStall"] = fstall;
+				r["dBag"] = bag;
+				break;
+			case "g7":
+				slot = Find(stall, "id", q["a"]);
+				cub["s"] = (int)cub["s"] + int.Parse(((string)slot["item"]).Split(',')[2]);
+				slot["f"] = 0;
+				break;
+		}
+		r["dCub"] = cub;
+		if (q["key"][0] == 'g' && q["key"] != "g6"){
+			r["dStall"] = Stall();
+		}
+		return null;
+	}
+
+	private JsonData Stall(){
+		mState["dStall"]["gn"] = mState["dCub"]["g"];
+		return mState["dStall"];
+	}
+
+	private static JsonData Find(JsonData list, string key, string value){
+		for (int i = 0; i < list.Count; i++){
+			if (list[i][key].ToString() == value){
+				return list[i];
+			}
+		}
+		return null;
+	}
+
+	private int Count(int id){
+		JsonData ts = mState["dBag"]["ts"];
+		int n = 0;
+		for (int i = 0; i < ts.Count; i++){
+			if ((int)ts[i]["i"] == id){
+				n += (int)ts[i]["n"];
+			}
+		}
+		return n;
+	}
+
+	/// <summary>
+	/// Takes count of an item from the bag (a stack that runs out goes); false when there are fewer.
+	/// </summary>
+	private bool Take(int id, int count){
+		JsonData ts = mState["dBag"]["ts"];
+		JsonData stack = Find(ts, "i", id.ToString());
+		if (stack == null || (int)stack["n"] < count){
+			return false;
+		}
+		stack["n"] = (int)stack["n"] - count;
+		if ((int)stack["n"] == 0){
+			JsonData rest = new JsonData();
+			rest.SetJsonType(JsonType.Array);
+			for (int i = 0; i < ts.Count; i++){
+				if (ts[i] != stack){
+					rest.Add(ts[i]);
+				}
+			}
+			mState["dBag"]["ts"] = rest;
+		}
+		return true;
+	}
+
+	private void Give(int id, int count){
+		JsonData stack = Find(mState["dBag"]["ts"], "i", id.ToString());
+		if (stack == null){
+			stack = new JsonData();
+			stack["i"] = id;
+			stack["n"] = 0;
+			stack["t"] = (int)mState["items"][id.ToString()]["t"];
+			mState["dBag"]["ts"].Add(stack);
+		}
+		stack["n"] = (int)stack["n"] + count;
 	}
 
 	/// <summary>

@@ -20,6 +20,7 @@ namespace MakeTables
 			tItems.items.Add(new CONFIG_ITEM { id = 2001, name = "背包", type = "2", star = "2", price = "100", icon = "bag", gold = 5, drop = "炼金工坊产出", priceh = 300, ordergold = 150 });
 			tItems.items.Add(new CONFIG_ITEM { id = 5001, name = "低级卷轴", type = "3", star = "3", price = "500", icon = "scroll_low", gold = 20, drop = "传送门产出", priceh = 1500, ordergold = 700 });
 			tItems.items.Add(new CONFIG_ITEM { id = 5002, name = "高级卷轴", type = "3", star = "5", price = "5000", icon = "scroll_high", gold = 100, drop = "传送门产出", priceh = 15000, ordergold = 7000 });
+			tItems.items.Add(new CONFIG_ITEM { id = 6001, name = "木材", type = "4", star = "1", price = "20", icon = "wood", gold = 1, drop = "伐木场产出", priceh = 60, ordergold = 30 });
 			Write(tDir, "item", tItems);
 
 			CONFIG_CLOTHES_ARRAY tClothes = new CONFIG_CLOTHES_ARRAY();
@@ -38,6 +39,8 @@ namespace MakeTables
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1097", info = "{0}：{1}" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15896", info = "水晶不足" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15897", info = "金币不足" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1814", info = "看看别人在卖什么吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1815", info = "买下这件商品" });
 			Write(tDir, "textunit", tTexts);
 		}
 

@@ -1,0 +1,122 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace com.rg.VeldeTor
+{
+	/// <summary>
+	/// A tutorial: its steps run one after another. A step shows after its delay (not while it is
+	/// paused, nor while it waits on a request), masks the screen and takes a tap on its highlight;
+	/// the last step tells LessonMgr.
+	/// </summary>
+	public abstract class Lesson
+	{
+		public int mid;
+		public bool mHasNext;
+		public List<Step> mSteps;
+		public Step mCurStep;
+		private int mStepIndex;
+		private float mDelay;
+		private bool mShown;
+		private RgContainer mLessonCont;
+
+		public virtual void Init()
+		{
+			mSteps = new List<Step>();
+			mStepIndex = -1;
+			mCurStep = null;
+		}
+
+		public virtual void RunLesson()
+		{
+			mStepIndex = -1;
+			NextStep();
+		}
+
+		public virtual void Tick()
+		{
+			if (mCurStep == null || mShown || mCurStep.mPause)
+			{
+				return;
+			}
+			if (mCurStep.mWait && UMain.mr.uWinWait != null)
+			{
+				return;
+			}
+			mDelay -= Time.deltaTime;
+			if (mDelay <= 0)
+			{
+				ShowStep();
+			}
+		}
+
+		public void SetPause(bool _pause)
+		{
+			mCurStep.mPause = _pause;
+		}
+
+		private void NextStep()
+		{
+			mStepIndex++;
+			mShown = false;
+			if (mStepIndex >= mSteps.Count)
+			{
+				mCurStep = null;
+				mLessonCont = UtilG.Destory(mLessonCont);
+				LessonMgr.inst.EndLesson(this);
+				return;
+			}
+			mCurStep = mSteps[mStepIndex];
+			mDelay = mCurStep.mDelay;
+		}
+
+		/// <summary>
+		/// A free or no-region step runs at once, leaving its text up; any other masks the screen.
+		/// </summary>
+		private void ShowStep()
+		{
+			mShown = true;
+			mLessonCont = UtilG.Destory(mLessonCont);
+			mLessonCont = RgCreator.CreateContainer(UMain.mr, "mLessonCont");
+			mLessonCont.SetPanel().depth = 100;
+			if (mCurStep.mTalkId != -1 || mCurStep.mTalkId2 != -1)
+			{
+				string tTalk = mCurStep.mTalkId == -1 ? string.Empty : MultiLanguage.inst.Format(mCurStep.mTalkId.ToString());
+				if (mCurStep.mTalkId2 != -1)
+				{
+					tTalk += MultiLanguage.inst.Format(mCurStep.mTalkId2.ToString());
+				}
+				RgCreator.CreateText(mLessonCont, tTalk, 0, -200, 4, 26);
+			}
+			if (!mCurStep.mHasRegion || mCurStep.mIsFree)
+			{
+				ClickStep(null);
+				return;
+			}
+			RgSprite tCover = UtilUI.CreateCoverLayer(mLessonCont, 0x000000FF, 0.3f, 1);
+			if (mCurStep.mAnyClick)
+			{
+				tCover.GetEventLis().onClick += ClickStep;
+			}
+			RgSprite tLight = RgCreator.CreateSprite(mLessonCont, Atlas.Base, mCurStep.mSpriteName == string.Empty ? "lesson_light" : mCurStep.mSpriteName, mCurStep.mPos.x, mCurStep.mPos.y, 2);
+			tLight.SetWH(mCurStep.mWidth, mCurStep.mHeight);
+			tLight.GetEventLis().onClick += ClickStep;
+			if (mCurStep.mShowHand)
+			{
+				RgCreator.CreateSprite(mLessonCont, Atlas.Base, "lesson_hand", mCurStep.mPos.x + 30, mCurStep.mPos.y - 30, 3);
+			}
+		}
+
+		private void ClickStep(GameObject _go)
+		{
+			if (mCurStep.mHasRegion && !mCurStep.mIsFree)
+			{
+				mLessonCont = UtilG.Destory(mLessonCont);
+			}
+			if (mCurStep.mCallback != null)
+			{
+				mCurStep.mCallback();
+			}
+			NextStep();
+		}
+	}
+}
