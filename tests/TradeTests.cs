@@ -200,12 +200,19 @@ public class TradeTests : GameRun
 		Player.Wait(1);
 		Assert.NotNull(UMain.mr.uWinListGoods);
 		Assert.Contains("label \"700\"", Screen());
+		// The quantity handle to its right end (2 of 2), then the price handle a little left.
+		Player.Drag(266, 143, 436, 143);
+		Player.Wait(0.5f);
+		Assert.Contains("label \"x2\"", Screen());
+		Player.Drag(316, 9, 286, 9);
+		Player.Wait(0.5f);
 		Player.Tap(283, -225);
 		Player.Wait(1);
 		Assert.Null(UMain.mr.uWinListGoods);
-		Assert.Contains("label \"700\" (-185,0)", Screen());
-		Assert.Equal(1, (int)Stack(mServer.mState["dBag"], 5001)["n"]);
-		Assert.Equal("5001,1,700", (string)mServer.mState["dStall"]["ts"][0]["item"]);
+		Assert.Contains("label \"x2\" (-119,125)", Screen());
+		Assert.Contains("label \"961\" (-185,0)", Screen());
+		Assert.Null(Stack(mServer.mState["dBag"], 5001));
+		Assert.Equal("5001,2,961", (string)mServer.mState["dStall"]["ts"][0]["item"]);
 	}
 
 	[Fact]
@@ -228,6 +235,8 @@ public class TradeTests : GameRun
 		Player.Tap(300, 0);
 		Player.Wait(0.5f);
 		Assert.NotNull(LessonMgr.inst.mCurLesson);
+		// As if the locked slot had been tapped before the highlight showed: the lesson still buys slot 0.
+		UMain.mr.uWinFriStall.mCurIndex = 1;
 		Player.Tap(-325, 70);
 		Player.Wait(2);
 		Assert.Null(LessonMgr.inst.mCurLesson);

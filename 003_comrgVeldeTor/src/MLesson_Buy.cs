@@ -46,6 +46,7 @@ namespace com.rg.VeldeTor
             Dt.inst.switchForLesson36 = true;
 
             // Buys stall item 0; the stall list must hold at least one item.
+            UMain.mr.uWinFriStall.mCurIndex = 0;
             UMain.mr.uWinFriStall.mStallItemList[0].BuyItem();
         }
 

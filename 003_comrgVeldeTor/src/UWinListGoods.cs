@@ -328,7 +328,7 @@ namespace com.rg.VeldeTor{
 					
 					if(tBtn.X >= -100 && tBtn.X <= 50)
 					{
-						tBtn.SetPos(new Vector3(tBtn.X + vec2.x,0,0));
+						tBtn.SetPos(new Vector3(tBtn.X + vec2.x,0,0), false);
 						
 						//数量判断
 						int perLength = 150 / (limitNum - 1);
@@ -431,7 +431,7 @@ namespace com.rg.VeldeTor{
 					
 					if(tPriceBtn.X >= -75 && tPriceBtn.X <= 75)
 					{
-						tPriceBtn.SetPos(new Vector3(tPriceBtn.X + vec2.x,0,0));
+						tPriceBtn.SetPos(new Vector3(tPriceBtn.X + vec2.x,0,0), false);
 						
 						// The price slider spans 150 units (X from -75 to 75) over maxMoney-1
 						// steps; with maxMoney 151 each step is 1 unit, so X = 0 gives 76. When
