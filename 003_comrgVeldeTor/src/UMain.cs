@@ -18,6 +18,7 @@ namespace com.rg.VeldeTor
 		public UWinStall uWinStall;
 		public UWinListGoods uWinListGoods;
 		public UWinFriStall uWinFriStall;
+		public UWinChooseCard uWinChooseCard;
 
 		public void UpdateAccount()
 		{
@@ -109,8 +110,28 @@ namespace com.rg.VeldeTor
 			uWinFriStall = UtilG.Destory(uWinFriStall);
 		}
 
+		public void UpdateWinChooseCard()
+		{
+			uWinChooseCard = new UWinChooseCard();
+			uWinChooseCard.Init(this);
+		}
+
+		public void RemoveWinChooseCard()
+		{
+			uWinChooseCard = UtilG.Destory(uWinChooseCard);
+		}
+
 		/// <summary>
-		/// The header, built anew; the board with the player's buildings and the menu, once.
+		/// Buying gems goes through the SDK's payment, which here never pays.
+		/// </summary>
+		public void UpdateWinGem()
+		{
+			BSGameSdk.pay();
+		}
+
+		/// <summary>
+		/// The header, built anew; the board with the player's buildings, the menu and the time of
+		/// day, once.
 		/// </summary>
 		public void UpdateHome()
 		{
@@ -123,16 +144,22 @@ namespace com.rg.VeldeTor
 				newBoard.AddBuilds();
 				menu = new UMenu();
 				menu.AddStatic();
+				WeatherEffect.inst.Init();
 			}
 		}
 
 		/// <summary>
 		/// An "action" reply goes to the open window that sent it: the goods list back to the stall,
-		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage.
+		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage;
+		/// a draw's result to the recruitment window.
 		/// </summary>
 		private void OnAction(int _tag)
 		{
-			if (_tag == 1)
+			if (uWinChooseCard != null)
+			{
+				uWinChooseCard.ChooseCard();
+			}
+			else if (_tag == 1)
 			{
 				uWinListGoods.isMid = true;
 				uWinListGoods.FinishedCall();
@@ -227,6 +254,14 @@ namespace com.rg.VeldeTor
 			else if (_name == "ftekiya")
 			{
 				UpdateWinFriStall();
+			}
+			else if (_name == "gacha")
+			{
+				UpdateWinChooseCard();
+			}
+			else if (_name == "call")
+			{
+				uWinChooseCard.CardInfoWin();
 			}
 			else if (_name == "items" || _name == "action")
 			{

@@ -30,6 +30,10 @@ namespace com.rg.VeldeTor
 			mMenuCont = RgCreator.CreateContainer(this, "mMenuCont");
 			mMenuCont.SetPanel().depth = 20;
 			UtilUI.CreateCoverLayer(mMenuCont, 0x000000FF, 0.5f, 1).GetEventLis().onClick += CloseMenu;
+			AddBtn("menu_gacha", "招募", -205, () =>
+			{
+				RgNetwork.SendHttp(UMain.mr, "gacha", string.Empty);
+			});
 			AddBtn("menu_bag", "仓库", -105, () =>
 			{
 				RgNetwork.SendHttp(UMain.mr, "bag", string.Empty, 0);

@@ -1,11 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using com.rg.DataHelper;
-using com.rg.Table;
 using obdelin;
-using RG;
-using com.rg.Game.Sound;
 
 namespace com.rg.VeldeTor
 {

@@ -15,6 +15,7 @@ namespace com.rg.VeldeTor
 			instance = this;
 			Cam.Init();
 			gameObject.AddComponent<Sound>();
+			gameObject.AddComponent<TimeEffectConfig>();
 			gameObject.AddComponent<RgNetwork>();
 			TableMgr.inst = new TableMgr();
 			TaskManager.inst = new TaskManager();

@@ -1,5 +1,5 @@
-// Stand-in for the sign-in SDK: it signs in one local player, whose name and password come from the
-// settings VELDETOR_USER and VELDETOR_PWD (default "player"/"player").
+// Stand-in for the sign-in and payment SDK: it signs in one local player, whose name and password come from the
+// settings VELDETOR_USER and VELDETOR_PWD (default "player"/"player"), and never takes a payment.
 using System;
 
 public class BSGameSdk{
@@ -17,5 +17,12 @@ public class BSGameSdk{
 		if (onLogin != null){
 			onLogin(true, string.IsNullOrEmpty(name) ? "player" : name, string.IsNullOrEmpty(pwd) ? "player" : pwd);
 		}
+	}
+
+	/// <summary>
+	/// A payment: always unpaid.
+	/// </summary>
+	public static bool pay(){
+		return false;
 	}
 }

@@ -9,11 +9,14 @@
 //   action &key=h8 (enlarge storage a=1 resources/2 items, &c=1 gems for what is short), g1 (unlock a slot,
 //   5 gems), g2 (no cooldown, 1 gem), g3 (&b=item,count,price &a=slot &c=1 with an advert: list goods),
 //   g4 (withdraw, 1 gem), g5 (advert), g6 (&fid= &a=listing: buy from a friend's stall), g7 (collect a sold
-//   slot): the changed members; any other name: {}. What the state can't pay for answers {"err": tip}.
+//   slot), c9 (a=1 low scroll and 1000 silver, a=2 300 gems, a=3 high scroll and 10000 silver) and c10 (2700 gems,
+//   ten draws): the changed members; any other name: {}. What the state can't pay for answers {"err": tip}.
+//   gacha: dGacha (i1, i2 the low and high scrolls in the bag), dCub; call (&a=1|2): dCall, that pool's clothes
+//   (f 1 owned). A draw picks a pool's clothes or item at random; clothes already owned turn into its item.
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
 // Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], items
-// {id: {price, gold}}, fstalls {fid: dFriStall}, Dt members.
+// {id: {price, gold, t}}, fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, Dt members.
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -26,6 +29,7 @@ using SharpCompress.Compressors.LZMA;
 public class GameServer{
 	public JsonData mState;
 	private HttpListener mListener;
+	private Random mRandom = new Random(1);
 
 	public static void Main(string[] args){
 		int port = args.Length > 0 ? int.Parse(args[0]) : 8080;
@@ -154,6 +158,22 @@ public class GameServer{
 			case "ftekiya":
 				r["dFriStall"] = mState["fstalls"][q["fid"]];
 				break;
+			case "gacha":
+				r["dGacha"] = Gacha();
+				r["dCub"] = mState["dCub"];
+				break;
+			case "call":
+				JsonData call = new JsonData();
+				call["ts"] = new JsonData();
+				call["ts"].SetJsonType(JsonType.Array);
+				foreach (JsonData zid in mState["gacha"][q["a"]]["clothes"]){
+					JsonData card = new JsonData();
+					card["zid"] = zid;
+					card["f"] = Owned((int)zid) ? 1 : 0;
+					call["ts"].Add(card);
+				}
+				r["dCall"] = call;
+				break;
 			case "items":
 				int id = int.Parse(q["a"]), count = int.Parse(q["c"]);
 				if (!Take(id, count)){
@@ -269,6 +289,26 @@ public class GameServer{
 				r["dFriStall"] = fstall;
 				r["dBag"] = bag;
 				break;
+			case "c9":
+			case "c10":
+				int silver = q["a"] == "1" ? 1000 : q["a"] == "3" ? 10000 : 0;
+				int cost = q["key"] == "c10" ? 2700 : q["a"] == "2" ? 300 : 0;
+				int scroll = q["a"] == "1" ? 5001 : q["a"] == "3" ? 5002 : 0;
+				if ((int)cub["s"] < silver || gems < cost || (scroll != 0 && !Take(scroll, 1))){
+					return "材料不足";
+				}
+				cub["s"] = (int)cub["s"] - silver;
+				cub["g"] = gems - cost;
+				JsonData result = new JsonData();
+				result["ts"] = new JsonData();
+				result["ts"].SetJsonType(JsonType.Array);
+				for (int i = 0; i < (q["key"] == "c10" ? 10 : 1); i++){
+					result["ts"].Add(Draw(mState["gacha"][q["a"] == "1" ? "1" : "2"]));
+				}
+				r["dCallresult"] = result;
+				r["dGacha"] = Gacha();
+				r["dBag"] = bag;
+				break;
 			case "g7":
 				slot = Find(stall, "id", q["a"]);
 				cub["s"] = (int)cub["s"] + int.Parse(((string)slot["item"]).Split(',')[2]);
@@ -280,6 +320,46 @@ public class GameServer{
 			r["dStall"] = Stall();
 		}
 		return null;
+	}
+
+	private JsonData Gacha(){
+		JsonData gacha = new JsonData();
+		gacha["i1"] = Count(5001);
+		gacha["i2"] = Count(5002);
+		return gacha;
+	}
+
+	private bool Owned(int zid){
+		foreach (JsonData c in mState["clothes"]){
+			if ((int)c == zid){
+				return true;
+			}
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// One card of a pool: clothes (type 1), owned from then on, or an item (type 2) into the bag; clothes
+	/// already owned come as the pool's first item, with oid the clothes.
+	/// </summary>
+	private JsonData Draw(JsonData pool){
+		JsonData card = new JsonData();
+		int n = mRandom.Next(pool["clothes"].Count + pool["items"].Count);
+		card["type"] = 2;
+		card["oid"] = 0;
+		if (n < pool["clothes"].Count && !Owned((int)pool["clothes"][n])){
+			card["type"] = 1;
+			card["id"] = pool["clothes"][n];
+			mState["clothes"].Add((int)pool["clothes"][n]);
+			return card;
+		}
+		if (n < pool["clothes"].Count){
+			card["oid"] = pool["clothes"][n];
+			n = pool["clothes"].Count;
+		}
+		card["id"] = pool["items"][n - pool["clothes"].Count];
+		Give((int)card["id"], 1);
+		return card;
 	}
 
 	private JsonData Stall(){
