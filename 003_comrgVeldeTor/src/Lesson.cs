@@ -70,7 +70,7 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// A free or no-region step runs at once, leaving its text up; any other masks the screen.
+		/// A free or no-region step runs at once, leaving its talk up; any other masks the screen.
 		/// </summary>
 		private void ShowStep()
 		{
@@ -80,12 +80,7 @@ namespace com.rg.VeldeTor
 			mLessonCont.SetPanel().depth = 100;
 			if (mCurStep.mTalkId != -1 || mCurStep.mTalkId2 != -1)
 			{
-				string tTalk = mCurStep.mTalkId == -1 ? string.Empty : MultiLanguage.inst.Format(mCurStep.mTalkId.ToString());
-				if (mCurStep.mTalkId2 != -1)
-				{
-					tTalk += MultiLanguage.inst.Format(mCurStep.mTalkId2.ToString());
-				}
-				RgCreator.CreateText(mLessonCont, tTalk, 0, -200, 4, 26);
+				TalkMgr.inst.AddTalkGroups(mCurStep.mTalkId, mCurStep.mTalkId2, true);
 			}
 			if (!mCurStep.mHasRegion || mCurStep.mIsFree)
 			{

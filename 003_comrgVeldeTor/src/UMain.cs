@@ -18,6 +18,7 @@ namespace com.rg.VeldeTor
 		public UWinStall uWinStall;
 		public UWinListGoods uWinListGoods;
 		public UWinFriStall uWinFriStall;
+		public UWinProductExchange uWinProductExchange;
 
 		public void UpdateAccount()
 		{
@@ -109,6 +110,18 @@ namespace com.rg.VeldeTor
 			uWinFriStall = UtilG.Destory(uWinFriStall);
 		}
 
+		public void UpdateWinProductExchange(NpcExchangeType _type)
+		{
+			uWinProductExchange = new UWinProductExchange();
+			uWinProductExchange.mNpcType = _type;
+			uWinProductExchange.Init(this);
+		}
+
+		public void RemoveWinProductExchange()
+		{
+			uWinProductExchange = UtilG.Destory(uWinProductExchange);
+		}
+
 		/// <summary>
 		/// The header, built anew; the board with the player's buildings and the menu, once.
 		/// </summary>
@@ -121,6 +134,7 @@ namespace com.rg.VeldeTor
 			{
 				newBoard = new NewBoard();
 				newBoard.AddBuilds();
+				newBoard.AddEvtNpcs();
 				menu = new UMenu();
 				menu.AddStatic();
 			}
@@ -128,7 +142,8 @@ namespace com.rg.VeldeTor
 
 		/// <summary>
 		/// An "action" reply goes to the open window that sent it: the goods list back to the stall,
-		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage.
+		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage, an NPC's
+		/// exchange.
 		/// </summary>
 		private void OnAction(int _tag)
 		{
@@ -141,6 +156,10 @@ namespace com.rg.VeldeTor
 			{
 				uWinStall.isMid = true;
 				uWinStall.FinishedCall();
+			}
+			else if (uWinProductExchange != null)
+			{
+				OnNpcAction();
 			}
 			else if (uWinListGoods != null)
 			{
@@ -164,6 +183,34 @@ namespace com.rg.VeldeTor
 			else if (uWinBagNew != null)
 			{
 				uWinBagNew.ExpendRefresh();
+			}
+		}
+
+		/// <summary>
+		/// An NPC's reply goes by its visit: a bid to UpdateBuy or UpdateSell, a pick to UpdateNeed; an
+		/// order or a fund is done when the server names the deal's result (npcPricers), refused when
+		/// not. The board's visitors follow the server's.
+		/// </summary>
+		private void OnNpcAction()
+		{
+			newBoard.AddEvtNpcs();
+			switch (uWinProductExchange.mNpcType)
+			{
+				case NpcExchangeType.Buy:
+					uWinProductExchange.UpdateBuy();
+					break;
+				case NpcExchangeType.Sell:
+					uWinProductExchange.UpdateSell();
+					break;
+				case NpcExchangeType.Need:
+					uWinProductExchange.UpdateNeed();
+					break;
+				case NpcExchangeType.Order:
+					uWinProductExchange.UpdateOrder(Dt.inst.npcPricers != null);
+					break;
+				case NpcExchangeType.Fund:
+					uWinProductExchange.UpdateFund(Dt.inst.npcPricers != null);
+					break;
 			}
 		}
 
@@ -227,6 +274,11 @@ namespace com.rg.VeldeTor
 			else if (_name == "ftekiya")
 			{
 				UpdateWinFriStall();
+			}
+			else if (_name == "npc")
+			{
+				UpdateWinProductExchange(Dt.inst.dNpcbuy != null ? NpcExchangeType.Buy : Dt.inst.dNpcsell != null ? NpcExchangeType.Sell
+					: Dt.inst.dNpcneed != null ? NpcExchangeType.Need : Dt.inst.dNpcorder != null ? NpcExchangeType.Order : NpcExchangeType.Fund);
 			}
 			else if (_name == "items" || _name == "action")
 			{

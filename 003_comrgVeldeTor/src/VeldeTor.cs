@@ -20,6 +20,8 @@ namespace com.rg.VeldeTor
 			TaskManager.inst = new TaskManager();
 			EffectMgr.inst = new EffectMgr();
 			LessonMgr.inst = new LessonMgr();
+			TalkMgr.inst = new TalkMgr();
+			TalkOnUIMgr.inst = new TalkOnUIMgr();
 			Dt.inst = new Dt();
 			BSGameSdk.onLogin -= OnLogin;
 			BSGameSdk.onLogin += OnLogin;
