@@ -1,7 +1,8 @@
 namespace com.rg.VeldeTor
 {
 	/// <summary>
-	/// The battle. A card's stat columns hold one value a level, comma separated.
+	/// The battle. A card's stat columns hold one value a level, separated by '|' (a value may hold
+	/// ',' and ';'); its property icon is that of its type.
 	/// </summary>
 	public class BattleMgr
 	{
@@ -24,7 +25,12 @@ namespace com.rg.VeldeTor
 		/// </summary>
 		public string GetLvBattleData(int _lv, string _perLevel)
 		{
-			return _perLevel.Split(',')[_lv];
+			return _perLevel.Split('|')[_lv];
+		}
+
+		public RgSprite CreateProSprite(UnityEngine.Transform _parent, int _clothesId, float _x, float _y, int _depth)
+		{
+			return RgCreator.CreateSprite(_parent, Atlas.Base4, "pro_" + TableMgr.inst.GetClothesData(_clothesId).type, _x, _y, _depth);
 		}
 	}
 }

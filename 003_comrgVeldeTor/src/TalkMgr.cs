@@ -12,6 +12,7 @@ namespace com.rg.VeldeTor
 		public static TalkMgr inst;
 		private List<TalkGroup> mGroups = new List<TalkGroup>();
 		private RgContainer mTalkCont;
+		public Dictionary<int, WinkEye> mWinkEyes = new Dictionary<int, WinkEye>();
 
 		/// <summary>
 		/// Queues the group of _talkId and _talkId2; _now drops what waits or shows and shows it at once.
@@ -42,6 +43,56 @@ namespace com.rg.VeldeTor
 			tTalkBg.SetWH(800, 100);
 			RgCreator.CreateText(mTalkCont, mGroups[0].GetText(), 0, -200, 2, 26);
 			tTalkBg.GetEventLis().onClick += NextGroup;
+		}
+
+		public void StopWinkTask(ITask[] _tasks)
+		{
+			foreach (ITask tTask in _tasks)
+			{
+				TaskManager.inst.StopTask(tTask);
+			}
+		}
+
+		public obdelin.CONFIG_ACTER GetTalkActorData(int _id)
+		{
+			return TableMgr.inst.GetActorData(_id);
+		}
+
+		public obdelin.CONFIG_BROW GetBrowData(int _id)
+		{
+			return TableMgr.inst.GetBrowData(_id);
+		}
+
+		/// <summary>
+		/// A face part (eye or mouth) of _atlas on an actor's figure at its "x,y", mirrored when _flip is "1".
+		/// </summary>
+		public RgSprite GetFace(RgSprite _actor, string _atlas, string _sprite, string _flip, string _position, bool _front)
+		{
+			string[] tPos = _position.Split(',');
+			RgSprite tFace = RgCreator.CreateSprite(_actor.tf, _atlas, _sprite, float.Parse(tPos[0]), float.Parse(tPos[1]), _actor.Depth + 1);
+			if (_flip == "1")
+			{
+				tFace.RY = 180;
+			}
+			return tFace;
+		}
+
+		/// <summary>
+		/// A tap on a figure: the expression _feel of the actor's feeldesc (-1 a random one) replaces the
+		/// face; the dormitory remembers which, for its voice.
+		/// </summary>
+		public void ClickChangeFeels(RgSprite _npc, int _actorId, ITask[] _eyeTask, ref RgSprite _mouth, ref RgSprite _eye, int _feel)
+		{
+			string[] tFeels = GetTalkActorData(_actorId).feeldesc.Split(',');
+			int tIndex = _feel == -1 ? Random.Range(0, tFeels.Length) : _feel;
+			obdelin.CONFIG_BROW tBrow = GetBrowData(int.Parse(tFeels[tIndex]));
+			string tAtlas = _npc.mUISprite.spriteName.Replace("_stand", string.Empty);
+			string tPath = "ActorTalk/" + tAtlas + "/" + tAtlas;
+			_mouth = UtilG.Destory(_mouth);
+			_eye = UtilG.Destory(_eye);
+			_mouth = GetFace(_npc, tPath, tBrow.mouth, tBrow.flipm, tBrow.positionm, false);
+			_eye = GetFace(_npc, tPath, tBrow.eye, tBrow.flipe, tBrow.positione, false);
+			UMain.mr.uWinDormitory.mCurFaceIndex = tIndex;
 		}
 
 		private void NextGroup(GameObject _go)

@@ -20,6 +20,7 @@ namespace com.rg.VeldeTor
 		public UWinFriStall uWinFriStall;
 		public UWinChooseCard uWinChooseCard;
 		public UWinProductExchange uWinProductExchange;
+		public UWinDormitory uWinDormitory;
 
 		public void UpdateAccount()
 		{
@@ -134,6 +135,17 @@ namespace com.rg.VeldeTor
 			uWinProductExchange = UtilG.Destory(uWinProductExchange);
 		}
 
+		public void UpdateWinDormitory()
+		{
+			uWinDormitory = new UWinDormitory();
+			uWinDormitory.Init(this);
+		}
+
+		public void RemoveWinDormitory()
+		{
+			uWinDormitory = UtilG.Destory(uWinDormitory);
+		}
+
 		/// <summary>
 		/// Buying gems goes through the SDK's payment, which here never pays.
 		/// </summary>
@@ -165,11 +177,27 @@ namespace com.rg.VeldeTor
 		/// <summary>
 		/// An "action" reply goes to the open window that sent it: the goods list back to the stall,
 		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage, an NPC's
-		/// exchange; a draw's result to the recruitment window.
+		/// exchange; a draw's result to the recruitment window; an outfit's change, upgrade or material to
+		/// the wardrobe.
 		/// </summary>
 		private void OnAction(int _tag)
 		{
-			if (uWinChooseCard != null)
+			if (uWinDormitory != null)
+			{
+				if (_tag == 1)
+				{
+					uWinDormitory.mDormClothes.UpdateNpcClothes();
+				}
+				else if (_tag == 6)
+				{
+					uWinDormitory.mDormClothes.UpdateAdvanceBtn();
+				}
+				else
+				{
+					uWinDormitory.mDormClothes.UpdateAdvancInfo();
+				}
+			}
+			else if (uWinChooseCard != null)
 			{
 				uWinChooseCard.ChooseCard();
 			}
@@ -304,6 +332,14 @@ namespace com.rg.VeldeTor
 			else if (_name == "gacha")
 			{
 				UpdateWinChooseCard();
+			}
+			else if (_name == "dorm")
+			{
+				UpdateWinDormitory();
+			}
+			else if (_name == "dclothes")
+			{
+				uWinDormitory.mDormClothes = new DormClothes();
 			}
 			else if (_name == "call")
 			{

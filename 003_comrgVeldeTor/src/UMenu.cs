@@ -38,6 +38,10 @@ namespace com.rg.VeldeTor
 			{
 				RgNetwork.SendHttp(UMain.mr, "bag", string.Empty, 0);
 			});
+			AddBtn("menu_dorm", "宿舍", 95, () =>
+			{
+				RgNetwork.SendHttp(UMain.mr, "dorm", string.Empty, 0);
+			});
 		}
 
 		private void AddBtn(string _sprite, string _name, float _x, MDele.MCallback _onClick)

@@ -102,6 +102,26 @@ namespace com.rg.VeldeTor
 			RgCreator.CreateText(tBg.tf, _dropText, 0, -20, 2, 20).SetMaxWidth(330);
 		}
 
+		/// <summary>
+		/// The standing figure of an outfit (sprite "cloth_stand" of atlas ActorTalk/cloth/cloth) at _x, _y,
+		/// scaled _scale; with _face, its actor's normal expression (feeldesc's second brow) on it.
+		/// </summary>
+		public static RgSprite CreatDefaultNpc(RgContainer _parent, float _x, float _y, int _depth, int _clothesId, ITask[] _eyeTask,
+			bool _face, float _scale)
+		{
+			obdelin.CONFIG_CLOTHES tClothes = TableMgr.inst.GetClothesData(_clothesId);
+			string tPath = "ActorTalk/" + tClothes.cloth + "/" + tClothes.cloth;
+			RgSprite tNpc = RgCreator.CreateSprite(_parent, tPath, tClothes.cloth + "_stand", _x, _y, _depth);
+			tNpc.SetScale(_scale);
+			if (_face)
+			{
+				obdelin.CONFIG_BROW tBrow = TalkMgr.inst.GetBrowData(int.Parse(TableMgr.inst.GetActorData(int.Parse(tClothes.acter)).feeldesc.Split(',')[1]));
+				TalkMgr.inst.GetFace(tNpc, tPath, tBrow.mouth, tBrow.flipm, tBrow.positionm, false);
+				TalkMgr.inst.GetFace(tNpc, tPath, tBrow.eye, tBrow.flipe, tBrow.positione, false);
+			}
+			return tNpc;
+		}
+
 		private static RgContainer CreateDialog(RgContainer _parent, string _title)
 		{
 			RgContainer tCont = RgCreator.CreateContainer(_parent, "tConfirmWin");

@@ -1,52 +1,32 @@
 namespace com.rg.VeldeTor{
-	using com.u3d.bases.consts;
 	
-	using protocol;
 	
-	using com.game.module.lang;
 	
-	using com.game.module.test;
 	
 	using UnityEngine;
 	
 	
 	using System.Collections.Generic;
 	
-	using com.game.vo;
 	
-	using com.game.module.core;
 	
-	using com.game.manager;
 	
-	using com.game.module.effect;
 	
 	using System.Collections;
 	
-	using com.u3d.bases.debug;
 	
-	using com.game.Public.Message;
 	
-	using com.game.Public.Confirm;
 	
-	using com.u3d.bases.ui;
 	
-	using com.game.utils;
 	
-	using com.game.manager.activity;
 	
-	using com.game;
 	
 	using System;
 	
-	using com.game.module;
 	
-	using com.f1.lgh.utils;
 	
-	using com.rg.VeldeTor;
 	
-	using com.game.manager.task;
 	
-	using RenderHeads.Media.AVProVideo;
 	
 	
 	public class DormClothes

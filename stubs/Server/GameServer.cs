@@ -13,11 +13,17 @@
 //   ten draws): the changed members; any other name: {}. What the state can't pay for answers {"err": tip}.
 //   gacha: dGacha (i1, i2 the low and high scrolls in the bag), dCub; call (&a=1|2): dCall, that pool's clothes
 //   (f 1 owned). A draw picks a pool's clothes or item at random; clothes already owned turn into its item.
+//   dorm: dDorm (girls i, outfit worn z, affection b, level l); dclothes: dDormClothes, the owned outfits (i, level
+//   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear it, tag 1),
+//   f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
+//   ";"-separated "id,type,need", type 1 silver, 2 an item).
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
 // Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], items
-// {id: {price, gold, t}}, fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, Dt members.
+// {id: {price, gold, t}}, fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
+// (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, Dt members.
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Net;
@@ -174,6 +180,12 @@ public class GameServer{
 				}
 				r["dCall"] = call;
 				break;
+			case "dorm":
+				r["dDorm"] = mState["dDorm"];
+				break;
+			case "dclothes":
+				r["dDormClothes"] = Clothes();
+				break;
 			case "items":
 				int id = int.Parse(q["a"]), count = int.Parse(q["c"]);
 				if (!Take(id, count)){
@@ -309,6 +321,51 @@ public class GameServer{
 				r["dGacha"] = Gacha();
 				r["dBag"] = bag;
 				break;
+			case "f2":
+				if (Find(mState["dclothes"], "i", q["c"]) == null){
+					return "没有这件服装";
+				}
+				Find(mState["dDorm"]["ts"], "i", q["a"])["z"] = int.Parse(q["c"]);
+				r["dDormReceive"] = new JsonData();
+				r["dDormReceive"]["z"] = int.Parse(q["c"]);
+				r["dDorm"] = mState["dDorm"];
+				break;
+			case "f6":
+				JsonData girl = Find(mState["dDorm"]["ts"], "i", q["a"]);
+				JsonData outfit = Find(mState["dclothes"], "i", girl["z"].ToString());
+				JsonData levels = mState["lvups"][girl["z"].ToString()];
+				if ((int)outfit["s"] >= levels.Count || Slots(outfit).Contains("0")){
+					return "材料不足";
+				}
+				foreach (string lvup in ((string)levels[(int)outfit["s"]]).Split(';')){
+					Take(int.Parse(lvup.Split(',')[0]), int.Parse(lvup.Split(',')[1]));
+				}
+				outfit["s"] = (int)outfit["s"] + 1;
+				girl["l"] = outfit["s"];
+				r["dDormClothes"] = Clothes();
+				r["dDorm"] = mState["dDorm"];
+				r["dBag"] = bag;
+				break;
+			case "c12":
+				string[] recipe = ((string)mState["make"][q["a"]]).Split(';');
+				foreach (string part in recipe){
+					string[] p = part.Split(',');
+					if (p[1] == "1" ? (int)cub["s"] < int.Parse(p[2]) : Count(int.Parse(p[0])) < int.Parse(p[2])){
+						return "材料不足";
+					}
+				}
+				foreach (string part in recipe){
+					string[] p = part.Split(',');
+					if (p[1] == "1"){
+						cub["s"] = (int)cub["s"] - int.Parse(p[2]);
+					}else{
+						Take(int.Parse(p[0]), int.Parse(p[2]));
+					}
+				}
+				Give(int.Parse(q["a"]), int.Parse(q["c"]));
+				r["dDormClothes"] = Clothes();
+				r["dBag"] = bag;
+				break;
 			case "g7":
 				slot = Find(stall, "id", q["a"]);
 				cub["s"] = (int)cub["s"] + int.Parse(((string)slot["item"]).Split(',')[2]);
@@ -320,6 +377,46 @@ public class GameServer{
 			r["dStall"] = Stall();
 		}
 		return null;
+	}
+
+	/// <summary>
+	/// The owned outfits with their slots filled from the bag, and the bag as cs.
+	/// </summary>
+	private JsonData Clothes(){
+		JsonData clothes = new JsonData();
+		clothes["ts"] = new JsonData();
+		clothes["ts"].SetJsonType(JsonType.Array);
+		foreach (JsonData outfit in mState["dclothes"]){
+			JsonData t = new JsonData();
+			t["i"] = outfit["i"];
+			t["s"] = outfit["s"];
+			t["item"] = Slots(outfit);
+			clothes["ts"].Add(t);
+		}
+		clothes["cs"] = new JsonData();
+		clothes["cs"].SetJsonType(JsonType.Array);
+		foreach (JsonData stack in mState["dBag"]["ts"]){
+			JsonData c = new JsonData();
+			c["i"] = stack["i"];
+			c["n"] = stack["n"];
+			clothes["cs"].Add(c);
+		}
+		return clothes;
+	}
+
+	/// <summary>
+	/// "1" or "0" a slot of the outfit's next level, as the bag holds its need or not.
+	/// </summary>
+	private string Slots(JsonData outfit){
+		JsonData levels = mState["lvups"][outfit["i"].ToString()];
+		if ((int)outfit["s"] >= levels.Count){
+			return "0";
+		}
+		List<string> slots = new List<string>();
+		foreach (string need in ((string)levels[(int)outfit["s"]]).Split(';')){
+			slots.Add(Count(int.Parse(need.Split(',')[0])) >= int.Parse(need.Split(',')[1]) ? "1" : "0");
+		}
+		return string.Join(",", slots);
 	}
 
 	private JsonData Gacha(){

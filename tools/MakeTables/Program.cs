@@ -21,12 +21,70 @@ namespace MakeTables
 			tItems.items.Add(new CONFIG_ITEM { id = 5001, name = "低级卷轴", type = "3", star = "3", price = "500", icon = "scroll_low", gold = 20, drop = "传送门产出", priceh = 1500, ordergold = 700, atknum = 20 });
 			tItems.items.Add(new CONFIG_ITEM { id = 5002, name = "高级卷轴", type = "3", star = "5", price = "5000", icon = "scroll_high", gold = 100, drop = "传送门产出", priceh = 15000, ordergold = 7000 });
 			tItems.items.Add(new CONFIG_ITEM { id = 6001, name = "木材", type = "4", star = "1", price = "20", icon = "wood", gold = 1, drop = "伐木场产出", priceh = 60, ordergold = 30 });
+			tItems.items.Add(new CONFIG_ITEM { id = 7001, name = "星光碎片", type = "4", star = "1", price = "50", icon = "star_piece", gold = 2, drop = "传送门产出", maketext = "进阶材料" });
+			tItems.items.Add(new CONFIG_ITEM { id = 7002, name = "魔法丝线", type = "4", star = "2", price = "80", icon = "magic_thread", gold = 3, drop = "传送门产出", maketext = "进阶材料" });
+			tItems.items.Add(new CONFIG_ITEM { id = 7003, name = "月之泪", type = "4", star = "3", price = "150", icon = "moon_tear", gold = 5, drop = "传送门产出", maketext = "进阶材料" });
 			Write(tDir, "item", tItems);
 
+			// A girl's base stats hold one value a heart level.
+			CONFIG_MAGICGIRL_ARRAY tGirls = new CONFIG_MAGICGIRL_ARRAY();
+			string[] tGirlNames = { "艾米", "诺拉", "莉莉", "薇拉" };
+			for (int i = 0; i < tGirlNames.Length; i++)
+			{
+				tGirls.items.Add(new CONFIG_MAGICGIRL { ID = i + 1, name = tGirlNames[i], nature = i % 3 + 1, fette = (i + 1) % 4 + 1 + "," + (30 + i * 10), info = i + 1,
+					hp = "10,20,30,40,50,60", speed = "0.1,0.2,0.3,0.4,0.5,0.6", atk = "2,4,6,8,10,12", seiyuu = "声优" + (i + 1) });
+			}
+			Write(tDir, "magicgirl", tGirls);
+
+			CONFIG_GIRLINFO_ARRAY tInfos = new CONFIG_GIRLINFO_ARRAY();
+			for (int i = 0; i < tGirlNames.Length; i++)
+			{
+				tInfos.items.Add(new CONFIG_GIRLINFO { id = i + 1, desc = tGirlNames[i] + "是学院的魔女", @class = "一年" + (i + 1) + "班", birth = (i + 3) + "月" + (i + 10) + "日",
+					height = 150 + i * 3 + "cm", weight = 40 + i + "kg", bloodtype = "A", bwh = "80/56/82", club = "魔法社", likefood = "蛋糕", dislikefood = "青椒",
+					interest = "读书", stunt = "占卜", age = 15 + i + "岁" });
+			}
+			Write(tDir, "girlinfo", tInfos);
+
+			// Faces: a brow's mouth and eye sprites; an actor's feeldesc names its five expressions.
+			CONFIG_BROW_ARRAY tBrows = new CONFIG_BROW_ARRAY();
+			string[] tFaces = { "angry", "normal", "relax", "sad", "happy", "close" };
+			for (int i = 0; i < tFaces.Length; i++)
+			{
+				tBrows.items.Add(new CONFIG_BROW { id = i + 1, mouth = "mouth_" + tFaces[i], flipm = "0", positionm = "0,60", eye = "eye_" + tFaces[i], flipe = "0", positione = "0,90" });
+			}
+			Write(tDir, "brow", tBrows);
+
+			CONFIG_DORM_ARRAY tDorms = new CONFIG_DORM_ARRAY();
+			tDorms.items.Add(new CONFIG_DORM { ID = 1, name = "宿管", talk = "欢迎回到宿舍！" });
+			tDorms.items.Add(new CONFIG_DORM { ID = 2, name = "宿管", talk = "大家都在房间里等你哦" });
+			Write(tDir, "dorm", tDorms);
+
+			CONFIG_COORDINATE_ARRAY tCoords = new CONFIG_COORDINATE_ARRAY();
+			tCoords.items.Add(new CONFIG_COORDINATE { ID = 40001, offset = "0,160" });
+			tCoords.items.Add(new CONFIG_COORDINATE { ID = 40012, offset = "10,150" });
+			Write(tDir, "coordinate", tCoords);
+
+			// Recipes, as the server's: ";"-separated "id,type,need", type 1 silver, 2 an item.
+			CONFIG_MAKE_ARRAY tMakes = new CONFIG_MAKE_ARRAY();
+			tMakes.items.Add(new CONFIG_MAKE { id = 7001, name = "星光碎片", material = "1,1,100;6001,2,2" });
+			tMakes.items.Add(new CONFIG_MAKE { id = 7002, name = "魔法丝线", material = "1,1,200" });
+			tMakes.items.Add(new CONFIG_MAKE { id = 7003, name = "月之泪", material = "1,1,300;7001,2,1" });
+			Write(tDir, "make", tMakes);
+
+			// An outfit's stats and names hold one value a level (0-6), its upgrade needs one a level (0-5).
 			CONFIG_CLOTHES_ARRAY tClothes = new CONFIG_CLOTHES_ARRAY();
-			tClothes.items.Add(new CONFIG_CLOTHES { id = 40001, girlid = "1", lvl = 1, acter = "10005", clothname = "校服", cloth = "10005_1", smallhead = "10005_1" });
-			tClothes.items.Add(new CONFIG_CLOTHES { id = 40002, girlid = "1", lvl = 3, acter = "10005", clothname = "魔女服", cloth = "10005_2", smallhead = "10005_2" });
-			tClothes.items.Add(new CONFIG_CLOTHES { id = 40012, girlid = "2", lvl = 5, acter = "10006", clothname = "礼服", cloth = "10006_1", smallhead = "10006_1" });
+			string tHps = "100|120|140|160|180|200|220", tAtks = "20|24|28|32|36|40|44", tSpeeds = "1.0|1.1|1.2|1.3|1.4|1.5|1.6";
+			string tNames = "见习魔女|初级魔女|中级魔女|高级魔女|精英魔女|大魔女|魔导师", tSkills = "火球|火球|炎爆|炎爆|流星|流星|陨石";
+			tClothes.items.Add(new CONFIG_CLOTHES { id = 40001, girlid = "1", lvl = 1, type = "1", acter = "10005", clothname = "校服", cloth = "10005_1", smallhead = "10005_1",
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7002,1|7001,2;7002,2|7001,3|7001,3|7002,3|7002,4" });
+			tClothes.items.Add(new CONFIG_CLOTHES { id = 40002, girlid = "1", lvl = 3, type = "1", acter = "10005", clothname = "魔女服", cloth = "10005_2", smallhead = "10005_2",
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7003,1|7003,2|7003,2|7003,3|7003,3|7003,4" });
+			tClothes.items.Add(new CONFIG_CLOTHES { id = 40012, girlid = "2", lvl = 5, type = "2", acter = "10006", clothname = "礼服", cloth = "10006_1", smallhead = "10006_1",
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7002,1;7003,1|7003,2|7003,2|7003,3|7003,3|7003,4" });
+			tClothes.items.Add(new CONFIG_CLOTHES { id = 40021, girlid = "3", lvl = 2, type = "3", acter = "10007", clothname = "猎装", cloth = "10007_1", smallhead = "10007_1",
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7002,1|7002,2;7003,1|7003,2|7003,3|7003,3|7003,4" });
+			tClothes.items.Add(new CONFIG_CLOTHES { id = 40031, girlid = "4", lvl = 4, type = "2", acter = "10008", clothname = "睡衣", cloth = "10008_1", smallhead = "10008_1",
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7003,2|7003,2|7003,2|7003,3|7003,3|7003,4" });
 			Write(tDir, "clothes", tClothes);
 
 			CONFIG_RESOURCE_ARRAY tRes = new CONFIG_RESOURCE_ARRAY();
@@ -54,6 +112,21 @@ namespace MakeTables
 				tTexts.items.Add(new CONFIG_TEXTUNIT { id = (2001 + i).ToString(), info = tTalks[i] });
 				tBusiness.items.Add(new CONFIG_BUSSINESS { id = (1 + i).ToString(), talk = (2001 + i).ToString() });
 			}
+			string[] tCaptions = { "班级", "生日", "身高", "体重", "血型", "三围", "社团", "喜欢的食物", "讨厌的食物", "兴趣", "特长", "年龄" };
+			for (int i = 0; i < tCaptions.Length; i++)
+			{
+				tTexts.items.Add(new CONFIG_TEXTUNIT { id = (798 + i).ToString(), info = tCaptions[i] });
+			}
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "913", info = "魔女列表" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "914", info = "魔女" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15861", info = "先去传送门磨练一下吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15878", info = "确定要换上这件服装吗？" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15879", info = "换装后属性随服装改变" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15880", info = "确定要进阶吗？" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15881", info = "进阶将消耗材料" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "nature1", info = "火" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "nature2", info = "水" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "nature3", info = "风" });
 			Write(tDir, "textunit", tTexts);
 			Write(tDir, "bussiness", tBusiness);
 
@@ -63,8 +136,10 @@ namespace MakeTables
 			Write(tDir, "npcseller", tSellers);
 
 			CONFIG_ACTER_ARRAY tActers = new CONFIG_ACTER_ARRAY();
-			tActers.items.Add(new CONFIG_ACTER { ID = 10005, name = "艾米", route = "npc_10005", position = "60,0" });
-			tActers.items.Add(new CONFIG_ACTER { ID = 10006, name = "诺拉", route = "npc_10006", position = "-40,0" });
+			tActers.items.Add(new CONFIG_ACTER { ID = 10005, name = "艾米", route = "npc_10005", position = "60,0", feeldesc = "1,2,3,4,5", close = 6, vhappy = "v10005_happy" });
+			tActers.items.Add(new CONFIG_ACTER { ID = 10006, name = "诺拉", route = "npc_10006", position = "-40,0", feeldesc = "1,2,3,4,5", close = 6, vhappy = "v10006_happy" });
+			tActers.items.Add(new CONFIG_ACTER { ID = 10007, name = "莉莉", route = "npc_10007", position = "0,0", feeldesc = "1,2,3,4,5", close = 6 });
+			tActers.items.Add(new CONFIG_ACTER { ID = 10008, name = "薇拉", route = "npc_10008", position = "0,0", feeldesc = "1,2,3,4,5", close = 6 });
 			Write(tDir, "acter", tActers);
 		}
 
