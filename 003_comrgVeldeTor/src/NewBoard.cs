@@ -37,6 +37,7 @@ namespace com.rg.VeldeTor
 			mEvtNpcStr = Dt.inst.dEvtNpc;
 			mEvtNpcCont = UtilG.Destory(mEvtNpcCont);
 			mEvtNpcCont = RgCreator.CreateContainer(this, "mEvtNpcCont");
+			mEvtNpcCont.SetPanel().depth = -1;
 			for (int i = 0; i < mEvtNpcStr.Count; i++)
 			{
 				string[] tEvt = mEvtNpcStr[i].Split(',');

@@ -3,17 +3,20 @@
 // GET {base}api?n={name}{query} answers a JSON object whose members are named after the client's Dt fields:
 //   network: dlist (ser and cdn at this server) and dVersion;
 //   server (&type=login|register&username=..&password=..): dVersion, or {"err": tip} when refused;
-//   home: dCub (s silver, g gems, e exp, l level), dBag, dBuild, mguide; bag: dBag; poster: dPoster;
+//   home: dCub (s silver, g gems, e exp, l level), dBag, dBuild, mguide, dEvtNpc ("bid,npcId" of each NPC visit in
+//   npcs); npc &a=bid: that visit as its Dt member (dNpcbuy, dNpcsell, dNpcneed, dNpcorder or dNpcfund), the others
+//   null; bag: dBag; poster: dPoster;
 //   utekiya: dStall (gn the gems); ftekiya (&fid=): dFriStall, that seller's stall from fstalls;
 //   items &key=a3&a=item&c=count: sells at 5% of the item's price, dBag and dCub;
 //   action &key=h8 (enlarge storage a=1 resources/2 items, &c=1 gems for what is short), g1 (unlock a slot,
 //   5 gems), g2 (no cooldown, 1 gem), g3 (&b=item,count,price &a=slot &c=1 with an advert: list goods),
 //   g4 (withdraw, 1 gem), g5 (advert), g6 (&fid= &a=listing: buy from a friend's stall), g7 (collect a sold
-//   slot): the changed members; any other name: {}. What the state can't pay for answers {"err": tip}.
+//   slot), m1-m8 (an NPC visit's deal, see NpcAction): the changed members; any other name: {}. What the state
+//   can't pay for answers {"err": tip}.
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
 // Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], items
-// {id: {price, gold}}, fstalls {fid: dFriStall}, Dt members.
+// {id: {price, gold}}, fstalls {fid: dFriStall}, npcs [{npc, one deal member, minp/maxp for a need}], Dt members.
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -24,6 +27,7 @@ using LitJson;
 using SharpCompress.Compressors.LZMA;
 
 public class GameServer{
+	private static readonly string[] sNpcKeys = {"dNpcbuy", "dNpcsell", "dNpcneed", "dNpcorder", "dNpcfund"};
 	public JsonData mState;
 	private HttpListener mListener;
 
@@ -141,6 +145,18 @@ public class GameServer{
 				foreach (string key in new string[]{"dCub", "dBag", "dBuild", "mguide"}){
 					r[key] = mState[key];
 				}
+				r["dEvtNpc"] = EvtNpc();
+				break;
+			case "npc":
+				string deal;
+				JsonData visit = Visit(q["a"], out deal);
+				if (visit == null){
+					r["err"] = "客人已经离开了";
+					break;
+				}
+				foreach (string key in sNpcKeys){
+					r[key] = key == deal ? Deal(deal, visit[deal]) : null;
+				}
 				break;
 			case "bag":
 				r["dBag"] = mState["dBag"];
@@ -182,6 +198,9 @@ public class GameServer{
 		JsonData cub = mState["dCub"], bag = mState["dBag"], stall = mState["dStall"]["ts"];
 		int gems = (int)cub["g"];
 		JsonData slot = null;
+		if (q["key"][0] == 'm'){
+			return NpcAction(q, r);
+		}
 		switch (q["key"]){
 			case "h8":
 				string u = q["a"] == "1" ? "u1" : "u2", n = q["a"] == "1" ? "n1" : "n2";
@@ -280,6 +299,147 @@ public class GameServer{
 			r["dStall"] = Stall();
 		}
 		return null;
+	}
+
+	/// <summary>
+	/// An NPC visit's deal (&a= its bid): m1 sells it its item and m2 buys its item, at &c= percent of p, agreed
+	/// within minp..maxp (npcPricers the price), else patience a -30 and at 0 the visit goes (npcPricers "-1");
+	/// m3 recommends the item &c=: the one it wants makes the visit a buy (dNpcbuy), another costs patience
+	/// (needrs "2", at 0 "1"); m5 sends it away; m6 delivers its order for s silver and e exp (npcPricers s);
+	/// m8 gives it one of the item &c= (npcPricers "0"). The deal member is null once the visit has gone.
+	/// </summary>
+	private string NpcAction(NameValueCollection q, JsonData r){
+		JsonData cub = mState["dCub"];
+		string key;
+		JsonData visit = Visit(q["a"], out key);
+		if (visit == null){
+			return "客人已经离开了";
+		}
+		JsonData d = visit[key];
+		bool gone = true;
+		r["npcPricers"] = null;
+		r["needrs"] = null;
+		switch (q["key"]){
+			case "m1":
+			case "m2":
+				int c = int.Parse(q["c"]), iid = (int)d["iid"], price = Math.Max(1, (int)d["p"] * c / 100);
+				string money = (int)d["t"] == 2 ? "g" : "s";
+				if (q["key"] == "m1" && Count(iid) < 1){
+					return "物品不足";
+				}
+				if (c < (int)d["minp"] || c > (int)d["maxp"]){
+					d["a"] = (int)d["a"] - 30;
+					gone = (int)d["a"] <= 0;
+					r["npcPricers"] = gone ? "-1" : null;
+				}else if (q["key"] == "m1"){
+					Take(iid, 1);
+					cub[money] = (int)cub[money] + price;
+					r["npcPricers"] = price.ToString();
+				}else if ((int)cub[money] < price){
+					return money == "g" ? "水晶不足" : "金币不足";
+				}else{
+					cub[money] = (int)cub[money] - price;
+					Give(iid, 1);
+					r["npcPricers"] = price.ToString();
+				}
+				break;
+			case "m3":
+				if (q["c"] == d["iid"].ToString()){
+					JsonData buy = new JsonData();
+					foreach (string k in new string[]{"id", "iid", "a", "minp", "maxp"}){
+						buy[k] = k[0] == 'm' ? visit[k] : d[k];
+					}
+					buy["f"] = 0;
+					buy["t"] = 1;
+					buy["p"] = mState["items"][q["c"]]["price"];
+					((System.Collections.IDictionary)visit).Remove(key);
+					visit["dNpcbuy"] = buy;
+					gone = false;
+					r["dNpcbuy"] = Deal("dNpcbuy", buy);
+				}else{
+					d["a"] = (int)d["a"] - 30;
+					gone = (int)d["a"] <= 0;
+					r["needrs"] = gone ? "1" : "2";
+				}
+				break;
+			case "m6":
+				foreach (JsonData line in d["ts"]){
+					if (Count((int)line["i"]) < (int)line["n"]){
+						return "物品不足";
+					}
+				}
+				foreach (JsonData line in d["ts"]){
+					Take((int)line["i"], (int)line["n"]);
+				}
+				cub["s"] = (int)cub["s"] + (int)d["s"];
+				cub["e"] = (int)cub["e"] + (int)d["e"];
+				r["npcPricers"] = d["s"].ToString();
+				break;
+			case "m8":
+				if (!Take(int.Parse(q["c"]), 1)){
+					return "物品不足";
+				}
+				r["npcPricers"] = "0";
+				break;
+		}
+		if (gone){
+			JsonData rest = new JsonData();
+			rest.SetJsonType(JsonType.Array);
+			foreach (JsonData v in mState["npcs"]){
+				if (v != visit){
+					rest.Add(v);
+				}
+			}
+			mState["npcs"] = rest;
+		}
+		r[key] = gone ? null : Deal(key, d);
+		r["dCub"] = cub;
+		r["dBag"] = mState["dBag"];
+		r["dEvtNpc"] = EvtNpc();
+		return null;
+	}
+
+	/// <summary>
+	/// The visit whose deal has bid id, and which Dt member the deal is; null when it has gone.
+	/// </summary>
+	private JsonData Visit(string id, out string key){
+		foreach (JsonData v in mState["npcs"]){
+			foreach (string k in sNpcKeys){
+				if (v.ContainsKey(k) && v[k]["id"].ToString() == id){
+					key = k;
+					return v;
+				}
+			}
+		}
+		key = null;
+		return null;
+	}
+
+	/// <summary>
+	/// A deal as the client gets it: a buy with the player's stock n, an order with the stock m of each line.
+	/// </summary>
+	private JsonData Deal(string key, JsonData d){
+		if (key == "dNpcbuy"){
+			d["n"] = Count((int)d["iid"]);
+		}else if (key == "dNpcorder"){
+			foreach (JsonData line in d["ts"]){
+				line["m"] = Count((int)line["i"]);
+			}
+		}
+		return d;
+	}
+
+	private JsonData EvtNpc(){
+		JsonData list = new JsonData();
+		list.SetJsonType(JsonType.Array);
+		foreach (JsonData v in mState["npcs"]){
+			foreach (string k in sNpcKeys){
+				if (v.ContainsKey(k)){
+					list.Add(v[k]["id"] + "," + v["npc"]);
+				}
+			}
+		}
+		return list;
 	}
 
 	private JsonData Stall(){
