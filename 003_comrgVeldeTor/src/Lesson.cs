@@ -62,6 +62,7 @@ namespace com.rg.VeldeTor
 			{
 				mCurStep = null;
 				mLessonCont = UtilG.Destory(mLessonCont);
+				TalkMgr.inst.CloseTalk();
 				LessonMgr.inst.EndLesson(this);
 				return;
 			}
@@ -106,6 +107,7 @@ namespace com.rg.VeldeTor
 			if (mCurStep.mHasRegion && !mCurStep.mIsFree)
 			{
 				mLessonCont = UtilG.Destory(mLessonCont);
+				TalkMgr.inst.CloseTalk();
 			}
 			if (mCurStep.mCallback != null)
 			{

@@ -29,6 +29,15 @@ namespace com.rg.VeldeTor
 			}
 		}
 
+		/// <summary>
+		/// Drops every group and closes the box.
+		/// </summary>
+		public void CloseTalk()
+		{
+			mGroups.Clear();
+			ShowGroup();
+		}
+
 		private void ShowGroup()
 		{
 			mTalkCont = UtilG.Destory(mTalkCont);
