@@ -197,6 +197,22 @@ public class NpcExchangeTests : GameRun
 	}
 
 	[Fact]
+	public void SellingWhatTheServerNoLongerHasGivesItsTipAndLaterStillCloses()
+	{
+		mServer.mState["mguide"] = "9,0,0,0,0,0,0,0,0";
+		Visit(1);
+		mServer.mState["dBag"]["ts"][0]["i"] = 1001;
+		Player.Tap(350, -206);
+		Player.Wait(0.5f);
+		Assert.Contains("label \"物品不足\"", Screen());
+		Assert.Equal(5000, (int)mServer.mState["dCub"]["s"]);
+		Player.Tap(150, -206);
+		Player.Wait(1.5f);
+		Assert.Null(UMain.mr.uWinProductExchange);
+		Assert.NotNull(Deal("dNpcbuy"));
+	}
+
+	[Fact]
 	public void BuyingFromTheNpcWithoutTheMoneyOnlyTips()
 	{
 		mServer.mState["dCub"]["s"] = 50;

@@ -219,7 +219,7 @@ namespace com.rg.VeldeTor
 		/// goes to the title's version check, and home closes the title and the update window and
 		/// shows the header; the other replies open their window or go back to the one that sent
 		/// them. A refused login brings the tap prompt back; any other failure only shows
-		/// its tip.
+		/// its tip (and lets an NPC's exchange take presses again).
 		/// </summary>
 		public void OnHttp(string _name, int _tag, string _err)
 		{
@@ -234,6 +234,10 @@ namespace com.rg.VeldeTor
 			else if (_err != null)
 			{
 				UWinTool.ShowTextPrompt(this, _err, 10);
+				if (uWinProductExchange != null)
+				{
+					uWinProductExchange.mCanPress = true;
+				}
 			}
 			else if (_name == "network")
 			{
