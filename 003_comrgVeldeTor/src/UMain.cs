@@ -273,7 +273,7 @@ namespace com.rg.VeldeTor
 		/// goes to the title's version check, and home closes the title and the update window and
 		/// shows the header; the other replies open their window or go back to the one that sent
 		/// them. A refused login brings the tap prompt back; any other failure only shows
-		/// its tip (and lets an NPC's exchange take presses again).
+		/// its tip (and lets an NPC's exchange take presses and the wardrobe ask for an upgrade again).
 		/// </summary>
 		public void OnHttp(string _name, int _tag, string _err)
 		{
@@ -291,6 +291,10 @@ namespace com.rg.VeldeTor
 				if (uWinProductExchange != null)
 				{
 					uWinProductExchange.mCanPress = true;
+				}
+				if (uWinDormitory != null && uWinDormitory.mDormClothes != null)
+				{
+					uWinDormitory.mDormClothes.mIsAdvance = false;
 				}
 			}
 			else if (_name == "network")

@@ -127,7 +127,7 @@ namespace com.rg.VeldeTor{
 		
 		public RgLabel mMostLevelMsg;
 		
-		private bool mIsAdvance;
+		public bool mIsAdvance;
 		
 		public DormClothes()
 		{
@@ -284,12 +284,8 @@ namespace com.rg.VeldeTor{
 			this.mBackBtn = RgCreator.CreateSprite(this.mClothesBtnCont, "internalNGUI/Atlas/Base4/Base4", "dorm_24", -470f, -270f, 3, UIWidget.Pivot.Center);
 			this.mBackBtn.GetEventLis(true, true, true).onClick += delegate(GameObject go)
 			{
-				// Back is ignored while the card strip is open. ShadeCard or a new outfit choice
-				// has to close it first.
-				if (this.mCardBg == null)
-				{
-					this.SetTween(false, new MDele.MCallback(this.QuitDormClothes));
-				}
+				// An open card strip goes with the wardrobe.
+				this.SetTween(false, new MDele.MCallback(this.QuitDormClothes));
 			};
 		}
 		

@@ -28,7 +28,7 @@ namespace MakeTables
 
 			// A girl's base stats hold one value a heart level.
 			CONFIG_MAGICGIRL_ARRAY tGirls = new CONFIG_MAGICGIRL_ARRAY();
-			string[] tGirlNames = { "艾米", "诺拉", "莉莉", "薇拉" };
+			string[] tGirlNames = { "艾米", "诺拉", "莉莉", "薇拉", "露娜" };
 			for (int i = 0; i < tGirlNames.Length; i++)
 			{
 				tGirls.items.Add(new CONFIG_MAGICGIRL { ID = i + 1, name = tGirlNames[i], nature = i % 3 + 1, fette = (i + 1) % 4 + 1 + "," + (30 + i * 10), info = i + 1,
@@ -76,21 +76,23 @@ namespace MakeTables
 			string tHps = "100|120|140|160|180|200|220", tAtks = "20|24|28|32|36|40|44", tSpeeds = "1.0|1.1|1.2|1.3|1.4|1.5|1.6";
 			string tNames = "见习魔女|初级魔女|中级魔女|高级魔女|精英魔女|大魔女|魔导师", tSkills = "火球|火球|炎爆|炎爆|流星|流星|陨石";
 			tClothes.items.Add(new CONFIG_CLOTHES { id = 40001, girlid = "1", lvl = 1, type = "1", acter = "10005", clothname = "校服", cloth = "10005_1", smallhead = "10005_1",
-				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7002,1|7001,2;7002,2|7001,3|7001,3|7002,3|7002,4" });
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7002,1|7001,1;7002,1|7001,1|7001,1|7002,1|7002,1" });
 			tClothes.items.Add(new CONFIG_CLOTHES { id = 40002, girlid = "1", lvl = 3, type = "1", acter = "10005", clothname = "魔女服", cloth = "10005_2", smallhead = "10005_2",
-				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7003,1|7003,2|7003,2|7003,3|7003,3|7003,4" });
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
 			tClothes.items.Add(new CONFIG_CLOTHES { id = 40012, girlid = "2", lvl = 5, type = "2", acter = "10006", clothname = "礼服", cloth = "10006_1", smallhead = "10006_1",
-				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7002,1;7003,1|7003,2|7003,2|7003,3|7003,3|7003,4" });
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7002,1;7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
 			tClothes.items.Add(new CONFIG_CLOTHES { id = 40021, girlid = "3", lvl = 2, type = "3", acter = "10007", clothname = "猎装", cloth = "10007_1", smallhead = "10007_1",
-				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7002,1|7002,2;7003,1|7003,2|7003,3|7003,3|7003,4" });
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7002,1|7002,1;7003,1|7003,1|7003,1|7003,1|7003,1" });
+			tClothes.items.Add(new CONFIG_CLOTHES { id = 40041, girlid = "5", lvl = 6, type = "3", acter = "10009", clothname = "星装", cloth = "10009_1", smallhead = "10009_1",
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
 			tClothes.items.Add(new CONFIG_CLOTHES { id = 40031, girlid = "4", lvl = 4, type = "2", acter = "10008", clothname = "睡衣", cloth = "10008_1", smallhead = "10008_1",
-				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7003,2|7003,2|7003,2|7003,3|7003,3|7003,4" });
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
 			Write(tDir, "clothes", tClothes);
 
 			CONFIG_RESOURCE_ARRAY tRes = new CONFIG_RESOURCE_ARRAY();
-			tRes.items.Add(new CONFIG_RESOURCE { id = 1, name = "金币", desc = "买东西用的钱", icon = "silver", classify = "silver" });
-			tRes.items.Add(new CONFIG_RESOURCE { id = 2, name = "水晶", desc = "珍贵的魔法水晶", icon = "gold", classify = "gold" });
-			tRes.items.Add(new CONFIG_RESOURCE { id = 3, name = "经验", desc = "升级所需的经验", icon = "exp", classify = "exp" });
+			tRes.items.Add(new CONFIG_RESOURCE { id = 1, name = "金币", desc = "买东西用的钱", icon = "silver", classify = "silver", star = "1" });
+			tRes.items.Add(new CONFIG_RESOURCE { id = 2, name = "水晶", desc = "珍贵的魔法水晶", icon = "gold", classify = "gold", star = "3" });
+			tRes.items.Add(new CONFIG_RESOURCE { id = 3, name = "经验", desc = "升级所需的经验", icon = "exp", classify = "exp", star = "1" });
 			Write(tDir, "resource", tRes);
 
 			CONFIG_TEXTUNIT_ARRAY tTexts = new CONFIG_TEXTUNIT_ARRAY();
@@ -140,6 +142,7 @@ namespace MakeTables
 			tActers.items.Add(new CONFIG_ACTER { ID = 10006, name = "诺拉", route = "npc_10006", position = "-40,0", feeldesc = "1,2,3,4,5", close = 6, vhappy = "v10006_happy" });
 			tActers.items.Add(new CONFIG_ACTER { ID = 10007, name = "莉莉", route = "npc_10007", position = "0,0", feeldesc = "1,2,3,4,5", close = 6 });
 			tActers.items.Add(new CONFIG_ACTER { ID = 10008, name = "薇拉", route = "npc_10008", position = "0,0", feeldesc = "1,2,3,4,5", close = 6 });
+			tActers.items.Add(new CONFIG_ACTER { ID = 10009, name = "露娜", route = "npc_10009", position = "0,0", feeldesc = "1,2,3,4,5", close = 6 });
 			Write(tDir, "acter", tActers);
 		}
 
