@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace obdelin
 {
   /// <summary>
-  /// A monster row: its skill values are text that the battle parses, type and nature are ints.
+  /// A monster row (by id): its skill values are text that the battle parses, type and nature are ints.
   /// </summary>
   [Serializable, ProtoContract(Name=@"CONFIG_MONSTER")]
   public class CONFIG_MONSTER : IExtensible
@@ -65,6 +65,14 @@ namespace obdelin
     {
       get { return _nature; }
       set { _nature = value; }
+    }
+    private int _id;
+    [ProtoMember(8, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int id
+    {
+      get { return _id; }
+      set { _id = value; }
     }
     private IExtension extensionObject;
     IExtension IExtensible.GetExtensionObject(bool createIfMissing)

@@ -39,5 +39,7 @@ namespace com.rg.VeldeTor{
 		public RDDormClothes dDormClothes = new RDDormClothes();
 		public RDDormReceive dDormReceive = new RDDormReceive();
 		public RDDormGift dDormGift = new RDDormGift();
+		public RDMaze dMaze = new RDMaze();
+		public RDBattle dBattle = new RDBattle();
 	}
 }

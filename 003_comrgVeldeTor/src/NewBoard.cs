@@ -4,8 +4,8 @@ using UnityEngine;
 namespace com.rg.VeldeTor
 {
 	/// <summary>
-	/// The home board: the buildings built on it (by id) and the container they stand in, the NPCs
-	/// visiting it, the time of day's light and the buildings' material. While a window or overlay is over
+	/// The home board: the buildings built on it (by id) and the container they stand in, the map door, the
+	/// NPCs visiting it, the time of day's light and the buildings' material. While a window or overlay is over
 	/// it, it takes no input.
 	/// </summary>
 	public class NewBoard : RgContainer
@@ -51,6 +51,27 @@ namespace com.rg.VeldeTor
 					RgNetwork.SendHttp(UMain.mr, "npc", "&a=" + tEvt[0]);
 				};
 			}
+		}
+
+		/// <summary>
+		/// The map door on the board; a tap opens it.
+		/// </summary>
+		public void AddDoor()
+		{
+			RgSprite tDoor = RgCreator.CreateSprite(this, "externalNGUI/Atlas/Build/Build", "door", 350, 25, 3);
+			tDoor.SetWH(100, 100);
+			tDoor.GetEventLis().onClick += (GameObject _go) =>
+			{
+				OpenDoor();
+			};
+		}
+
+		/// <summary>
+		/// Asks for the maps, the girls and the bread; the launcher opens on the reply.
+		/// </summary>
+		public void OpenDoor()
+		{
+			RgNetwork.SendHttp(UMain.mr, "choose");
 		}
 
 		/// <summary>

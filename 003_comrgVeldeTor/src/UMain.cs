@@ -21,6 +21,8 @@ namespace com.rg.VeldeTor
 		public UWinChooseCard uWinChooseCard;
 		public UWinProductExchange uWinProductExchange;
 		public UWinDormitory uWinDormitory;
+		public UWinBattle uWinBattle;
+		public UWinMaze uWinMaze;
 
 		public void UpdateAccount()
 		{
@@ -146,6 +148,44 @@ namespace com.rg.VeldeTor
 			uWinDormitory = UtilG.Destory(uWinDormitory);
 		}
 
+		public void UpdateWinBattle()
+		{
+			uWinBattle = new UWinBattle();
+			uWinBattle.Init(this);
+		}
+
+		public void RemoveWinBattle()
+		{
+			uWinBattle = UtilG.Destory(uWinBattle);
+		}
+
+		public void UpdateWinMaze()
+		{
+			uWinMaze = new UWinMaze();
+			uWinMaze.Init(this);
+		}
+
+		public void RemoveWinMaze()
+		{
+			if (uWinMaze != null)
+			{
+				uWinMaze.CloseWin();
+			}
+			uWinMaze = UtilG.Destory(uWinMaze);
+		}
+
+		/// <summary>
+		/// The screen shakes when an energy skill hits.
+		/// </summary>
+		public void SharkCam()
+		{
+			TweenPosition tShake = SetTweenTowardPos(10, 0, 0.05f);
+			EventDelegate.Add(tShake.onFinished, () =>
+			{
+				SetTweenTowardPos(0, 0, 0.05f);
+			}, true);
+		}
+
 		/// <summary>
 		/// Buying gems goes through the SDK's payment, which here never pays.
 		/// </summary>
@@ -168,6 +208,7 @@ namespace com.rg.VeldeTor
 				newBoard = new NewBoard();
 				newBoard.AddBuilds();
 				newBoard.AddEvtNpcs();
+				newBoard.AddDoor();
 				menu = new UMenu();
 				menu.AddStatic();
 				WeatherEffect.inst.Init();
@@ -344,6 +385,26 @@ namespace com.rg.VeldeTor
 			else if (_name == "dorm")
 			{
 				UpdateWinDormitory();
+			}
+			else if (_name == "choose")
+			{
+				UpdateWinBattle();
+			}
+			else if (_name == "maze")
+			{
+				uWinBattle.GetInArea(false);
+			}
+			else if (_name == "event")
+			{
+				uWinMaze.UpdateEvent();
+			}
+			else if (_name == "battle")
+			{
+				uWinBattle.ShowBattleTalk();
+			}
+			else if (_name == "battleend")
+			{
+				uWinBattle.BattleResult();
 			}
 			else if (_name == "dclothes")
 			{

@@ -22,10 +22,12 @@
 //   ";"-separated "id,type,need", type 1 silver, 2 an item).
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
+//   choose: dDorm (the girls), dBag (the bread), dMaze.m (the map); maze, event, battle, battleend: see Maze.
 // Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], items
 // {id: {price, gold, t}}, fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
 // (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
-// minp/maxp for a need}], Dt members.
+// minp/maxp for a need}], mazes {map: events}, battles {id: monsters [{i, h hp, a atk}]}, mazerewards
+// {event or battle id: "item,count"}, Dt members.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -203,6 +205,22 @@ public class GameServer{
 			case "dclothes":
 				r["dDormClothes"] = Clothes();
 				break;
+			case "choose":
+				r["dDorm"] = mState["dDorm"];
+				r["dBag"] = mState["dBag"];
+				r["dMaze"] = new JsonData();
+				r["dMaze"]["m"] = mState["maze"]["m"];
+				break;
+			case "maze":
+			case "event":
+			case "battle":
+			case "battleend":
+				string merr = Maze(q, r);
+				if (merr != null){
+					r = new JsonData();
+					r["err"] = merr;
+				}
+				break;
 			case "items":
 				int id = int.Parse(q["a"]), count = int.Parse(q["c"]);
 				if (!Take(id, count)){
@@ -222,6 +240,67 @@ public class GameServer{
 				break;
 		}
 		return r;
+	}
+
+	/// <summary>
+	/// The maze: maze (&m=map &a=girls &b=bread) spends the bread and lays out the map's events ("x,y,event,battle");
+	/// event (&x= &y=) names a battle, or gives the event's reward and clears it; battle (&a=) its monsters;
+	/// battleend (&a= &w=1 won) gives the battle's reward and clears its event. dMaze.r is the reward given.
+	/// </summary>
+	private string Maze(NameValueCollection q, JsonData r){
+		JsonData maze = mState["maze"], rewards = mState["mazerewards"];
+		maze["r"] = "";
+		maze["b"] = 0;
+		if (q["n"] == "maze"){
+			if (string.IsNullOrEmpty(q["a"])){
+				return "请选择出战的魔女";
+			}
+			int bread = int.Parse(q["b"] ?? "0");
+			if (bread < 1 || !Take(1001, bread)){
+				return "面包不足";
+			}
+			maze["m"] = int.Parse(q["m"]);
+			maze["ev"] = JsonMapper.ToObject(mState["mazes"][q["m"]].ToJson());
+			r["dBag"] = mState["dBag"];
+		}else if (q["n"] == "battle"){
+			if (!mState["battles"].ContainsKey(q["a"])){
+				return "没有这场战斗";
+			}
+			r["dBattle"] = new JsonData();
+			r["dBattle"]["b"] = int.Parse(q["a"]);
+			r["dBattle"]["ts"] = mState["battles"][q["a"]];
+			return null;
+		}else{
+			JsonData ev = maze["ev"];
+			int at = -1;
+			for (int i = 0; i < ev.Count; i++){
+				string[] p = ((string)ev[i]).Split(',');
+				if (q["n"] == "event" ? p[0] == q["x"] && p[1] == q["y"] : p[3] == q["a"]){
+					at = i;
+				}
+			}
+			if (at < 0){
+				return "这里什么也没有";
+			}
+			string[] e = ((string)ev[at]).Split(',');
+			maze["b"] = q["n"] == "event" ? int.Parse(e[3]) : 0;
+			if ((int)maze["b"] == 0 && (q["n"] == "event" || q["w"] == "1")){
+				string reward = (string)rewards[q["n"] == "event" ? e[2] : e[3]];
+				Give(int.Parse(reward.Split(',')[0]), int.Parse(reward.Split(',')[1]));
+				maze["r"] = reward;
+				JsonData left = new JsonData();
+				left.SetJsonType(JsonType.Array);
+				for (int i = 0; i < ev.Count; i++){
+					if (i != at){
+						left.Add((string)ev[i]);
+					}
+				}
+				maze["ev"] = left;
+				r["dBag"] = mState["dBag"];
+			}
+		}
+		r["dMaze"] = maze;
+		return null;
 	}
 
 	/// <summary>

@@ -62,6 +62,10 @@ namespace MakeTables
 			CONFIG_COORDINATE_ARRAY tCoords = new CONFIG_COORDINATE_ARRAY();
 			tCoords.items.Add(new CONFIG_COORDINATE { ID = 40001, offset = "0,160" });
 			tCoords.items.Add(new CONFIG_COORDINATE { ID = 40012, offset = "10,150" });
+			// A battle's ally slots (0 the leader): where their attacks start, in world units.
+			tCoords.items.Add(new CONFIG_COORDINATE { ID = 0, offset = "-1.1,0" });
+			tCoords.items.Add(new CONFIG_COORDINATE { ID = 1, offset = "-1.3,0.4" });
+			tCoords.items.Add(new CONFIG_COORDINATE { ID = 2, offset = "-1.3,-0.4" });
 			Write(tDir, "coordinate", tCoords);
 
 			// Recipes, as the server's: ";"-separated "id,type,need", type 1 silver, 2 an item.
@@ -75,19 +79,77 @@ namespace MakeTables
 			CONFIG_CLOTHES_ARRAY tClothes = new CONFIG_CLOTHES_ARRAY();
 			string tHps = "100|120|140|160|180|200|220", tAtks = "20|24|28|32|36|40|44", tSpeeds = "1.0|1.1|1.2|1.3|1.4|1.5|1.6";
 			string tNames = "见习魔女|初级魔女|中级魔女|高级魔女|精英魔女|大魔女|魔导师", tSkills = "火球|火球|炎爆|炎爆|流星|流星|陨石";
+			string tSkillIds = "1|1|1|1|1|1|1", tSkill1s = "60|60|60|60|60|60|60", tSkill2s = "40|40|40|40|40|40|40", tBuffs = "0|0|0|0|0|0|0";
 			tClothes.items.Add(new CONFIG_CLOTHES { id = 40001, girlid = "1", lvl = 1, type = "1", acter = "10005", clothname = "校服", cloth = "10005_1", smallhead = "10005_1",
-				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7002,1|7001,1;7002,1|7001,1|7001,1|7002,1|7002,1" });
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, skills = tSkillIds, skill1s = tSkill1s, skill2s = tSkill2s, buffs = tBuffs, lvups = "7001,1;7002,1|7001,1;7002,1|7001,1|7001,1|7002,1|7002,1" });
 			tClothes.items.Add(new CONFIG_CLOTHES { id = 40002, girlid = "1", lvl = 3, type = "1", acter = "10005", clothname = "魔女服", cloth = "10005_2", smallhead = "10005_2",
-				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, skills = tSkillIds, skill1s = tSkill1s, skill2s = tSkill2s, buffs = tBuffs, lvups = "7001,1;7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
 			tClothes.items.Add(new CONFIG_CLOTHES { id = 40012, girlid = "2", lvl = 5, type = "2", acter = "10006", clothname = "礼服", cloth = "10006_1", smallhead = "10006_1",
-				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7002,1;7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, skills = tSkillIds, skill1s = tSkill1s, skill2s = tSkill2s, buffs = tBuffs, lvups = "7002,1;7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
 			tClothes.items.Add(new CONFIG_CLOTHES { id = 40021, girlid = "3", lvl = 2, type = "3", acter = "10007", clothname = "猎装", cloth = "10007_1", smallhead = "10007_1",
-				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7001,1;7002,1|7002,1;7003,1|7003,1|7003,1|7003,1|7003,1" });
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, skills = tSkillIds, skill1s = tSkill1s, skill2s = tSkill2s, buffs = tBuffs, lvups = "7001,1;7002,1|7002,1;7003,1|7003,1|7003,1|7003,1|7003,1" });
 			tClothes.items.Add(new CONFIG_CLOTHES { id = 40041, girlid = "5", lvl = 6, type = "3", acter = "10009", clothname = "星装", cloth = "10009_1", smallhead = "10009_1",
-				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, skills = tSkillIds, skill1s = tSkill1s, skill2s = tSkill2s, buffs = tBuffs, lvups = "7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
 			tClothes.items.Add(new CONFIG_CLOTHES { id = 40031, girlid = "4", lvl = 4, type = "2", acter = "10008", clothname = "睡衣", cloth = "10008_1", smallhead = "10008_1",
-				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, lvups = "7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
+				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, skills = tSkillIds, skill1s = tSkill1s, skill2s = tSkill2s, buffs = tBuffs, lvups = "7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
 			Write(tDir, "clothes", tClothes);
+
+			// The maze: map 1 is 16x14 ground ids (rows y 0-13, ';'), the player starts at 11,12 in fog.
+			ACT_FIELD_ARRAY tFields = new ACT_FIELD_ARRAY();
+			string[] tRows = new string[14];
+			for (int y = 0; y < 14; y++)
+			{
+				string[] tCells = new string[16];
+				for (int x = 0; x < 16; x++)
+				{
+					tCells[x] = (x == 11 && y == 11) || (x == 12 && y == 13) ? "2" : "1";
+				}
+				tRows[y] = string.Join(",", tCells);
+			}
+			tFields.items.Add(new ACT_FIELD { id = 1, name = "迷雾森林", mapname = "迷雾森林", size = "16,14", map = string.Join(";", tRows), start = "11,12", fog = "1" });
+			Write(tDir, "field", tFields);
+
+			CONFIG_GROUND_ARRAY tGrounds = new CONFIG_GROUND_ARRAY();
+			tGrounds.items.Add(new CONFIG_GROUND { id = 1, name = "草地", icon = "ground_grass", walk = "1" });
+			tGrounds.items.Add(new CONFIG_GROUND { id = 2, name = "树丛", icon = "ground_tree", walk = "0" });
+			tGrounds.items.Add(new CONFIG_GROUND { id = 1001, name = "魔物", icon = "event_monster", walk = "1" });
+			tGrounds.items.Add(new CONFIG_GROUND { id = 1002, name = "宝箱", icon = "event_box", walk = "1" });
+			Write(tDir, "ground", tGrounds);
+
+			// Maze log lines: 1 entering, an event's by its id, 2 a won battle, 3 a lost one; {0} the reward.
+			CONFIG_MAPINFO_ARRAY tMapInfos = new CONFIG_MAPINFO_ARRAY();
+			tMapInfos.items.Add(new CONFIG_MAPINFO { id = 1, textteam = "踏入了迷雾森林;迷雾森林的大门打开了" });
+			tMapInfos.items.Add(new CONFIG_MAPINFO { id = 2, textteam = "战斗胜利，获得{0};击退了魔物，获得{0}" });
+			tMapInfos.items.Add(new CONFIG_MAPINFO { id = 3, textteam = "战斗失败，魔物还在原地" });
+			tMapInfos.items.Add(new CONFIG_MAPINFO { id = 1001, textteam = "遭遇了魔物！;魔物挡住了去路！" });
+			tMapInfos.items.Add(new CONFIG_MAPINFO { id = 1002, textteam = "打开宝箱，获得{0};发现了宝箱，获得{0}" });
+			Write(tDir, "mapinfo", tMapInfos);
+
+			CONFIG_MONSTER_ARRAY tMonsters = new CONFIG_MONSTER_ARRAY();
+			tMonsters.items.Add(new CONFIG_MONSTER { id = 1, r1buff = "0", r1skill = "2", r1skill1 = "100", r1skill2 = "0", skill1name = "撕咬", type = 2, nature = 3 });
+			tMonsters.items.Add(new CONFIG_MONSTER { id = 2, r1buff = "0", r1skill = "2", r1skill1 = "50", r1skill2 = "50", skill1name = "冲撞", type = 3, nature = 2 });
+			Write(tDir, "monster", tMonsters);
+
+			// Skills: type1/type2 the two damage types, hits at the seconds of timenormal.
+			CONFIG_SKILL_ARRAY tSkills2 = new CONFIG_SKILL_ARRAY();
+			tSkills2.items.Add(new CONFIG_SKILL { id = 1, type1 = 1, type2 = 2, buff = "0", flynormal = "fly_fire", hitnormal = "hit_fire", timenormal = "0.1",
+				flybig = "fly_meteor", hitbig = "hit_meteor", speed = "6" });
+			tSkills2.items.Add(new CONFIG_SKILL { id = 2, type1 = 1, type2 = 1, buff = "0", flynormal = "fly_claw", hitnormal = "hit_claw", timenormal = "0.1",
+				flybig = "fly_claw_big", hitbig = "hit_claw_big", speed = "6" });
+			Write(tDir, "skill", tSkills2);
+
+			// Rank by a fighter's type: g the types it beats (numg the factor), bg those it is beaten by.
+			CONFIG_RANK_ARRAY tRanks = new CONFIG_RANK_ARRAY();
+			tRanks.items.Add(new CONFIG_RANK { id = 1, g = "2", numg = "1.5", bg = "3", numbg = "0.8" });
+			tRanks.items.Add(new CONFIG_RANK { id = 2, g = "3", numg = "1.5", bg = "1", numbg = "0.8" });
+			tRanks.items.Add(new CONFIG_RANK { id = 3, g = "1", numg = "1.5", bg = "2", numbg = "0.8" });
+			Write(tDir, "rank", tRanks);
+
+			CONFIG_NATURE_ARRAY tNatures = new CONFIG_NATURE_ARRAY();
+			tNatures.items.Add(new CONFIG_NATURE { id = 1, g = "3", numg = "1.2", bg = "2", numbg = "0.9" });
+			tNatures.items.Add(new CONFIG_NATURE { id = 2, g = "1", numg = "1.2", bg = "3", numbg = "0.9" });
+			tNatures.items.Add(new CONFIG_NATURE { id = 3, g = "2", numg = "1.2", bg = "1", numbg = "0.9" });
+			Write(tDir, "nature", tNatures);
 
 			CONFIG_RESOURCE_ARRAY tRes = new CONFIG_RESOURCE_ARRAY();
 			tRes.items.Add(new CONFIG_RESOURCE { id = 1, name = "金币", desc = "买东西用的钱", icon = "silver", classify = "silver", star = "1" });
