@@ -89,6 +89,89 @@ public class MazeBattleTests : GameRun
 	}
 
 	[Fact]
+	public void J16_AnEventBattleIsFoughtThroughSkillsUntilASideIsAtZero()
+	{
+		Launch();
+		Player.Tap(80, 0);
+		Player.Wait(1);
+		Player.Tap(160, 0);
+		Player.Wait(0.5f);
+		Assert.Contains("label \"遭遇了魔物！\"", Screen());
+		Player.Tap(-13, -200);
+		Player.Wait(0.5f);
+		Assert.Contains("label \"前方有1只魔物，准备战斗吧！\"", Screen());
+		int dealt = 0, taken = 0;
+		System.Action<object> count = (object e) =>
+		{
+			BattleOnDamageEvent hit = (BattleOnDamageEvent)e;
+			if (hit.mTarget.mType == FighterType.Enemy) dealt += hit.mDamage; else taken += hit.mDamage;
+		};
+		EventManager.AddListener("Battle:OnDamage", count);
+		Player.Tap(430, -260);
+		Player.Wait(0.5f);
+		Assert.DoesNotContain("Maze/", Screen());
+		Assert.Contains("label \"200/200\" (-300,270)", Screen());
+		Assert.Contains("label \"60/60\" (300,270)", Screen());
+		Player.Wait(3);
+		Assert.True(dealt > 0 && dealt < 60);
+		Assert.Contains("label \"" + (60 - dealt) + "/60\" (300,270)", Screen());
+		Assert.Contains("label \"" + (200 - taken) + "/200\" (-300,270)", Screen());
+		Player.Wait(4);
+		EventManager.RemoveListener("Battle:OnDamage", count);
+		Assert.True(dealt >= 60);
+		Assert.DoesNotContain("/60\" (300,270)", Screen());
+		Assert.Equal(3, Count(mServer.mState, 5001));
+		Assert.Equal(1, mServer.mState["maze"]["ev"].Count);
+		Assert.Contains("，获得低级卷轴x1\"", Screen());
+		Assert.DoesNotContain("event_monster", Screen());
+		Player.Tap(0, -150);
+		Player.Wait(0.5f);
+		Player.Tap(480, 280);
+		Player.Wait(0.5f);
+		Player.Tap(120, -120);
+		Player.Wait(1);
+		Assert.Null(UMain.mr.uWinMaze);
+		Assert.Null(UMain.mr.uWinBattle);
+		Assert.DoesNotContain("Maze/", Screen());
+		Assert.Contains("sprite Build/door (350,25)", Screen());
+	}
+
+	// The fever full, a tap on the leader is her special attack: her energy skill deals twice her attack.
+	[Fact]
+	public void J16_TheLeadersSpecialAttackDealsTwice()
+	{
+		Launch();
+		Player.Tap(80, 0);
+		Player.Wait(1);
+		Player.Tap(160, 0);
+		Player.Wait(0.5f);
+		Player.Tap(-13, -200);
+		Player.Wait(0.5f);
+		Player.Tap(430, -260);
+		Player.Wait(1.2f);
+		int dealt = 0;
+		System.Action<object> count = (object e) =>
+		{
+			BattleOnDamageEvent hit = (BattleOnDamageEvent)e;
+			Assert.Equal(0, hit.mAttacker.mIndex);
+			dealt += hit.mDamage;
+		};
+		EventManager.AddListener("Battle:OnDamage", count);
+		Player.Tap(-350, -55);
+		Assert.Equal(0, dealt);
+		BattleMgr.inst.SetFeverMax();
+		Assert.DoesNotContain("fever_bar (-90,235) 189x30 fill", Screen());
+		Player.Tap(-350, -55);
+		Assert.Contains("fever_bar (-90,235) 189x30 fill 0", Screen());
+		Player.Wait(1);
+		EventManager.RemoveListener("Battle:OnDamage", count);
+		// 20 attack, +50% on the monster's type and +20% on its nature, rounded up: 34, twice: 68, split 60/40
+		// between the skill's two damage types, each rounded up: 41 + 28
+		Assert.Equal(69, dealt);
+		Assert.Equal(3, Count(mServer.mState, 5001));
+	}
+
+	[Fact]
 	public void J17_NoGirlOrNoBreadIsRefused()
 	{
 		OpenLauncher();
