@@ -62,6 +62,7 @@ namespace com.rg.VeldeTor
 				if (tGrid.mHasEvent)
 				{
 					tGrid.mItemHd = RgCreator.CreateSprite(mGridCont, "externalNGUI/Atlas/Maze/Maze", tGrid.mData.icon, tGrid.mLocalPosition.x, tGrid.mLocalPosition.y, 2);
+					tGrid.mItemHd.SetWH(78, 78);
 				}
 				if (tGrid.mFogState == 0)
 				{
@@ -70,6 +71,7 @@ namespace com.rg.VeldeTor
 				else if (tGrid.grid == null)
 				{
 					tGrid.grid = RgCreator.CreateSprite(mGridCont, "externalNGUI/Atlas/Maze/Maze", "fog", tGrid.mLocalPosition.x, tGrid.mLocalPosition.y, 3);
+					tGrid.grid.SetWH(80, 80);
 				}
 			}
 		}
