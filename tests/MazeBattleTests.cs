@@ -171,6 +171,26 @@ public class MazeBattleTests : GameRun
 		Assert.Equal(3, Count(mServer.mState, 5001));
 	}
 
+	// A monster too strong: the team falls to 0, the server gives nothing and the monster stays on its cell.
+	[Fact]
+	public void J16_ALostBattleGivesNothingAndLeavesTheMonster()
+	{
+		mServer.mState["battles"]["10031"][0]["a"] = 500;
+		Launch();
+		Player.Tap(80, 0);
+		Player.Wait(1);
+		Player.Tap(160, 0);
+		Player.Wait(0.5f);
+		Player.Tap(-13, -200);
+		Player.Wait(0.5f);
+		Player.Tap(430, -260);
+		Player.Wait(5);
+		Assert.Contains("label \"战斗失败，魔物还在原地\"", Screen());
+		Assert.Contains("sprite Maze/event_monster (160,0)", Screen());
+		Assert.Equal(2, Count(mServer.mState, 5001));
+		Assert.Equal(2, mServer.mState["maze"]["ev"].Count);
+	}
+
 	[Fact]
 	public void J17_NoGirlOrNoBreadIsRefused()
 	{
