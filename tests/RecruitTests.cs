@@ -89,6 +89,28 @@ public class RecruitTests : GameRun
 	}
 
 	[Fact]
+	public void LessonChooseRunsFromTheMenuToADrawWhenTheGuideStandsAtIt()
+	{
+		mServer.mState["mguide"] = "0,0,0,33,0,0,0,0,0";
+		Start("1.0.1");
+		SignIn();
+		Player.Wait(3);
+		Assert.IsType<MLesson_Choose>(LessonMgr.inst.mCurLesson);
+		Assert.Contains("sprite Base/lesson_light (-205,-270)", Screen());
+		Player.Tap(-205, -270);
+		Player.Wait(3);
+		Assert.NotNull(UMain.mr.uWinChooseCard);
+		Assert.Contains("sprite Base/lesson_light (420,-240)", Screen());
+		Player.Tap(420, -240);
+		Player.Wait(5);
+		Assert.Equal(4000, (int)mServer.mState["dCub"]["s"]);
+		Assert.Contains("返回", Screen());
+		// Then 34 (Choose2) ran and ended at once.
+		Assert.Null(LessonMgr.inst.mCurLesson);
+		Assert.Equal("0,0,0,35,0,0,0,0,0", Dt.inst.mguide);
+	}
+
+	[Fact]
 	public void HomeShowsTheEffectsOfThePeriodOfTheHourAndLoopsTheMusic()
 	{
 		Start("1.0.1");

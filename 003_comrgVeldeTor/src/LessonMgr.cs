@@ -32,6 +32,10 @@ namespace com.rg.VeldeTor
 		{
 			switch (_id)
 			{
+				case 33:
+					return new MLesson_Choose(_id, true);
+				case 34:
+					return new MLesson_Choose2(_id, false);
 				case 36:
 					return new MLesson_Buy(_id, false);
 			}

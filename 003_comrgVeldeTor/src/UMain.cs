@@ -196,7 +196,7 @@ namespace com.rg.VeldeTor
 
 		/// <summary>
 		/// The header, built anew; the board with the player's buildings, the menu and the time of
-		/// day, once.
+		/// day, once, and the recruitment lesson when the guide stands at it.
 		/// </summary>
 		public void UpdateHome()
 		{
@@ -212,6 +212,7 @@ namespace com.rg.VeldeTor
 				menu = new UMenu();
 				menu.AddStatic();
 				WeatherEffect.inst.Init();
+				LessonMgr.inst.LessonContinue(3, 33);
 			}
 		}
 
