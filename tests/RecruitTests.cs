@@ -89,6 +89,19 @@ public class RecruitTests : GameRun
 	}
 
 	[Fact]
+	public void WithoutScrollsThePortalButtonOpensThePortal()
+	{
+		mServer.mState["dBag"]["ts"].Clear();
+		OpenGacha();
+		Player.Tap(420, -245);
+		Player.Wait(0.5f);
+		Player.Tap(120, -120);
+		Player.Wait(1);
+		Assert.Null(UMain.mr.uWinChooseCard);
+		Assert.NotNull(UMain.mr.uWinBattle);
+	}
+
+	[Fact]
 	public void LessonChooseRunsFromTheMenuToADrawWhenTheGuideStandsAtIt()
 	{
 		mServer.mState["mguide"] = "0,0,0,33,0,0,0,0,0";

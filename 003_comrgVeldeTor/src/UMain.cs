@@ -387,7 +387,7 @@ namespace com.rg.VeldeTor
 			{
 				UpdateWinDormitory();
 			}
-			else if (_name == "choose")
+			else if (_name == "choose" || _name == "field")
 			{
 				UpdateWinBattle();
 			}

@@ -22,7 +22,7 @@
 //   ";"-separated "id,type,need", type 1 silver, 2 an item).
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
-//   choose: dDorm (the girls), dBag (the bread), dMaze.m (the map); maze, event, battle, battleend: see Maze.
+//   choose and field (the portal): dDorm (the girls), dBag (the bread), dMaze.m (the map); maze, event, battle, battleend: see Maze.
 // Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], items
 // {id: {price, gold, t}}, fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
 // (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
@@ -206,6 +206,7 @@ public class GameServer{
 				r["dDormClothes"] = Clothes();
 				break;
 			case "choose":
+			case "field":
 				r["dDorm"] = mState["dDorm"];
 				r["dBag"] = mState["dBag"];
 				r["dMaze"] = new JsonData();
