@@ -19,6 +19,7 @@ namespace com.rg.VeldeTor{
 		public List<RDList> dlist = new List<RDList>();
 		public RDCub dCub = new RDCub();
 		public List<RDBuild> dBuild = new List<RDBuild>();
+		public RDBshop dBshop = new RDBshop();
 		public List<string> dEvtNpc = new List<string>();//来访NPC: "bid,npcId"
 		public RDBag dBag = new RDBag();
 		public RDPoster dPoster = new RDPoster();

@@ -17,6 +17,9 @@ namespace com.rg.VeldeTor
 		public UnityEngine.Material mBuildMat = UnityEngine.Resources.Load<UnityEngine.Material>("Materials/BuildMat");
 		public List<string> mEvtNpcStr = new List<string>();
 		public RgContainer mEvtNpcCont;
+		public Build mCurMoveBuild;
+		public RgContainer mSetToolsCont;
+		public RgContainer tNewItemCont;
 
 		/// <summary>
 		/// The player's buildings from the home reply, by their place id.
@@ -24,12 +27,69 @@ namespace com.rg.VeldeTor
 		public void AddBuilds()
 		{
 			mHadBuildCont = RgCreator.CreateContainer(this, "mHadBuildCont");
+			mHadBuildCont.SetPanel().depth = -1;
 			foreach (RDBuild tData in Dt.inst.dBuild)
 			{
 				Build tBuild = new Build();
 				tBuild.mId = tData.i;
 				mDicHadBuild[tData.id] = tBuild;
+				tBuild.mBid = tData.id;
+				tBuild.Show(mHadBuildCont, tData.x, tData.y);
+				tBuild.SetCollect(tData.m);
 			}
+		}
+
+		/// <summary>
+		/// A bought building stands at board tile (_x, _y) with its tools beside it: confirm, and
+		/// put back while mCanPutInBag.
+		/// </summary>
+		public void AddMoveBuild(int _id, int _x, int _y)
+		{
+			mCurMoveBuild = new Build();
+			mCurMoveBuild.mId = _id;
+			mCurMoveBuild.Show(mHadBuildCont, (_x - 10) * 40, (_y - 5) * 40);
+			mSetToolsCont = RgCreator.CreateContainer(mCurMoveBuild, "mSetToolsCont", 110, 0);
+			RgSprite tOk = RgCreator.CreateSprite(mSetToolsCont, Atlas.Base, "btn_ok", 0, 40, 4);
+			tOk.SetWH(70, 70);
+			tOk.GetEventLis().onClick += (GameObject _go) =>
+			{
+				mCurMoveBuild.ConfirmBuild();
+			};
+			RgSprite tBack = RgCreator.CreateSprite(mSetToolsCont, Atlas.Base, "btn_close4", 0, -40, 4);
+			tBack.SetWH(70, 70);
+			tBack.GetEventLis().onClick += (GameObject _go) =>
+			{
+				if (mCurMoveBuild.mCanPutInBag)
+				{
+					mCurMoveBuild = UtilG.Destory(mCurMoveBuild);
+				}
+			};
+		}
+
+		/// <summary>
+		/// The server placed the bought building: it takes the new place id and stands, and the
+		/// new-item popup shows it; a tap closes the popup.
+		/// </summary>
+		public void BuildRefresh()
+		{
+			RDBuild tData = Dt.inst.dBuild[Dt.inst.dBuild.Count - 1];
+			mCurMoveBuild.mBid = tData.id;
+			mDicHadBuild[tData.id] = mCurMoveBuild;
+			mSetToolsCont = UtilG.Destory(mSetToolsCont);
+			tNewItemCont = RgCreator.CreateContainer(this, "tNewItemCont");
+			tNewItemCont.SetPanel().depth = 15;
+			UtilUI.CreateCoverLayer(tNewItemCont, 0x000000FF, 0.5f, 1).GetEventLis().onClick += (GameObject _go) =>
+			{
+				CloseNewItem();
+			};
+			RgCreator.CreateSprite(tNewItemCont, "externalNGUI/Atlas/Build/Build", "build_" + mCurMoveBuild.mId, 0, 20, 2).SetWH(200, 200);
+			RgCreator.CreateText(tNewItemCont, "新建筑:" + mCurMoveBuild.mData.name, 0, -120, 3, 30);
+			mCurMoveBuild = null;
+		}
+
+		public void CloseNewItem()
+		{
+			tNewItemCont = UtilG.Destory(tNewItemCont);
 		}
 
 		/// <summary>

@@ -21,6 +21,7 @@ namespace com.rg.VeldeTor
 		public UWinChooseCard uWinChooseCard;
 		public UWinProductExchange uWinProductExchange;
 		public UWinDormitory uWinDormitory;
+		public UWinShop uWinShop;
 
 		public void UpdateAccount()
 		{
@@ -144,6 +145,17 @@ namespace com.rg.VeldeTor
 		public void RemoveWinDormitory()
 		{
 			uWinDormitory = UtilG.Destory(uWinDormitory);
+		}
+
+		public void UpdateWinShop()
+		{
+			uWinShop = new UWinShop();
+			uWinShop.Init(this);
+		}
+
+		public void RemoveWinShop()
+		{
+			uWinShop = UtilG.Destory(uWinShop);
 		}
 
 		/// <summary>
@@ -357,6 +369,19 @@ namespace com.rg.VeldeTor
 			{
 				UpdateWinProductExchange(Dt.inst.dNpcbuy != null ? NpcExchangeType.Buy : Dt.inst.dNpcsell != null ? NpcExchangeType.Sell
 					: Dt.inst.dNpcneed != null ? NpcExchangeType.Need : Dt.inst.dNpcorder != null ? NpcExchangeType.Order : NpcExchangeType.Fund);
+			}
+			else if (_name == "bshop")
+			{
+				UpdateWinShop();
+			}
+			else if (_name == "collect")
+			{
+				newBoard.mDicHadBuild[_tag].CollectRefresh();
+			}
+			else if (_name == "build")
+			{
+				uHomeInfo.UpdateGold();
+				newBoard.BuildRefresh();
 			}
 			else if (_name == "items" || _name == "action")
 			{

@@ -42,6 +42,10 @@ namespace com.rg.VeldeTor
 			{
 				RgNetwork.SendHttp(UMain.mr, "dorm", string.Empty, 0);
 			});
+			AddBtn("menu_shop", "商店", 395, () =>
+			{
+				RgNetwork.SendHttp(UMain.mr, "bshop", "&a=1");
+			});
 		}
 
 		private void AddBtn(string _sprite, string _name, float _x, MDele.MCallback _onClick)

@@ -16,13 +16,16 @@
 //   state can't pay for answers {"err": tip}.
 //   gacha: dGacha (i1, i2 the low and high scrolls in the bag), dCub; call (&a=1|2): dCall, that pool's clothes
 //   (f 1 owned). A draw picks a pool's clothes or item at random; clothes already owned turn into its item.
+//   collect &a=place: the building's produced silver m into dCub, dCub and dBuild; bshop &a=tab: dBshop (a, ts the
+//   tab's buildings i with price s, from bshop); build &a=build&x=&y=: buys it at its shop price and stands it there
+//   (a new place id), dCub and dBuild.
 //   dorm: dDorm (girls i, outfit worn z, affection b, level l); dclothes: dDormClothes, the owned outfits (i, level
 //   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear it, tag 1),
 //   f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
 //   ";"-separated "id,type,need", type 1 silver, 2 an item).
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
-// Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], items
+// Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], bshop {tab: [{i, s}]}, items
 // {id: {price, gold, t}}, fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
 // (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
 // minp/maxp for a need}], Dt members.
@@ -212,6 +215,38 @@ public class GameServer{
 				mState["dCub"]["s"] = (int)mState["dCub"]["s"] + count * Math.Max(1, (int)mState["items"][q["a"]]["price"] * 5 / 100);
 				r["dBag"] = mState["dBag"];
 				r["dCub"] = mState["dCub"];
+				break;
+			case "collect":
+				JsonData built = Find(mState["dBuild"], "id", q["a"]);
+				mState["dCub"]["s"] = (int)mState["dCub"]["s"] + (int)built["m"];
+				built["m"] = 0;
+				r["dCub"] = mState["dCub"];
+				r["dBuild"] = mState["dBuild"];
+				break;
+			case "bshop":
+				r["dBshop"] = new JsonData();
+				r["dBshop"]["a"] = int.Parse(q["a"]);
+				r["dBshop"]["ts"] = mState["bshop"][q["a"]];
+				break;
+			case "build":
+				JsonData sold = null;
+				foreach (string tab in mState["bshop"].Keys){
+					sold = sold ?? Find(mState["bshop"][tab], "i", q["a"]);
+				}
+				if ((int)mState["dCub"]["s"] < (int)sold["s"]){
+					r["err"] = "金币不足";
+					break;
+				}
+				mState["dCub"]["s"] = (int)mState["dCub"]["s"] - (int)sold["s"];
+				JsonData place = new JsonData();
+				place["id"] = (int)mState["dBuild"][mState["dBuild"].Count - 1]["id"] + 1;
+				place["i"] = sold["i"];
+				place["x"] = int.Parse(q["x"]);
+				place["y"] = int.Parse(q["y"]);
+				place["m"] = 0;
+				mState["dBuild"].Add(place);
+				r["dCub"] = mState["dCub"];
+				r["dBuild"] = mState["dBuild"];
 				break;
 			case "action":
 				string err = Action(q, r);

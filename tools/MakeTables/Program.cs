@@ -137,6 +137,17 @@ namespace MakeTables
 			tSellers.items.Add(new CONFIG_NPCSELLER { acter = "10006", atknum = "30", brows = "face_3" });
 			Write(tDir, "npcseller", tSellers);
 
+			// The home board's buildings: the seeded ones, those the build shop sells and those the lessons name.
+			CONFIG_BUILD_ARRAY tBuilds = new CONFIG_BUILD_ARRAY();
+			int[] tBuildIds = { 100001, 300001, 300002, 300004, 300009, 300011, 300012, 300013, 300014, 300015 };
+			string[] tBuildNames = { "主城", "传送门", "图书馆", "面包房", "道具屋", "市场", "摊位", "炼金工坊", "实验室", "仓库" };
+			for (int i = 0; i < tBuildIds.Length; i++)
+			{
+				tBuilds.items.Add(new CONFIG_BUILD { id = tBuildIds[i], name = tBuildNames[i], desc = tBuildNames[i], buildtype = 1, size = "2,2", baseoffset = "0,0",
+					buildoffset = "0,0", canBack = "1" });
+			}
+			Write(tDir, "build", tBuilds);
+
 			CONFIG_ACTER_ARRAY tActers = new CONFIG_ACTER_ARRAY();
 			tActers.items.Add(new CONFIG_ACTER { ID = 10005, name = "艾米", route = "npc_10005", position = "60,0", feeldesc = "1,2,3,4,5", close = 6, vhappy = "v10005_happy" });
 			tActers.items.Add(new CONFIG_ACTER { ID = 10006, name = "诺拉", route = "npc_10006", position = "-40,0", feeldesc = "1,2,3,4,5", close = 6, vhappy = "v10006_happy" });

@@ -1,0 +1,100 @@
+using System.Linq;
+using com.rg.VeldeTor;
+using LitJson;
+using UnityEngine;
+using Xunit;
+
+// The home board's buildings and collecting, and the build shop (buy, place, confirm), tapped as a person would
+// from home, with the server stand-in's state checked after each change.
+[Collection("Player")]
+public class BoardTests : GameRun
+{
+	void Home()
+	{
+		Start("1.0.1");
+		SignIn();
+		Player.Wait(1);
+	}
+
+	JsonData Place(int id)
+	{
+		foreach (JsonData b in mServer.mState["dBuild"])
+		{
+			if ((int)b["id"] == id) return b;
+		}
+		return null;
+	}
+
+	[Fact]
+	public void J19_BuildingsStandAndCollectFlyingToTheHeader()
+	{
+		Home();
+		Assert.Contains("sprite Build/build_300011 (-420,190)", Screen());
+		Assert.Contains("sprite Build/build_300012 (-220,190)", Screen());
+		Assert.Contains("label \"市场\"", Screen());
+		// Only the market has produced: one collect icon.
+		Assert.Single(Screen().Split('\n').Where(l => l.StartsWith("sprite Item/silver (")).Where(l => l.Contains("(-370,250)")));
+		Assert.DoesNotContain("sprite Item/silver (-170,250)", Screen());
+		// The stall has produced nothing: a tap does nothing.
+		Player.Tap(-220, 190);
+		Player.Wait(1);
+		Assert.Equal(5000, (int)mServer.mState["dCub"]["s"]);
+		Player.Tap(-370, 250);
+		Player.Wait(0.5f);
+		Assert.Equal(5120, (int)mServer.mState["dCub"]["s"]);
+		Assert.Equal(0, (int)Place(1)["m"]);
+		Assert.DoesNotContain("sprite Item/silver (-370,250)", Screen());
+		Assert.Contains("label \"5000\"", Screen());
+		// The pickup waits, then flies to the header, which then shows the new figure.
+		Player.Wait(6);
+		Assert.Contains("label \"5120\"", Screen());
+		Assert.False(UMain.mr.newBoard.mDicHadBuild[1].mCanCollect);
+	}
+
+	[Fact]
+	public void J19_BuildShopBuysPlacesAndConfirms()
+	{
+		Home();
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(395, -260);
+		Player.Wait(1);
+		Assert.Contains("label \"传送门\"", Screen());
+		Assert.Contains("label \"800\"", Screen());
+		Player.Tap(-210, -265);
+		Player.Wait(1);
+		Assert.Null(UMain.mr.uWinShop);
+		Assert.Contains("sprite Build/build_300002 (0,-200)", Screen());
+		// Nothing is paid before it is placed.
+		Assert.Equal(5000, (int)mServer.mState["dCub"]["s"]);
+		Player.Tap(110, -160);
+		Player.Wait(1);
+		Assert.Equal(3500, (int)mServer.mState["dCub"]["s"]);
+		Assert.Equal(300002, (int)Place(3)["i"]);
+		Assert.Equal(-200, (int)Place(3)["y"]);
+		Assert.Contains("label \"新建筑:图书馆\"", Screen());
+		Assert.Contains("label \"3500\"", Screen());
+		Player.Tap(0, 200);
+		Player.Wait(0.5f);
+		Assert.DoesNotContain("新建筑", Screen());
+		Assert.Equal(300002, UMain.mr.newBoard.mDicHadBuild[3].mId);
+		Assert.Null(UMain.mr.newBoard.mCurMoveBuild);
+	}
+
+	[Fact]
+	public void BuildShopRefusesWhatTheGoldCantPay()
+	{
+		mServer.mState["dCub"]["s"] = 1000;
+		Home();
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(395, -260);
+		Player.Wait(1);
+		Player.Tap(-210, -265);
+		Player.Wait(0.2f);
+		Assert.Contains("label \"金币不足\"", Screen());
+		Assert.NotNull(UMain.mr.uWinShop);
+		Assert.Null(UMain.mr.newBoard.mCurMoveBuild);
+		Assert.Equal(1000, (int)mServer.mState["dCub"]["s"]);
+	}
+}
