@@ -97,4 +97,59 @@ public class BoardTests : GameRun
 		Assert.Null(UMain.mr.newBoard.mCurMoveBuild);
 		Assert.Equal(1000, (int)mServer.mState["dCub"]["s"]);
 	}
+
+	int Stack(int id)
+	{
+		foreach (JsonData t in mServer.mState["dBag"]["ts"])
+		{
+			if ((int)t["i"] == id) return (int)t["n"];
+		}
+		return 0;
+	}
+
+	[Fact]
+	public void J19_ItemShopSellsALot()
+	{
+		mServer.mState["dBuild"].Add(JsonMapper.ToObject("{\"id\": 3, \"i\": 300009, \"x\": -20, \"y\": 190, \"m\": 0}"));
+		Home();
+		Player.Tap(-20, 190);
+		Player.Wait(1);
+		Assert.Contains("label \"面包 x10\"", Screen());
+		Assert.Contains("label \"木材 x5\"", Screen());
+		Player.Tap(260, 135);
+		Player.Wait(0.5f);
+		Assert.Contains("label \"价格:80\"", Screen());
+		Player.Tap(-340, -200);
+		Player.Wait(1);
+		Assert.Equal(10, Stack(1001));
+		Assert.Equal(4920, (int)mServer.mState["dCub"]["s"]);
+		Assert.Contains("label \"4920\"", Screen());
+		Assert.Contains("label \"获得 面包 x10\"", Screen());
+		Assert.DoesNotContain("价格:80", Screen());
+	}
+
+	[Fact]
+	public void J19_MakeWindowUpgradesABag()
+	{
+		Home();
+		Player.Tap(520, 290);
+		Player.Wait(1);
+		Assert.Contains("label \"背包 拥有:0\"", Screen());
+		Assert.Contains("label \"金币x300 面包x2\"", Screen());
+		Assert.Contains("label \"飞行棋 拥有:0\"", Screen());
+		// No bread: the server's refusal.
+		Player.Tap(0, -225);
+		Player.Wait(0.2f);
+		Assert.Contains("label \"材料不足\"", Screen());
+		Assert.Equal(0, Stack(2001));
+		mServer.mState["dBag"]["ts"].Add(JsonMapper.ToObject("{\"i\": 1001, \"n\": 3, \"t\": 0}"));
+		Player.Wait(2);
+		Player.Tap(0, -225);
+		Player.Wait(1);
+		Assert.Equal(1, Stack(2001));
+		Assert.Equal(1, Stack(1001));
+		Assert.Equal(4700, (int)mServer.mState["dCub"]["s"]);
+		Assert.Contains("label \"背包 拥有:1\"", Screen());
+		Assert.Contains("label \"4700\"", Screen());
+	}
 }

@@ -20,7 +20,7 @@ namespace com.rg.VeldeTor
 
 		/// <summary>
 		/// Its sprite at (_x, _y) of the board's building container; a tap on it collects what it has
-		/// produced, else opens its function's window.
+		/// produced, else opens its function's window (the item shop's).
 		/// </summary>
 		public void Show(RgContainer _cont, float _x, float _y)
 		{
@@ -58,6 +58,10 @@ namespace com.rg.VeldeTor
 			if (mCanCollect)
 			{
 				GetBuildMoney();
+			}
+			else if (mId == 300009)
+			{
+				RgNetwork.SendHttp(UMain.mr, "ishop", string.Empty);
 			}
 		}
 

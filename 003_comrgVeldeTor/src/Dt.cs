@@ -20,6 +20,8 @@ namespace com.rg.VeldeTor{
 		public RDCub dCub = new RDCub();
 		public List<RDBuild> dBuild = new List<RDBuild>();
 		public RDBshop dBshop = new RDBshop();
+		public RDIshop dIshop = new RDIshop();
+		public RDMake dMake = new RDMake();
 		public List<string> dEvtNpc = new List<string>();//来访NPC: "bid,npcId"
 		public RDBag dBag = new RDBag();
 		public RDPoster dPoster = new RDPoster();

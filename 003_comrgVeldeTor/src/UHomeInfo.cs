@@ -2,7 +2,7 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// The home header: the level, and the experience, gold and crystal counters with their icons.
-	/// Rewards fly to these counters and refresh them. IsAskFriend is set while a friend's home is
+	/// Rewards fly to these counters and refresh them. The bag button opens the make window's bags. IsAskFriend is set while a friend's home is
 	/// visited.
 	/// </summary>
 	public class UHomeInfo : RgContainer
@@ -15,6 +15,7 @@ namespace com.rg.VeldeTor
 		public RgSprite tGoldIcon;
 		public RgSprite tGemIcon;
 		public RgSprite tExpIcon;
+		public RgSprite mBagBtn;
 		public bool IsAskFriend;
 
 		/// <summary>
@@ -30,6 +31,12 @@ namespace com.rg.VeldeTor
 			mGoldTxt = RgCreator.CreateText(mHomeInfoCont, string.Empty, -220, 0, 1, 24, UIWidget.Pivot.Left);
 			tGemIcon = RgCreator.CreateSprite(mHomeInfoCont, Atlas.Item, "gold", -70, 0, 1);
 			mGemTxt = RgCreator.CreateText(mHomeInfoCont, string.Empty, -40, 0, 1, 24, UIWidget.Pivot.Left);
+			mBagBtn = RgCreator.CreateSprite(mHomeInfoCont, Atlas.Item, "bag", 520, 0, 1);
+			mBagBtn.SetWH(80, 80);
+			mBagBtn.GetEventLis().onClick += (UnityEngine.GameObject _go) =>
+			{
+				RgNetwork.SendHttp(UMain.mr, "make", "&a=2", 5);
+			};
 			UpdateGold();
 			UpdateGem();
 			UpdateExp();

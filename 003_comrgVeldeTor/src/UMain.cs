@@ -22,6 +22,8 @@ namespace com.rg.VeldeTor
 		public UWinProductExchange uWinProductExchange;
 		public UWinDormitory uWinDormitory;
 		public UWinShop uWinShop;
+		public UWinItemShop uWinItemShop;
+		public UWinMakeNew uWinMakeNew;
 
 		public void UpdateAccount()
 		{
@@ -158,6 +160,28 @@ namespace com.rg.VeldeTor
 			uWinShop = UtilG.Destory(uWinShop);
 		}
 
+		public void UpdateWinItemShop()
+		{
+			uWinItemShop = new UWinItemShop();
+			uWinItemShop.Init(this);
+		}
+
+		public void RemoveWinItemShop()
+		{
+			uWinItemShop = UtilG.Destory(uWinItemShop);
+		}
+
+		public void UpdateWinMakeNew()
+		{
+			uWinMakeNew = new UWinMakeNew();
+			uWinMakeNew.Init(this);
+		}
+
+		public void RemoveWinMakeNew()
+		{
+			uWinMakeNew = UtilG.Destory(uWinMakeNew);
+		}
+
 		/// <summary>
 		/// Buying gems goes through the SDK's payment, which here never pays.
 		/// </summary>
@@ -190,7 +214,7 @@ namespace com.rg.VeldeTor
 		/// An "action" reply goes to the open window that sent it: the goods list back to the stall,
 		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage, an NPC's
 		/// exchange; a draw's result to the recruitment window; an outfit's change, upgrade or material to
-		/// the wardrobe.
+		/// the wardrobe; a bought lot to the item shop, an upgrade to the make window.
 		/// </summary>
 		private void OnAction(int _tag)
 		{
@@ -212,6 +236,14 @@ namespace com.rg.VeldeTor
 			else if (uWinChooseCard != null)
 			{
 				uWinChooseCard.ChooseCard();
+			}
+			else if (uWinItemShop != null)
+			{
+				uWinItemShop.BuyRefresh();
+			}
+			else if (uWinMakeNew != null)
+			{
+				uWinMakeNew.MakeRefresh();
 			}
 			else if (_tag == 1)
 			{
@@ -373,6 +405,14 @@ namespace com.rg.VeldeTor
 			else if (_name == "bshop")
 			{
 				UpdateWinShop();
+			}
+			else if (_name == "ishop")
+			{
+				UpdateWinItemShop();
+			}
+			else if (_name == "make")
+			{
+				UpdateWinMakeNew();
 			}
 			else if (_name == "collect")
 			{

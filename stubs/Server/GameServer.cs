@@ -18,14 +18,15 @@
 //   (f 1 owned). A draw picks a pool's clothes or item at random; clothes already owned turn into its item.
 //   collect &a=place: the building's produced silver m into dCub, dCub and dBuild; bshop &a=tab: dBshop (a, ts the
 //   tab's buildings i with price s, from bshop); build &a=build&x=&y=: buys it at its shop price and stands it there
-//   (a new place id), dCub and dBuild.
+//   (a new place id), dCub and dBuild; ishop: dIshop (ts the lots i, n, s of ishop); make &a=type: dMake (a), dBag.
+//   action c22 &a=lot (from 1): buys an ishop lot for its s silver into the bag.
 //   dorm: dDorm (girls i, outfit worn z, affection b, level l); dclothes: dDormClothes, the owned outfits (i, level
 //   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear it, tag 1),
 //   f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
 //   ";"-separated "id,type,need", type 1 silver, 2 an item).
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
-// Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], bshop {tab: [{i, s}]}, items
+// Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], bshop {tab: [{i, s}]}, ishop [{i, n, s}], items
 // {id: {price, gold, t}}, fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
 // (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
 // minp/maxp for a need}], Dt members.
@@ -228,6 +229,15 @@ public class GameServer{
 				r["dBshop"]["a"] = int.Parse(q["a"]);
 				r["dBshop"]["ts"] = mState["bshop"][q["a"]];
 				break;
+			case "ishop":
+				r["dIshop"] = new JsonData();
+				r["dIshop"]["ts"] = mState["ishop"];
+				break;
+			case "make":
+				r["dMake"] = new JsonData();
+				r["dMake"]["a"] = int.Parse(q["a"]);
+				r["dBag"] = mState["dBag"];
+				break;
 			case "build":
 				JsonData sold = null;
 				foreach (string tab in mState["bshop"].Keys){
@@ -419,6 +429,15 @@ public class GameServer{
 				}
 				Give(int.Parse(q["a"]), int.Parse(q["c"]));
 				r["dDormClothes"] = Clothes();
+				r["dBag"] = bag;
+				break;
+			case "c22":
+				JsonData lot = mState["ishop"][int.Parse(q["a"]) - 1];
+				if ((int)cub["s"] < (int)lot["s"]){
+					return "金币不足";
+				}
+				cub["s"] = (int)cub["s"] - (int)lot["s"];
+				Give((int)lot["i"], (int)lot["n"]);
 				r["dBag"] = bag;
 				break;
 			case "g7":

@@ -18,6 +18,7 @@ namespace MakeTables
 			CONFIG_ITEM_ARRAY tItems = new CONFIG_ITEM_ARRAY();
 			tItems.items.Add(new CONFIG_ITEM { id = 1001, name = "面包", type = "1", star = "1", price = "10", icon = "bread", gold = 1, drop = "面包房产出", priceh = 30, ordergold = 15, atknum = 10 });
 			tItems.items.Add(new CONFIG_ITEM { id = 2001, name = "背包", type = "2", star = "2", price = "100", icon = "bag", gold = 5, drop = "炼金工坊产出", priceh = 300, ordergold = 150 });
+			tItems.items.Add(new CONFIG_ITEM { id = 2016, name = "飞行棋", type = "2", star = "2", price = "200", icon = "flytan", gold = 8, drop = "炼金工坊产出", priceh = 600, ordergold = 300 });
 			tItems.items.Add(new CONFIG_ITEM { id = 5001, name = "低级卷轴", type = "3", star = "3", price = "500", icon = "scroll_low", gold = 20, drop = "传送门产出", priceh = 1500, ordergold = 700, atknum = 20 });
 			tItems.items.Add(new CONFIG_ITEM { id = 5002, name = "高级卷轴", type = "3", star = "5", price = "5000", icon = "scroll_high", gold = 100, drop = "传送门产出", priceh = 15000, ordergold = 7000 });
 			tItems.items.Add(new CONFIG_ITEM { id = 6001, name = "木材", type = "4", star = "1", price = "20", icon = "wood", gold = 1, drop = "伐木场产出", priceh = 60, ordergold = 30 });
@@ -69,6 +70,8 @@ namespace MakeTables
 			tMakes.items.Add(new CONFIG_MAKE { id = 7001, name = "星光碎片", material = "1,1,100;6001,2,2" });
 			tMakes.items.Add(new CONFIG_MAKE { id = 7002, name = "魔法丝线", material = "1,1,200" });
 			tMakes.items.Add(new CONFIG_MAKE { id = 7003, name = "月之泪", material = "1,1,300;7001,2,1" });
+			tMakes.items.Add(new CONFIG_MAKE { id = 2001, name = "背包", material = "1,1,300;1001,2,2" });
+			tMakes.items.Add(new CONFIG_MAKE { id = 2016, name = "飞行棋", material = "1,1,500;6001,2,3" });
 			Write(tDir, "make", tMakes);
 
 			// An outfit's stats and names hold one value a level (0-6), its upgrade needs one a level (0-5).
