@@ -152,4 +152,57 @@ public class BoardTests : GameRun
 		Assert.Contains("label \"背包 拥有:1\"", Screen());
 		Assert.Contains("label \"4700\"", Screen());
 	}
+
+	[Fact]
+	public void J19_FriendsInviteVisitHelpAndBox()
+	{
+		Home();
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(195, -270);
+		Player.Wait(1);
+		Assert.Contains("label \"小红  Lv.5\"", Screen());
+		Assert.Contains("label \"小蓝  Lv.3\"", Screen());
+		// The invitations: accept the first.
+		Player.Tap(390, 95);
+		Player.Wait(1);
+		Assert.Contains("label \"小绿  Lv.2\"", Screen());
+		Player.Tap(-185, -258);
+		Player.Wait(1);
+		Assert.Equal(0, mServer.mState["invites"].Count);
+		Assert.Equal(3, mServer.mState["friends"].Count);
+		Assert.Contains("label \"已添加好友 小绿\"", Screen());
+		Assert.DoesNotContain("label \"小绿  Lv.2\"", Screen());
+		// The visit list: the friends whose home holds a box.
+		Player.Tap(190, 95);
+		Player.Wait(1);
+		Assert.Contains("label \"小绿  Lv.2\"", Screen());
+		Assert.DoesNotContain("小蓝", Screen());
+		Player.Tap(-185, -258);
+		Player.Wait(1);
+		Assert.Null(UMain.mr.uWinFriend);
+		Assert.Contains("label \"小红的家园\"", Screen());
+		Assert.True(UMain.mr.uHomeInfo.IsAskFriend);
+		Assert.Equal(2, UMain.mr.uWinFriendHome.mCurEventBuild.mBid);
+		// Help at the event: 10 exp.
+		Player.Tap(250, 150);
+		Player.Wait(1);
+		Assert.Equal(10, (int)mServer.mState["dCub"]["e"]);
+		Assert.Equal(0, (int)mServer.mState["fhomes"]["10002"]["e"]);
+		Assert.DoesNotContain("event_help", Screen());
+		// The box: opened, then taken.
+		Player.Tap(0, 0);
+		Player.Wait(0.5f);
+		Assert.Contains("label \"小红的宝箱\"", Screen());
+		Player.Tap(-15, -220);
+		Player.Wait(1);
+		Assert.Equal(5200, (int)mServer.mState["dCub"]["s"]);
+		Assert.Null(UMain.mr.uWinFriendBox);
+		Assert.DoesNotContain("friend_box", Screen());
+		Assert.Contains("label \"5200\"", Screen());
+		Player.Tap(530, 280);
+		Player.Wait(0.5f);
+		Assert.False(UMain.mr.uHomeInfo.IsAskFriend);
+		Assert.Null(UMain.mr.uWinFriendHome);
+	}
 }

@@ -59,7 +59,7 @@ namespace com.rg.VeldeTor
 			{
 				GetBuildMoney();
 			}
-			else if (mId == 300009)
+			else if (mId == 300009 && !UMain.mr.uHomeInfo.IsAskFriend)
 			{
 				RgNetwork.SendHttp(UMain.mr, "ishop", string.Empty);
 			}

@@ -2,8 +2,8 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// The home header: the level, and the experience, gold and crystal counters with their icons.
-	/// Rewards fly to these counters and refresh them. The bag button opens the make window's bags. IsAskFriend is set while a friend's home is
-	/// visited.
+	/// Rewards fly to these counters and refresh them. The bag button opens the make window's bags.
+	/// IsAskFriend is set while a friend's home is visited.
 	/// </summary>
 	public class UHomeInfo : RgContainer
 	{

@@ -24,6 +24,9 @@ namespace com.rg.VeldeTor
 		public UWinShop uWinShop;
 		public UWinItemShop uWinItemShop;
 		public UWinMakeNew uWinMakeNew;
+		public UWinFriend uWinFriend;
+		public UWinFriendHome uWinFriendHome;
+		public UWinFriendBox uWinFriendBox;
 
 		public void UpdateAccount()
 		{
@@ -183,6 +186,57 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
+		/// The friend window on tab _tab; an open one shows the tab.
+		/// </summary>
+		public void UpdateWinFriend(int _tab)
+		{
+			if (uWinFriend != null)
+			{
+				uWinFriend.ShowTab(_tab);
+				return;
+			}
+			uWinFriend = new UWinFriend();
+			uWinFriend.mTab = _tab;
+			uWinFriend.Init(this);
+		}
+
+		public void RemoveWinFriend()
+		{
+			uWinFriend = UtilG.Destory(uWinFriend);
+		}
+
+		/// <summary>
+		/// A friend's home in place of the friend window (and of a home visited before).
+		/// </summary>
+		public void UpdateWinFriendHome()
+		{
+			if (uWinFriend != null)
+			{
+				uWinFriend.CloseWin();
+			}
+			RemoveWinFriendHome();
+			uWinFriendHome = new UWinFriendHome();
+			uWinFriendHome.Init(this);
+		}
+
+		public void RemoveWinFriendHome()
+		{
+			uWinFriendHome = UtilG.Destory(uWinFriendHome);
+		}
+
+		public void UpdateWinFriendBox()
+		{
+			RemoveWinFriendBox();
+			uWinFriendBox = new UWinFriendBox();
+			uWinFriendBox.Init(this);
+		}
+
+		public void RemoveWinFriendBox()
+		{
+			uWinFriendBox = UtilG.Destory(uWinFriendBox);
+		}
+
+		/// <summary>
 		/// Buying gems goes through the SDK's payment, which here never pays.
 		/// </summary>
 		public void UpdateWinGem()
@@ -214,7 +268,8 @@ namespace com.rg.VeldeTor
 		/// An "action" reply goes to the open window that sent it: the goods list back to the stall,
 		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage, an NPC's
 		/// exchange; a draw's result to the recruitment window; an outfit's change, upgrade or material to
-		/// the wardrobe; a bought lot to the item shop, an upgrade to the make window.
+		/// the wardrobe; a bought lot to the item shop, an upgrade to the make window, a friend's box or help
+		/// to the friend's home, an accepted invitation to the friend window.
 		/// </summary>
 		private void OnAction(int _tag)
 		{
@@ -244,6 +299,14 @@ namespace com.rg.VeldeTor
 			else if (uWinMakeNew != null)
 			{
 				uWinMakeNew.MakeRefresh();
+			}
+			else if (uWinFriendHome != null)
+			{
+				uWinFriendHome.HomeRefresh();
+			}
+			else if (uWinFriend != null)
+			{
+				uWinFriend.InviteRefresh();
 			}
 			else if (_tag == 1)
 			{
@@ -413,6 +476,14 @@ namespace com.rg.VeldeTor
 			else if (_name == "make")
 			{
 				UpdateWinMakeNew();
+			}
+			else if (_name == "friendlist" || _name == "friendinvite")
+			{
+				UpdateWinFriend(_tag);
+			}
+			else if (_name == "fhome")
+			{
+				UpdateWinFriendHome();
 			}
 			else if (_name == "collect")
 			{

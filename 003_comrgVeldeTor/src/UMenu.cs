@@ -42,6 +42,10 @@ namespace com.rg.VeldeTor
 			{
 				RgNetwork.SendHttp(UMain.mr, "dorm", string.Empty, 0);
 			});
+			AddBtn("menu_friend", "好友", 195, () =>
+			{
+				RgNetwork.SendHttp(UMain.mr, "friendlist", string.Empty, 0);
+			});
 			AddBtn("menu_shop", "商店", 395, () =>
 			{
 				RgNetwork.SendHttp(UMain.mr, "bshop", "&a=1");

@@ -20,14 +20,19 @@
 //   tab's buildings i with price s, from bshop); build &a=build&x=&y=: buys it at its shop price and stands it there
 //   (a new place id), dCub and dBuild; ishop: dIshop (ts the lots i, n, s of ishop); make &a=type: dMake (a), dBag.
 //   action c22 &a=lot (from 1): buys an ishop lot for its s silver into the bag.
+//   friendlist: dFriendList (friends, b 1 while the friend's home holds a box); friendinvite: dFriendInvite
+//   (invites); fhome &fid=: dFhome (fhomes' home: fname, b the box, e the place with an event, ts its buildings);
+//   action i2 &fid=: the invitation accepted (dFriendInvite, dFriendList); i14 &fid=: the home's box, 200 silver;
+//   i13 &fid=&a=place: help at the event, 10 exp (dFhome, dCub).
 //   dorm: dDorm (girls i, outfit worn z, affection b, level l); dclothes: dDormClothes, the owned outfits (i, level
 //   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear it, tag 1),
 //   f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
 //   ";"-separated "id,type,need", type 1 silver, 2 an item).
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
-// Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], bshop {tab: [{i, s}]}, ishop [{i, n, s}], items
-// {id: {price, gold, t}}, fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
+// Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], bshop {tab:
+// [{i, s}]}, ishop [{i, n, s}], friends and invites [{id, n, l}], fhomes {fid: dFhome}, items {id: {price, gold, t}},
+// fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
 // (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
 // minp/maxp for a need}], Dt members.
 using System;
@@ -238,6 +243,16 @@ public class GameServer{
 				r["dMake"]["a"] = int.Parse(q["a"]);
 				r["dBag"] = mState["dBag"];
 				break;
+			case "friendlist":
+				r["dFriendList"] = Friends();
+				break;
+			case "friendinvite":
+				r["dFriendInvite"] = new JsonData();
+				r["dFriendInvite"]["ts"] = mState["invites"];
+				break;
+			case "fhome":
+				r["dFhome"] = mState["fhomes"][q["fid"]];
+				break;
 			case "build":
 				JsonData sold = null;
 				foreach (string tab in mState["bshop"].Keys){
@@ -439,6 +454,39 @@ public class GameServer{
 				cub["s"] = (int)cub["s"] - (int)lot["s"];
 				Give((int)lot["i"], (int)lot["n"]);
 				r["dBag"] = bag;
+				break;
+			case "i2":
+				JsonData invite = Find(mState["invites"], "id", q["fid"]);
+				if (invite == null){
+					return "邀请已失效";
+				}
+				JsonData invites = new JsonData();
+				invites.SetJsonType(JsonType.Array);
+				foreach (JsonData v in mState["invites"]){
+					if (v != invite){
+						invites.Add(v);
+					}
+				}
+				mState["invites"] = invites;
+				mState["friends"].Add(invite);
+				r["dFriendInvite"] = new JsonData();
+				r["dFriendInvite"]["ts"] = invites;
+				r["dFriendList"] = Friends();
+				break;
+			case "i13":
+			case "i14":
+				JsonData home = mState["fhomes"][q["fid"]];
+				if (q["key"] == "i14" ? (int)home["b"] == 0 : home["e"].ToString() != q["a"]){
+					return q["key"] == "i14" ? "宝箱已经领取过了" : "这里没有事件";
+				}
+				if (q["key"] == "i14"){
+					home["b"] = 0;
+					cub["s"] = (int)cub["s"] + 200;
+				}else{
+					home["e"] = 0;
+					cub["e"] = (int)cub["e"] + 10;
+				}
+				r["dFhome"] = home;
 				break;
 			case "g7":
 				slot = Find(stall, "id", q["a"]);
@@ -671,6 +719,18 @@ public class GameServer{
 				}
 			}
 		}
+		return list;
+	}
+
+	/// <summary>
+	/// The friends as ts, each with b 1 while its home holds a box.
+	/// </summary>
+	private JsonData Friends(){
+		foreach (JsonData f in mState["friends"]){
+			f["b"] = mState["fhomes"][f["id"].ToString()]["b"];
+		}
+		JsonData list = new JsonData();
+		list["ts"] = mState["friends"];
 		return list;
 	}
 
