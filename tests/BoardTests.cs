@@ -65,13 +65,16 @@ public class BoardTests : GameRun
 		Player.Wait(1);
 		Assert.Null(UMain.mr.uWinShop);
 		Assert.Contains("sprite Build/build_300002 (0,-200)", Screen());
-		// Nothing is paid before it is placed.
+		// Nothing is paid before it is placed; a drag moves it with its tools.
 		Assert.Equal(5000, (int)mServer.mState["dCub"]["s"]);
-		Player.Tap(110, -160);
+		Player.Drag(0, -200, 100, -150);
+		Assert.Contains("sprite Build/build_300002 (100,-150)", Screen());
+		Player.Tap(210, -110);
 		Player.Wait(1);
 		Assert.Equal(3500, (int)mServer.mState["dCub"]["s"]);
 		Assert.Equal(300002, (int)Place(3)["i"]);
-		Assert.Equal(-200, (int)Place(3)["y"]);
+		Assert.Equal(100, (int)Place(3)["x"]);
+		Assert.Equal(-150, (int)Place(3)["y"]);
 		Assert.Contains("label \"新建筑:图书馆\"", Screen());
 		Assert.Contains("label \"3500\"", Screen());
 		Player.Tap(0, 200);

@@ -5,8 +5,8 @@ namespace com.rg.VeldeTor
 	/// <summary>
 	/// A building on the home board, with its build id, its place id and its row of the build table.
 	/// It stands where the server says; what it has produced (silver) shows as a collect icon, whose tap
-	/// collects it. A bought building stands where the shop put it until the player confirms or puts it
-	/// back.
+	/// collects it. A bought building stands where the shop put it, and moves where it is dragged, until
+	/// the player confirms or puts it back.
 	/// </summary>
 	public class Build : RgContainer
 	{
@@ -31,6 +31,13 @@ namespace com.rg.VeldeTor
 			mBuildSprite.SetWH(140, 140);
 			RgCreator.CreateText(mBuildSprite.tf, mData.name, 0, -60, 2, 20);
 			mBuildSprite.GetEventLis().onClick += ClickBuild;
+			mBuildSprite.GetEventLis().onDrag += (GameObject _go, Vector2 _delta) =>
+			{
+				if (this == UMain.mr.newBoard.mCurMoveBuild)
+				{
+					SetPos(X + _delta.x, Y + _delta.y);
+				}
+			};
 			mCollectIcon = RgCreator.CreateSprite(this, Atlas.Item, "silver", 50, 60, 3);
 			mCollectIcon.SetWH(60, 60);
 			mCollectIcon.GetEventLis().onClick += (GameObject _go) =>
