@@ -208,4 +208,40 @@ public class BoardTests : GameRun
 		Assert.False(UMain.mr.uHomeInfo.IsAskFriend);
 		Assert.Null(UMain.mr.uWinFriendHome);
 	}
+
+	[Fact]
+	public void MailAttachmentIsTakenOnce()
+	{
+		Home();
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(-5, -270);
+		Player.Wait(1);
+		Assert.Contains("label \"欢迎来到魔法学院\"", Screen());
+		Assert.Contains("label \"学院长\"", Screen());
+		Assert.Contains("label \"金币x500 水晶x10 面包x5\"", Screen());
+		Player.Tap(190, -140);
+		Player.Wait(1);
+		Assert.Equal(5500, (int)mServer.mState["dCub"]["s"]);
+		Assert.Equal(310, (int)mServer.mState["dCub"]["g"]);
+		Assert.Equal(5, Stack(1001));
+		Assert.Contains("label \"已领取\"", Screen());
+		Assert.Contains("label \"5500\"", Screen());
+		Assert.Contains("label \"310\"", Screen());
+		Player.Tap(190, -140);
+		Player.Wait(0.2f);
+		Assert.Contains("label \"附件已领取\"", Screen());
+		Assert.Equal(5500, (int)mServer.mState["dCub"]["s"]);
+		// The second mail: 20 exp.
+		Player.Tap(-300, 70);
+		Player.Wait(0.5f);
+		Assert.Contains("label \"经验x20\"", Screen());
+		Player.Tap(190, -140);
+		Player.Wait(1);
+		Assert.Equal(20, (int)mServer.mState["dCub"]["e"]);
+		Assert.Contains("label \"20\"", Screen());
+		Player.Tap(535, 260);
+		Player.Wait(0.5f);
+		Assert.Null(UMain.mr.uWinMail);
+	}
 }

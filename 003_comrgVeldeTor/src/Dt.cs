@@ -22,6 +22,7 @@ namespace com.rg.VeldeTor{
 		public RDBshop dBshop = new RDBshop();
 		public RDIshop dIshop = new RDIshop();
 		public RDMake dMake = new RDMake();
+		public RDMail dMail = new RDMail();
 		public List<string> dEvtNpc = new List<string>();//来访NPC: "bid,npcId"
 		public RDBag dBag = new RDBag();
 		public RDPoster dPoster = new RDPoster();

@@ -1774,6 +1774,20 @@ namespace com.rg.VeldeTor
             }
             return null;
         }
+        /// <summary>
+        /// 查询邮件ID
+        /// </summary>
+        public obdelin.CONFIG_MAIL GetMailData(int id)
+        {
+            foreach (obdelin.CONFIG_MAIL info in inst.MailArray.items)
+            {
+                if (info.id == id)
+                {
+                    return info;
+                }
+            }
+            return null;
+        }
 
         /// <summary>
         /// 查询资源表ID

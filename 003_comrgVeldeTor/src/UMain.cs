@@ -27,6 +27,7 @@ namespace com.rg.VeldeTor
 		public UWinFriend uWinFriend;
 		public UWinFriendHome uWinFriendHome;
 		public UWinFriendBox uWinFriendBox;
+		public UWinMail uWinMail;
 
 		public void UpdateAccount()
 		{
@@ -236,6 +237,17 @@ namespace com.rg.VeldeTor
 			uWinFriendBox = UtilG.Destory(uWinFriendBox);
 		}
 
+		public void UpdateWinMail()
+		{
+			uWinMail = new UWinMail();
+			uWinMail.Init(this);
+		}
+
+		public void RemoveWinMail()
+		{
+			uWinMail = UtilG.Destory(uWinMail);
+		}
+
 		/// <summary>
 		/// Buying gems goes through the SDK's payment, which here never pays.
 		/// </summary>
@@ -269,7 +281,7 @@ namespace com.rg.VeldeTor
 		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage, an NPC's
 		/// exchange; a draw's result to the recruitment window; an outfit's change, upgrade or material to
 		/// the wardrobe; a bought lot to the item shop, an upgrade to the make window, a friend's box or help
-		/// to the friend's home, an accepted invitation to the friend window.
+		/// to the friend's home, an accepted invitation to the friend window, a taken attachment to the mail.
 		/// </summary>
 		private void OnAction(int _tag)
 		{
@@ -303,6 +315,10 @@ namespace com.rg.VeldeTor
 			else if (uWinFriendHome != null)
 			{
 				uWinFriendHome.HomeRefresh();
+			}
+			else if (uWinMail != null)
+			{
+				uWinMail.GetMailRefresh();
 			}
 			else if (uWinFriend != null)
 			{
@@ -480,6 +496,10 @@ namespace com.rg.VeldeTor
 			else if (_name == "friendlist" || _name == "friendinvite")
 			{
 				UpdateWinFriend(_tag);
+			}
+			else if (_name == "mail")
+			{
+				UpdateWinMail();
 			}
 			else if (_name == "fhome")
 			{

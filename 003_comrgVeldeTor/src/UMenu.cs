@@ -38,6 +38,10 @@ namespace com.rg.VeldeTor
 			{
 				RgNetwork.SendHttp(UMain.mr, "bag", string.Empty, 0);
 			});
+			AddBtn("menu_mail", "邮件", -5, () =>
+			{
+				RgNetwork.SendHttp(UMain.mr, "mail", string.Empty);
+			});
 			AddBtn("menu_dorm", "宿舍", 95, () =>
 			{
 				RgNetwork.SendHttp(UMain.mr, "dorm", string.Empty, 0);

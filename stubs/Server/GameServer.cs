@@ -23,7 +23,8 @@
 //   friendlist: dFriendList (friends, b 1 while the friend's home holds a box); friendinvite: dFriendInvite
 //   (invites); fhome &fid=: dFhome (fhomes' home: fname, b the box, e the place with an event, ts its buildings);
 //   action i2 &fid=: the invitation accepted (dFriendInvite, dFriendList); i14 &fid=: the home's box, 200 silver;
-//   i13 &fid=&a=place: help at the event, 10 exp (dFhome, dCub).
+//   i13 &fid=&a=place: help at the event, 10 exp (dFhome, dCub). mail: dMail; action e1 &a=mail: its attachment
+//   (s silver, g gems, e exp, item "id,count") taken once (dMail, dBag).
 //   dorm: dDorm (girls i, outfit worn z, affection b, level l); dclothes: dDormClothes, the owned outfits (i, level
 //   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear it, tag 1),
 //   f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
@@ -243,6 +244,9 @@ public class GameServer{
 				r["dMake"]["a"] = int.Parse(q["a"]);
 				r["dBag"] = mState["dBag"];
 				break;
+			case "mail":
+				r["dMail"] = mState["dMail"];
+				break;
 			case "friendlist":
 				r["dFriendList"] = Friends();
 				break;
@@ -453,6 +457,21 @@ public class GameServer{
 				}
 				cub["s"] = (int)cub["s"] - (int)lot["s"];
 				Give((int)lot["i"], (int)lot["n"]);
+				r["dBag"] = bag;
+				break;
+			case "e1":
+				JsonData mail = Find(mState["dMail"]["ts"], "i", q["a"]);
+				if ((int)mail["f"] == 1){
+					return "附件已领取";
+				}
+				mail["f"] = 1;
+				cub["s"] = (int)cub["s"] + (int)mail["s"];
+				cub["g"] = (int)cub["g"] + (int)mail["g"];
+				cub["e"] = (int)cub["e"] + (int)mail["e"];
+				if ((string)mail["item"] != ""){
+					Give(int.Parse(((string)mail["item"]).Split(',')[0]), int.Parse(((string)mail["item"]).Split(',')[1]));
+				}
+				r["dMail"] = mState["dMail"];
 				r["dBag"] = bag;
 				break;
 			case "i2":

@@ -151,6 +151,11 @@ namespace MakeTables
 			}
 			Write(tDir, "build", tBuilds);
 
+			CONFIG_MAIL_ARRAY tMails = new CONFIG_MAIL_ARRAY();
+			tMails.items.Add(new CONFIG_MAIL { id = 1, title = "欢迎来到魔法学院", from = "学院长", desc = "这是给新同学的见面礼" });
+			tMails.items.Add(new CONFIG_MAIL { id = 2, title = "冒险的心得", from = "图书馆", desc = "多读书，多冒险" });
+			Write(tDir, "mail", tMails);
+
 			CONFIG_ACTER_ARRAY tActers = new CONFIG_ACTER_ARRAY();
 			tActers.items.Add(new CONFIG_ACTER { ID = 10005, name = "艾米", route = "npc_10005", position = "60,0", feeldesc = "1,2,3,4,5", close = 6, vhappy = "v10005_happy" });
 			tActers.items.Add(new CONFIG_ACTER { ID = 10006, name = "诺拉", route = "npc_10006", position = "-40,0", feeldesc = "1,2,3,4,5", close = 6, vhappy = "v10006_happy" });
