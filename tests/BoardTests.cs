@@ -244,4 +244,28 @@ public class BoardTests : GameRun
 		Player.Wait(0.5f);
 		Assert.Null(UMain.mr.uWinMail);
 	}
+
+	[Fact]
+	public void BuildingFunctionsAndTheirTeaching()
+	{
+		mServer.mState["dBuild"].Add(JsonMapper.ToObject("{\"id\": 3, \"i\": 300002, \"x\": -20, \"y\": 190, \"m\": 0}"));
+		Home();
+		Player.Tap(-20, 190);
+		Player.Wait(0.5f);
+		Assert.Contains("label \"制作魔法书\"", Screen());
+		Player.Tap(0, 120);
+		Player.Wait(0.5f);
+		Assert.Contains("label \"把书页放进书架，魔法书就会慢慢写成\" (0,0)", Screen());
+		Player.Tap(410, 260);
+		Player.Wait(0.5f);
+		Assert.Null(UMain.mr.uWinTeachUse);
+		Player.Tap(0, 120);
+		Player.Wait(0.5f);
+		UMain.mr.uWinTeachUse.CantOut();
+		Player.Tap(410, 260);
+		Player.Wait(0.2f);
+		Assert.Contains("label \"先学会使用吧\"", Screen());
+		Assert.NotNull(UMain.mr.uWinTeachUse);
+		Assert.NotNull(UMain.mr.uWinBuildFunction);
+	}
 }

@@ -20,7 +20,7 @@ namespace com.rg.VeldeTor
 
 		/// <summary>
 		/// Its sprite at (_x, _y) of the board's building container; a tap on it collects what it has
-		/// produced, else opens its function's window (the item shop's).
+		/// produced, else opens its function's window (the item shop, or the table's functions).
 		/// </summary>
 		public void Show(RgContainer _cont, float _x, float _y)
 		{
@@ -69,6 +69,10 @@ namespace com.rg.VeldeTor
 			else if (mId == 300009 && !UMain.mr.uHomeInfo.IsAskFriend)
 			{
 				RgNetwork.SendHttp(UMain.mr, "ishop", string.Empty);
+			}
+			else if (!UMain.mr.uHomeInfo.IsAskFriend && TableMgr.inst.BuildFunctionArray.items.Exists((obdelin.CONFIG_BUILD_FUNCTION _f) => _f.functiongroup == mId.ToString()))
+			{
+				UMain.mr.UpdateWinBuildFunction(this);
 			}
 		}
 

@@ -28,6 +28,8 @@ namespace com.rg.VeldeTor
 		public UWinFriendHome uWinFriendHome;
 		public UWinFriendBox uWinFriendBox;
 		public UWinMail uWinMail;
+		public UWinBuildFunction uWinBuildFunction;
+		public UWinTeachUse uWinTeachUse;
 
 		public void UpdateAccount()
 		{
@@ -246,6 +248,30 @@ namespace com.rg.VeldeTor
 		public void RemoveWinMail()
 		{
 			uWinMail = UtilG.Destory(uWinMail);
+		}
+
+		public void UpdateWinBuildFunction(Build _build)
+		{
+			uWinBuildFunction = new UWinBuildFunction();
+			uWinBuildFunction.mBuild = _build;
+			uWinBuildFunction.Init(this);
+		}
+
+		public void RemoveWinBuildFunction()
+		{
+			uWinBuildFunction = UtilG.Destory(uWinBuildFunction);
+		}
+
+		public void UpdateWinTeachUse(obdelin.CONFIG_BUILD_FUNCTION _function)
+		{
+			uWinTeachUse = new UWinTeachUse();
+			uWinTeachUse.mFunction = _function;
+			uWinTeachUse.Init(this);
+		}
+
+		public void RemoveWinTeachUse()
+		{
+			uWinTeachUse = UtilG.Destory(uWinTeachUse);
 		}
 
 		/// <summary>

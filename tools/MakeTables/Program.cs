@@ -151,6 +151,12 @@ namespace MakeTables
 			}
 			Write(tDir, "build", tBuilds);
 
+			// A building's functions: functiongroup its build id.
+			CONFIG_BUILD_FUNCTION_ARRAY tFunctions = new CONFIG_BUILD_FUNCTION_ARRAY();
+			tFunctions.items.Add(new CONFIG_BUILD_FUNCTION { id = 1, name = "制作魔法书", info = "把书页放进书架，魔法书就会慢慢写成", functiongroup = "300002" });
+			tFunctions.items.Add(new CONFIG_BUILD_FUNCTION { id = 2, name = "烤面包", info = "面粉放进烤炉，面包出炉后收取", functiongroup = "300004" });
+			Write(tDir, "function", tFunctions);
+
 			CONFIG_MAIL_ARRAY tMails = new CONFIG_MAIL_ARRAY();
 			tMails.items.Add(new CONFIG_MAIL { id = 1, title = "欢迎来到魔法学院", from = "学院长", desc = "这是给新同学的见面礼" });
 			tMails.items.Add(new CONFIG_MAIL { id = 2, title = "冒险的心得", from = "图书馆", desc = "多读书，多冒险" });

@@ -1,0 +1,50 @@
+using UnityEngine;
+
+namespace com.rg.VeldeTor
+{
+	/// <summary>
+	/// A building's functions (the function table's rows whose functiongroup is its build id), opened by a
+	/// tap on it: each row's name and text; a tap on one opens its teaching window.
+	/// </summary>
+	public class UWinBuildFunction : UWin
+	{
+		public UMain mRt;
+		public Build mBuild;
+		public RgContainer mFunctionCont;
+
+		public override void Init(UMain _rt)
+		{
+			base.Init(_rt);
+			mRt = _rt;
+			mFunctionCont = RgCreator.CreateContainer(this, "mFunctionCont");
+			mFunctionCont.SetPanel().depth = 26;
+			UtilUI.CreateCoverLayer(mFunctionCont, 0x000000FF, 0.5f, -1);
+			RgCreator.CreateText(mFunctionCont, mBuild.mData.name, 0, 250, 2, 34);
+			RgSprite tClose = RgCreator.CreateSprite(mFunctionCont, Atlas.Base, "btn_close4", 410, 260, 10);
+			tClose.GetEventLis().onClick += CloseWin;
+			int i = 0;
+			foreach (obdelin.CONFIG_BUILD_FUNCTION tFunction in TableMgr.inst.BuildFunctionArray.items)
+			{
+				if (tFunction.functiongroup != mBuild.mId.ToString())
+				{
+					continue;
+				}
+				RgSprite tRow = RgCreator.CreateSprite(mFunctionCont, Atlas.Base, "bg_white", 0, 120 - i * 120, 3);
+				tRow.SetWH(600, 100);
+				RgCreator.CreateText(tRow.tf, tFunction.name, 0, 20, 4, 28);
+				RgCreator.CreateText(tRow.tf, tFunction.info, 0, -25, 4, 20);
+				tRow.GetEventLis().onClick += (GameObject _go) =>
+				{
+					mRt.UpdateWinTeachUse(tFunction);
+				};
+				i++;
+			}
+		}
+
+		public override void CloseWin(GameObject _go = null)
+		{
+			base.CloseWin(_go);
+			mRt.RemoveWinBuildFunction();
+		}
+	}
+}
