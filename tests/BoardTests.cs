@@ -61,6 +61,12 @@ public class BoardTests : GameRun
 		Player.Wait(1);
 		Assert.Contains("label \"传送门\"", Screen());
 		Assert.Contains("label \"800\"", Screen());
+		Player.Tap(0, 170);
+		Player.Wait(1);
+		Assert.Contains("label \"道具屋\"", Screen());
+		Assert.DoesNotContain("传送门", Screen());
+		Player.Tap(-200, 170);
+		Player.Wait(1);
 		Player.Tap(-210, -265);
 		Player.Wait(1);
 		Assert.Null(UMain.mr.uWinShop);

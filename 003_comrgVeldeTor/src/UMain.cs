@@ -157,6 +157,7 @@ namespace com.rg.VeldeTor
 
 		public void UpdateWinShop()
 		{
+			RemoveWinShop();
 			uWinShop = new UWinShop();
 			uWinShop.Init(this);
 		}

@@ -3,8 +3,8 @@ using UnityEngine;
 namespace com.rg.VeldeTor
 {
 	/// <summary>
-	/// The build shop, opened by the "bshop" reply: one tab's buildings side by side, each with its
-	/// price and a buy button. Buying closes the shop and stands the building on the board to be placed.
+	/// The build shop, opened by the "bshop" reply: its tabs, and one tab's buildings side by side, each
+	/// with its price and a buy button. Buying closes the shop and stands the building on the board to be placed.
 	/// </summary>
 	public class UWinShop : UWin
 	{
@@ -22,6 +22,18 @@ namespace com.rg.VeldeTor
 			RgCreator.CreateText(mShopCont, "建筑商店", 0, 250, 2, 34);
 			RgSprite tClose = RgCreator.CreateSprite(mShopCont, Atlas.Base, "btn_close4", 530, 280, 10);
 			tClose.GetEventLis().onClick += CloseWin;
+			string[] tTabs = { "生产", "功能", "仓储" };
+			for (int i = 0; i < tTabs.Length; i++)
+			{
+				int tTab = i + 1;
+				RgSprite tTabBtn = RgCreator.CreateSprite(mShopCont, Atlas.Base, tTab == Dt.inst.dBshop.a ? "make_select" : "btn_05", -200 + i * 200, 170, 3);
+				tTabBtn.SetWH(150, 60);
+				RgCreator.CreateText(tTabBtn.tf, tTabs[i], 0, 0, 4, 26);
+				tTabBtn.GetEventLis().onClick += (GameObject _go) =>
+				{
+					RgNetwork.SendHttp(mRt, "bshop", "&a=" + tTab);
+				};
+			}
 			for (int i = 0; i < Dt.inst.dBshop.ts.Count; i++)
 			{
 				RDBshop.Ts tItem = Dt.inst.dBshop.ts[i];
