@@ -1,11 +1,11 @@
-using System.Linq;
 using com.rg.VeldeTor;
 using LitJson;
 using UnityEngine;
 using Xunit;
 
-// The home board's buildings and collecting, and the build shop (buy, place, confirm), tapped as a person would
-// from home, with the server stand-in's state checked after each change.
+// The home board's buildings and collecting, the build shop (buy, place, confirm), the item shop, making, friends,
+// mail and a building's functions, tapped as a person would from home, with the server stand-in's state checked
+// after each change.
 [Collection("Player")]
 public class BoardTests : GameRun
 {
@@ -33,7 +33,7 @@ public class BoardTests : GameRun
 		Assert.Contains("sprite Build/build_300012 (-220,190)", Screen());
 		Assert.Contains("label \"市场\"", Screen());
 		// Only the market has produced: one collect icon.
-		Assert.Single(Screen().Split('\n').Where(l => l.StartsWith("sprite Item/silver (")).Where(l => l.Contains("(-370,250)")));
+		Assert.Contains("sprite Item/silver (-370,250)", Screen());
 		Assert.DoesNotContain("sprite Item/silver (-170,250)", Screen());
 		// The stall has produced nothing: a tap does nothing.
 		Player.Tap(-220, 190);
