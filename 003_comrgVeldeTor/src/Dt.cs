@@ -19,6 +19,10 @@ namespace com.rg.VeldeTor{
 		public List<RDList> dlist = new List<RDList>();
 		public RDCub dCub = new RDCub();
 		public List<RDBuild> dBuild = new List<RDBuild>();
+		public RDBshop dBshop = new RDBshop();
+		public RDIshop dIshop = new RDIshop();
+		public RDMake dMake = new RDMake();
+		public RDMail dMail = new RDMail();
 		public List<string> dEvtNpc = new List<string>();//来访NPC: "bid,npcId"
 		public RDBag dBag = new RDBag();
 		public RDPoster dPoster = new RDPoster();

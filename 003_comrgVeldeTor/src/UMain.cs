@@ -23,6 +23,15 @@ namespace com.rg.VeldeTor
 		public UWinDormitory uWinDormitory;
 		public UWinBattle uWinBattle;
 		public UWinMaze uWinMaze;
+		public UWinShop uWinShop;
+		public UWinItemShop uWinItemShop;
+		public UWinMakeNew uWinMakeNew;
+		public UWinFriend uWinFriend;
+		public UWinFriendHome uWinFriendHome;
+		public UWinFriendBox uWinFriendBox;
+		public UWinMail uWinMail;
+		public UWinBuildFunction uWinBuildFunction;
+		public UWinTeachUse uWinTeachUse;
 
 		public void UpdateAccount()
 		{
@@ -186,6 +195,126 @@ namespace com.rg.VeldeTor
 			}, true);
 		}
 
+		public void UpdateWinShop()
+		{
+			RemoveWinShop();
+			uWinShop = new UWinShop();
+			uWinShop.Init(this);
+		}
+
+		public void RemoveWinShop()
+		{
+			uWinShop = UtilG.Destory(uWinShop);
+		}
+
+		public void UpdateWinItemShop()
+		{
+			uWinItemShop = new UWinItemShop();
+			uWinItemShop.Init(this);
+		}
+
+		public void RemoveWinItemShop()
+		{
+			uWinItemShop = UtilG.Destory(uWinItemShop);
+		}
+
+		public void UpdateWinMakeNew()
+		{
+			uWinMakeNew = new UWinMakeNew();
+			uWinMakeNew.Init(this);
+		}
+
+		public void RemoveWinMakeNew()
+		{
+			uWinMakeNew = UtilG.Destory(uWinMakeNew);
+		}
+
+		/// <summary>
+		/// The friend window on tab _tab; an open one shows the tab.
+		/// </summary>
+		public void UpdateWinFriend(int _tab)
+		{
+			if (uWinFriend != null)
+			{
+				uWinFriend.ShowTab(_tab);
+				return;
+			}
+			uWinFriend = new UWinFriend();
+			uWinFriend.mTab = _tab;
+			uWinFriend.Init(this);
+		}
+
+		public void RemoveWinFriend()
+		{
+			uWinFriend = UtilG.Destory(uWinFriend);
+		}
+
+		/// <summary>
+		/// A friend's home in place of the friend window (and of a home visited before).
+		/// </summary>
+		public void UpdateWinFriendHome()
+		{
+			if (uWinFriend != null)
+			{
+				uWinFriend.CloseWin();
+			}
+			RemoveWinFriendHome();
+			uWinFriendHome = new UWinFriendHome();
+			uWinFriendHome.Init(this);
+		}
+
+		public void RemoveWinFriendHome()
+		{
+			uWinFriendHome = UtilG.Destory(uWinFriendHome);
+		}
+
+		public void UpdateWinFriendBox()
+		{
+			RemoveWinFriendBox();
+			uWinFriendBox = new UWinFriendBox();
+			uWinFriendBox.Init(this);
+		}
+
+		public void RemoveWinFriendBox()
+		{
+			uWinFriendBox = UtilG.Destory(uWinFriendBox);
+		}
+
+		public void UpdateWinMail()
+		{
+			uWinMail = new UWinMail();
+			uWinMail.Init(this);
+		}
+
+		public void RemoveWinMail()
+		{
+			uWinMail = UtilG.Destory(uWinMail);
+		}
+
+		public void UpdateWinBuildFunction(Build _build)
+		{
+			uWinBuildFunction = new UWinBuildFunction();
+			uWinBuildFunction.mBuild = _build;
+			uWinBuildFunction.Init(this);
+		}
+
+		public void RemoveWinBuildFunction()
+		{
+			uWinBuildFunction = UtilG.Destory(uWinBuildFunction);
+		}
+
+		public void UpdateWinTeachUse(obdelin.CONFIG_BUILD_FUNCTION _function)
+		{
+			uWinTeachUse = new UWinTeachUse();
+			uWinTeachUse.mFunction = _function;
+			uWinTeachUse.Init(this);
+		}
+
+		public void RemoveWinTeachUse()
+		{
+			uWinTeachUse = UtilG.Destory(uWinTeachUse);
+		}
+
 		/// <summary>
 		/// Buying gems goes through the SDK's payment, which here never pays.
 		/// </summary>
@@ -220,7 +349,8 @@ namespace com.rg.VeldeTor
 		/// An "action" reply goes to the open window that sent it: the goods list back to the stall,
 		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage, an NPC's
 		/// exchange; a draw's result to the recruitment window; an outfit's change, upgrade or material to
-		/// the wardrobe.
+		/// the wardrobe; a bought lot to the item shop, an upgrade to the make window, a friend's box or help
+		/// to the friend's home, an accepted invitation to the friend window, a taken attachment to the mail.
 		/// </summary>
 		private void OnAction(int _tag)
 		{
@@ -242,6 +372,26 @@ namespace com.rg.VeldeTor
 			else if (uWinChooseCard != null)
 			{
 				uWinChooseCard.ChooseCard();
+			}
+			else if (uWinItemShop != null)
+			{
+				uWinItemShop.BuyRefresh();
+			}
+			else if (uWinMakeNew != null)
+			{
+				uWinMakeNew.MakeRefresh();
+			}
+			else if (uWinFriendHome != null)
+			{
+				uWinFriendHome.HomeRefresh();
+			}
+			else if (uWinMail != null)
+			{
+				uWinMail.GetMailRefresh();
+			}
+			else if (uWinFriend != null)
+			{
+				uWinFriend.InviteRefresh();
 			}
 			else if (_tag == 1)
 			{
@@ -419,6 +569,39 @@ namespace com.rg.VeldeTor
 			{
 				UpdateWinProductExchange(Dt.inst.dNpcbuy != null ? NpcExchangeType.Buy : Dt.inst.dNpcsell != null ? NpcExchangeType.Sell
 					: Dt.inst.dNpcneed != null ? NpcExchangeType.Need : Dt.inst.dNpcorder != null ? NpcExchangeType.Order : NpcExchangeType.Fund);
+			}
+			else if (_name == "bshop")
+			{
+				UpdateWinShop();
+			}
+			else if (_name == "ishop")
+			{
+				UpdateWinItemShop();
+			}
+			else if (_name == "make")
+			{
+				UpdateWinMakeNew();
+			}
+			else if (_name == "friendlist" || _name == "friendinvite")
+			{
+				UpdateWinFriend(_tag);
+			}
+			else if (_name == "mail")
+			{
+				UpdateWinMail();
+			}
+			else if (_name == "fhome")
+			{
+				UpdateWinFriendHome();
+			}
+			else if (_name == "collect")
+			{
+				newBoard.mDicHadBuild[_tag].CollectRefresh();
+			}
+			else if (_name == "build")
+			{
+				uHomeInfo.UpdateGold();
+				newBoard.BuildRefresh();
 			}
 			else if (_name == "items" || _name == "action")
 			{

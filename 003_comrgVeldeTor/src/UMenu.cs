@@ -38,9 +38,21 @@ namespace com.rg.VeldeTor
 			{
 				RgNetwork.SendHttp(UMain.mr, "bag", string.Empty, 0);
 			});
+			AddBtn("menu_mail", "邮件", -5, () =>
+			{
+				RgNetwork.SendHttp(UMain.mr, "mail", string.Empty);
+			});
 			AddBtn("menu_dorm", "宿舍", 95, () =>
 			{
 				RgNetwork.SendHttp(UMain.mr, "dorm", string.Empty, 0);
+			});
+			AddBtn("menu_friend", "好友", 195, () =>
+			{
+				RgNetwork.SendHttp(UMain.mr, "friendlist", string.Empty, 0);
+			});
+			AddBtn("menu_shop", "商店", 395, () =>
+			{
+				RgNetwork.SendHttp(UMain.mr, "bshop", "&a=1");
 			});
 		}
 

@@ -16,6 +16,15 @@
 //   state can't pay for answers {"err": tip}.
 //   gacha: dGacha (i1, i2 the low and high scrolls in the bag), dCub; call (&a=1|2): dCall, that pool's clothes
 //   (f 1 owned). A draw picks a pool's clothes or item at random; clothes already owned turn into its item.
+//   collect &a=place: the building's produced silver m into dCub, dCub and dBuild; bshop &a=tab: dBshop (a, ts the
+//   tab's buildings i with price s, from bshop); build &a=build&x=&y=: buys it at its shop price and stands it there
+//   (a new place id), dCub and dBuild; ishop: dIshop (ts the lots i, n, s of ishop); make &a=type: dMake (a), dBag.
+//   action c22 &a=lot (from 1): buys an ishop lot for its s silver into the bag.
+//   friendlist: dFriendList (friends, b 1 while the friend's home holds a box); friendinvite: dFriendInvite
+//   (invites); fhome &fid=: dFhome (fhomes' home: fname, b the box, e the place with an event, ts its buildings);
+//   action i2 &fid=: the invitation accepted (dFriendInvite, dFriendList); i14 &fid=: the home's box, 200 silver;
+//   i13 &fid=&a=place: help at the event, 10 exp (dFhome, dCub). mail: dMail; action e1 &a=mail: its attachment
+//   (s silver, g gems, e exp, item "id,count") taken once (dMail, dBag).
 //   dorm: dDorm (girls i, outfit worn z, affection b, level l); dclothes: dDormClothes, the owned outfits (i, level
 //   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear it, tag 1),
 //   f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
@@ -23,8 +32,9 @@
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
 //   choose and field (the portal): dDorm (the girls), dBag (the bread), dMaze.m (the map); maze, event, battle, battleend: see Maze.
-// Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], items
-// {id: {price, gold, t}}, fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
+// Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], bshop {tab:
+// [{i, s}]}, ishop [{i, n, s}], friends and invites [{id, n, l}], fhomes {fid: dFhome}, items {id: {price, gold, t}},
+// fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
 // (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
 // minp/maxp for a need}], mazes {map: events}, battles {id: monsters [{i, h hp, a atk}]}, mazerewards
 // {event or battle id: "item,count"}, Dt members.
@@ -231,6 +241,60 @@ public class GameServer{
 				mState["dCub"]["s"] = (int)mState["dCub"]["s"] + count * Math.Max(1, (int)mState["items"][q["a"]]["price"] * 5 / 100);
 				r["dBag"] = mState["dBag"];
 				r["dCub"] = mState["dCub"];
+				break;
+			case "collect":
+				JsonData built = Find(mState["dBuild"], "id", q["a"]);
+				mState["dCub"]["s"] = (int)mState["dCub"]["s"] + (int)built["m"];
+				built["m"] = 0;
+				r["dCub"] = mState["dCub"];
+				r["dBuild"] = mState["dBuild"];
+				break;
+			case "bshop":
+				r["dBshop"] = new JsonData();
+				r["dBshop"]["a"] = int.Parse(q["a"]);
+				r["dBshop"]["ts"] = mState["bshop"][q["a"]];
+				break;
+			case "ishop":
+				r["dIshop"] = new JsonData();
+				r["dIshop"]["ts"] = mState["ishop"];
+				break;
+			case "make":
+				r["dMake"] = new JsonData();
+				r["dMake"]["a"] = int.Parse(q["a"]);
+				r["dBag"] = mState["dBag"];
+				break;
+			case "mail":
+				r["dMail"] = mState["dMail"];
+				break;
+			case "friendlist":
+				r["dFriendList"] = Friends();
+				break;
+			case "friendinvite":
+				r["dFriendInvite"] = new JsonData();
+				r["dFriendInvite"]["ts"] = mState["invites"];
+				break;
+			case "fhome":
+				r["dFhome"] = mState["fhomes"][q["fid"]];
+				break;
+			case "build":
+				JsonData sold = null;
+				foreach (string tab in mState["bshop"].Keys){
+					sold = sold ?? Find(mState["bshop"][tab], "i", q["a"]);
+				}
+				if ((int)mState["dCub"]["s"] < (int)sold["s"]){
+					r["err"] = "金币不足";
+					break;
+				}
+				mState["dCub"]["s"] = (int)mState["dCub"]["s"] - (int)sold["s"];
+				JsonData place = new JsonData();
+				place["id"] = (int)mState["dBuild"][mState["dBuild"].Count - 1]["id"] + 1;
+				place["i"] = sold["i"];
+				place["x"] = int.Parse(q["x"]);
+				place["y"] = int.Parse(q["y"]);
+				place["m"] = 0;
+				mState["dBuild"].Add(place);
+				r["dCub"] = mState["dCub"];
+				r["dBuild"] = mState["dBuild"];
 				break;
 			case "action":
 				string err = Action(q, r);
@@ -466,6 +530,63 @@ public class GameServer{
 				r["dDormClothes"] = Clothes();
 				r["dBag"] = bag;
 				break;
+			case "c22":
+				JsonData lot = mState["ishop"][int.Parse(q["a"]) - 1];
+				if ((int)cub["s"] < (int)lot["s"]){
+					return "金币不足";
+				}
+				cub["s"] = (int)cub["s"] - (int)lot["s"];
+				Give((int)lot["i"], (int)lot["n"]);
+				r["dBag"] = bag;
+				break;
+			case "e1":
+				JsonData mail = Find(mState["dMail"]["ts"], "i", q["a"]);
+				if ((int)mail["f"] == 1){
+					return "附件已领取";
+				}
+				mail["f"] = 1;
+				cub["s"] = (int)cub["s"] + (int)mail["s"];
+				cub["g"] = (int)cub["g"] + (int)mail["g"];
+				cub["e"] = (int)cub["e"] + (int)mail["e"];
+				if ((string)mail["item"] != ""){
+					Give(int.Parse(((string)mail["item"]).Split(',')[0]), int.Parse(((string)mail["item"]).Split(',')[1]));
+				}
+				r["dMail"] = mState["dMail"];
+				r["dBag"] = bag;
+				break;
+			case "i2":
+				JsonData invite = Find(mState["invites"], "id", q["fid"]);
+				if (invite == null){
+					return "邀请已失效";
+				}
+				JsonData invites = new JsonData();
+				invites.SetJsonType(JsonType.Array);
+				foreach (JsonData v in mState["invites"]){
+					if (v != invite){
+						invites.Add(v);
+					}
+				}
+				mState["invites"] = invites;
+				mState["friends"].Add(invite);
+				r["dFriendInvite"] = new JsonData();
+				r["dFriendInvite"]["ts"] = invites;
+				r["dFriendList"] = Friends();
+				break;
+			case "i13":
+			case "i14":
+				JsonData home = mState["fhomes"][q["fid"]];
+				if (q["key"] == "i14" ? (int)home["b"] == 0 : home["e"].ToString() != q["a"]){
+					return q["key"] == "i14" ? "宝箱已经领取过了" : "这里没有事件";
+				}
+				if (q["key"] == "i14"){
+					home["b"] = 0;
+					cub["s"] = (int)cub["s"] + 200;
+				}else{
+					home["e"] = 0;
+					cub["e"] = (int)cub["e"] + 10;
+				}
+				r["dFhome"] = home;
+				break;
 			case "g7":
 				slot = Find(stall, "id", q["a"]);
 				cub["s"] = (int)cub["s"] + int.Parse(((string)slot["item"]).Split(',')[2]);
@@ -697,6 +818,18 @@ public class GameServer{
 				}
 			}
 		}
+		return list;
+	}
+
+	/// <summary>
+	/// The friends as ts, each with b 1 while its home holds a box.
+	/// </summary>
+	private JsonData Friends(){
+		foreach (JsonData f in mState["friends"]){
+			f["b"] = mState["fhomes"][f["id"].ToString()]["b"];
+		}
+		JsonData list = new JsonData();
+		list["ts"] = mState["friends"];
 		return list;
 	}
 

@@ -18,6 +18,7 @@ namespace MakeTables
 			CONFIG_ITEM_ARRAY tItems = new CONFIG_ITEM_ARRAY();
 			tItems.items.Add(new CONFIG_ITEM { id = 1001, name = "面包", type = "1", star = "1", price = "10", icon = "bread", gold = 1, drop = "面包房产出", priceh = 30, ordergold = 15, atknum = 10 });
 			tItems.items.Add(new CONFIG_ITEM { id = 2001, name = "背包", type = "2", star = "2", price = "100", icon = "bag", gold = 5, drop = "炼金工坊产出", priceh = 300, ordergold = 150 });
+			tItems.items.Add(new CONFIG_ITEM { id = 2016, name = "飞行棋", type = "2", star = "2", price = "200", icon = "flytan", gold = 8, drop = "炼金工坊产出", priceh = 600, ordergold = 300 });
 			tItems.items.Add(new CONFIG_ITEM { id = 5001, name = "低级卷轴", type = "3", star = "3", price = "500", icon = "scroll_low", gold = 20, drop = "传送门产出", priceh = 1500, ordergold = 700, atknum = 20 });
 			tItems.items.Add(new CONFIG_ITEM { id = 5002, name = "高级卷轴", type = "3", star = "5", price = "5000", icon = "scroll_high", gold = 100, drop = "传送门产出", priceh = 15000, ordergold = 7000 });
 			tItems.items.Add(new CONFIG_ITEM { id = 6001, name = "木材", type = "4", star = "1", price = "20", icon = "wood", gold = 1, drop = "伐木场产出", priceh = 60, ordergold = 30 });
@@ -73,6 +74,8 @@ namespace MakeTables
 			tMakes.items.Add(new CONFIG_MAKE { id = 7001, name = "星光碎片", material = "1,1,100;6001,2,2" });
 			tMakes.items.Add(new CONFIG_MAKE { id = 7002, name = "魔法丝线", material = "1,1,200" });
 			tMakes.items.Add(new CONFIG_MAKE { id = 7003, name = "月之泪", material = "1,1,300;7001,2,1" });
+			tMakes.items.Add(new CONFIG_MAKE { id = 2001, name = "背包", material = "1,1,300;1001,2,2" });
+			tMakes.items.Add(new CONFIG_MAKE { id = 2016, name = "飞行棋", material = "1,1,500;6001,2,3" });
 			Write(tDir, "make", tMakes);
 
 			// An outfit's stats and names hold one value a level (0-6), its upgrade needs one a level (0-5).
@@ -198,6 +201,28 @@ namespace MakeTables
 			tSellers.items.Add(new CONFIG_NPCSELLER { acter = "10005", atknum = "40", brows = "face_1,face_2" });
 			tSellers.items.Add(new CONFIG_NPCSELLER { acter = "10006", atknum = "30", brows = "face_3" });
 			Write(tDir, "npcseller", tSellers);
+
+			// The home board's buildings: the seeded ones, those the build shop sells and those the lessons name.
+			CONFIG_BUILD_ARRAY tBuilds = new CONFIG_BUILD_ARRAY();
+			int[] tBuildIds = { 100001, 300001, 300002, 300004, 300009, 300011, 300012, 300013, 300014, 300015 };
+			string[] tBuildNames = { "主城", "传送门", "图书馆", "面包房", "道具屋", "市场", "摊位", "炼金工坊", "实验室", "仓库" };
+			for (int i = 0; i < tBuildIds.Length; i++)
+			{
+				tBuilds.items.Add(new CONFIG_BUILD { id = tBuildIds[i], name = tBuildNames[i], desc = tBuildNames[i], buildtype = 1, size = "2,2", baseoffset = "0,0",
+					buildoffset = "0,0", canBack = "1" });
+			}
+			Write(tDir, "build", tBuilds);
+
+			// A building's functions: functiongroup its build id.
+			CONFIG_BUILD_FUNCTION_ARRAY tFunctions = new CONFIG_BUILD_FUNCTION_ARRAY();
+			tFunctions.items.Add(new CONFIG_BUILD_FUNCTION { id = 1, name = "制作魔法书", info = "把书页放进书架，魔法书就会慢慢写成", functiongroup = "300002" });
+			tFunctions.items.Add(new CONFIG_BUILD_FUNCTION { id = 2, name = "烤面包", info = "面粉放进烤炉，面包出炉后收取", functiongroup = "300004" });
+			Write(tDir, "function", tFunctions);
+
+			CONFIG_MAIL_ARRAY tMails = new CONFIG_MAIL_ARRAY();
+			tMails.items.Add(new CONFIG_MAIL { id = 1, title = "欢迎来到魔法学院", from = "学院长", desc = "这是给新同学的见面礼" });
+			tMails.items.Add(new CONFIG_MAIL { id = 2, title = "冒险的心得", from = "图书馆", desc = "多读书，多冒险" });
+			Write(tDir, "mail", tMails);
 
 			CONFIG_ACTER_ARRAY tActers = new CONFIG_ACTER_ARRAY();
 			tActers.items.Add(new CONFIG_ACTER { ID = 10005, name = "艾米", route = "npc_10005", position = "60,0", feeldesc = "1,2,3,4,5", close = 6, vhappy = "v10005_happy" });
