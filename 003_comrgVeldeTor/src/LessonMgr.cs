@@ -2,14 +2,18 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// Runs one lesson at a time. The player's guide progress (Dt.inst.mguide) holds one lesson id a
-	/// chain; a window that a lesson needs asks for it with LessonContinue. A finished lesson moves
-	/// its chain on to the next id, and starts that lesson when it has one.
+	/// chain: 0 the board (1-11), 1 battle (12-15), 2 making (16-17), 3 recruitment (33-35), 4 friends
+	/// (18-21), 5 the dormitory (22-24), 6 the dial (25), 7 the market (36), 8 the stall (37). Home starts
+	/// the lesson a chain stands at; a lesson that needs a window (sWindowLessons) waits for that
+	/// window's LessonContinue. A finished lesson moves its chain on to the next id, and starts that
+	/// lesson when it has one that needs no window.
 	/// </summary>
 	public class LessonMgr
 	{
 		public static LessonMgr inst;
 		public Lesson mCurLesson;
 		private int mCurChain;
+		private static readonly int[] sWindowLessons = { 34, 36 };
 
 		/// <summary>
 		/// Starts lesson _lessonId when chain _chain of the guide stands at it and no lesson runs.
@@ -28,6 +32,21 @@ namespace com.rg.VeldeTor
 			}
 		}
 
+		/// <summary>
+		/// Home is open: the first chain whose lesson needs no window starts it.
+		/// </summary>
+		public void HomeLesson()
+		{
+			string[] tGuide = Dt.inst.mguide.Split(',');
+			for (int i = 0; i < tGuide.Length; i++)
+			{
+				if (System.Array.IndexOf(sWindowLessons, int.Parse(tGuide[i])) < 0)
+				{
+					LessonContinue(i, int.Parse(tGuide[i]));
+				}
+			}
+		}
+
 		public Lesson CreateLesson(int _id)
 		{
 			switch (_id)
@@ -36,6 +55,8 @@ namespace com.rg.VeldeTor
 					return new MLesson_Choose(_id, true);
 				case 34:
 					return new MLesson_Choose2(_id, false);
+				case 35:
+					return new MLesson_MagicShop(_id, false);
 				case 36:
 					return new MLesson_Buy(_id, false);
 			}
@@ -48,7 +69,7 @@ namespace com.rg.VeldeTor
 			tGuide[mCurChain] = (_lesson.mid + 1).ToString();
 			Dt.inst.mguide = string.Join(",", tGuide);
 			mCurLesson = null;
-			if (_lesson.mHasNext)
+			if (_lesson.mHasNext && System.Array.IndexOf(sWindowLessons, _lesson.mid + 1) < 0)
 			{
 				LessonContinue(mCurChain, _lesson.mid + 1);
 			}

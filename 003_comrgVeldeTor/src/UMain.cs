@@ -325,7 +325,7 @@ namespace com.rg.VeldeTor
 
 		/// <summary>
 		/// The header, built anew; the board with the player's buildings, the menu and the time of
-		/// day, once, and the recruitment lesson when the guide stands at it.
+		/// day, once, and the lesson the guide stands at.
 		/// </summary>
 		public void UpdateHome()
 		{
@@ -341,7 +341,7 @@ namespace com.rg.VeldeTor
 				menu = new UMenu();
 				menu.AddStatic();
 				WeatherEffect.inst.Init();
-				LessonMgr.inst.LessonContinue(3, 33);
+				LessonMgr.inst.HomeLesson();
 			}
 		}
 
