@@ -93,6 +93,14 @@ namespace com.rg.VeldeTor
 			{
 				tCover.GetEventLis().onClick += ClickStep;
 			}
+			if (mCurStep.mIsGetBox)
+			{
+				mCurStep.mPos = new Vector2(UMain.mr.uWinFriendHome.mBox.X, UMain.mr.uWinFriendHome.mBox.Y);
+			}
+			if (mCurStep.mIsClickFriendBuild)
+			{
+				mCurStep.mPos = new Vector2(UMain.mr.uWinFriendHome.mCurEventBuild.X, UMain.mr.uWinFriendHome.mCurEventBuild.Y);
+			}
 			RgSprite tLight = RgCreator.CreateSprite(mLessonCont, Atlas.Base, mCurStep.mSpriteName == string.Empty ? "lesson_light" : mCurStep.mSpriteName, mCurStep.mPos.x, mCurStep.mPos.y, 2);
 			tLight.SetWH(mCurStep.mWidth, mCurStep.mHeight);
 			tLight.GetEventLis().onClick += ClickStep;

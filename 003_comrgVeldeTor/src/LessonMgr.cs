@@ -13,7 +13,7 @@ namespace com.rg.VeldeTor
 		public static LessonMgr inst;
 		public Lesson mCurLesson;
 		private int mCurChain;
-		private static readonly int[] sWindowLessons = { 34, 36 };
+		private static readonly int[] sWindowLessons = { 34, 36, 18 };
 
 		/// <summary>
 		/// Starts lesson _lessonId when chain _chain of the guide stands at it and no lesson runs.
@@ -51,6 +51,14 @@ namespace com.rg.VeldeTor
 		{
 			switch (_id)
 			{
+				case 18:
+					return new MLesson_Mail(_id, true);
+				case 19:
+					return new MLesson_Friend(_id, true);
+				case 20:
+					return new MLesson_FriendHome(_id, true);
+				case 21:
+					return new MLesson_FriendBox(_id, false);
 				case 33:
 					return new MLesson_Choose(_id, true);
 				case 34:

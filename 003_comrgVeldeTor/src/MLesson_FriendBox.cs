@@ -63,6 +63,7 @@ namespace com.rg.VeldeTor {
 		}
 		public void OpenFriend(){
             RgNetwork.SendHttp(UMain.mr, "friendlist", string.Empty, 0);
+            UMain.mr.menu.CloseMenu(null);
 		}
 		public void GoToFriendHome(){
             // Uses the first friend in the list; an empty list throws here.

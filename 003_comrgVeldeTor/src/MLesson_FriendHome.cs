@@ -59,6 +59,7 @@ namespace com.rg.VeldeTor {
 		}
 		public void OpenFriend(){
             RgNetwork.SendHttp(UMain.mr, "friendlist", string.Empty, 0);
+            UMain.mr.menu.CloseMenu(null);
 		}
 		public void GoToFriendHome(){
             RgNetwork.SendHttp(UMain.mr, "fhome", "&fid=" + Dt.inst.dFriendList.ts[0].id, 1);

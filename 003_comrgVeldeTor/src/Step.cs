@@ -23,6 +23,8 @@ namespace com.rg.VeldeTor
 		public bool mWait;
 		public bool mPause;
 		public bool mIsFree;
+		public bool mIsGetBox;
+		public bool mIsClickFriendBuild;
 
 		public Step(Vector2 _pos, float _w, float _h, MDele.MCallback _callback, int _talkId = -1, int _talkId2 = -1,
 			float _delay = 0.2f, bool _anyClick = false, string _spriteName = "", bool _showHand = true)
@@ -69,6 +71,22 @@ namespace com.rg.VeldeTor
 		public void IsFree()
 		{
 			mIsFree = true;
+		}
+
+		/// <summary>
+		/// The highlight sits on the box of the friend's home.
+		/// </summary>
+		public void IsGetBox()
+		{
+			mIsGetBox = true;
+		}
+
+		/// <summary>
+		/// The highlight sits on the friend's home's building with the event.
+		/// </summary>
+		public void IsClickFriendBuild()
+		{
+			mIsClickFriendBuild = true;
 		}
 	}
 }

@@ -5,7 +5,7 @@ namespace com.rg.VeldeTor
 	/// <summary>
 	/// A friend's home, opened by the "fhome" reply over the board: its buildings where they stand, the
 	/// one with an event marked (a tap helps there), and its box while there is one (a tap opens it).
-	/// uHomeInfo.IsAskFriend is set while it is open.
+	/// uHomeInfo.IsAskFriend is set while it is open. A lesson's step paused for the home goes on once it is built.
 	/// </summary>
 	public class UWinFriendHome : UWin
 	{
@@ -53,6 +53,10 @@ namespace com.rg.VeldeTor
 				{
 					mRt.UpdateWinFriendBox();
 				};
+			}
+			if (LessonMgr.inst.mCurLesson != null && LessonMgr.inst.mCurLesson.mCurStep != null && LessonMgr.inst.mCurLesson.mCurStep.mPause)
+			{
+				LessonMgr.inst.mCurLesson.SetPause(false);
 			}
 		}
 

@@ -5,7 +5,8 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// The mail window, opened by the "mail" reply: the mails' titles on the left; the chosen one's sender,
-	/// text and attachment on the right, whose button takes the attachment (action e1).
+	/// text and attachment on the right, whose button takes the attachment (action e1). Its opening starts
+	/// the mail lesson when the guide stands at it.
 	/// </summary>
 	public class UWinMail : UWin
 	{
@@ -29,6 +30,7 @@ namespace com.rg.VeldeTor
 				mCurMail = Dt.inst.dMail.ts[0];
 			}
 			MailRefresh();
+			LessonMgr.inst.LessonContinue(4, 18);
 		}
 
 		/// <summary>

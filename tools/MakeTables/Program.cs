@@ -166,6 +166,9 @@ namespace MakeTables
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15897", info = "金币不足" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1814", info = "看看别人在卖什么吧" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1815", info = "买下这件商品" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1808", info = "好友的家园里有宝箱，打开看看吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1809", info = "帮好友处理一下这里的事件吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1849", info = "领取邮件里的礼物吧" });
 			// The NPC exchange's talk lines: business row i speaks text 2000 + i.
 			string[] tTalks = { "我想收购这件商品，开个价吧", "这个价太低了，我可不放心", "太贵了，便宜一点吧", "让我再想想……",
 				"好的，下次再见啦", "我没耐心了，再见！", "我有好东西要卖，出个价吧", "这个价太低了，再加点吧", "让我再想想……",
