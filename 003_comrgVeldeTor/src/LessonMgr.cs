@@ -13,7 +13,7 @@ namespace com.rg.VeldeTor
 		public static LessonMgr inst;
 		public Lesson mCurLesson;
 		private int mCurChain;
-		private static readonly int[] sWindowLessons = { 34, 36 };
+		private static readonly int[] sWindowLessons = { 34, 36, 23 };
 
 		/// <summary>
 		/// Starts lesson _lessonId when chain _chain of the guide stands at it and no lesson runs.
@@ -51,6 +51,12 @@ namespace com.rg.VeldeTor
 		{
 			switch (_id)
 			{
+				case 22:
+					return new MLesson_GirlShop(_id, true);
+				case 23:
+					return new MLesson_Gift(_id, true);
+				case 24:
+					return new MLesson_Head(_id, false);
 				case 33:
 					return new MLesson_Choose(_id, true);
 				case 34:

@@ -356,7 +356,11 @@ namespace com.rg.VeldeTor
 		{
 			if (uWinDormitory != null)
 			{
-				if (_tag == 1)
+				if (_tag == 3)
+				{
+					uWinDormitory.mDormInteration.GiftRefresh();
+				}
+				else if (_tag == 1)
 				{
 					uWinDormitory.mDormClothes.UpdateNpcClothes();
 				}
@@ -529,7 +533,7 @@ namespace com.rg.VeldeTor
 			{
 				UpdateWinFriStall();
 			}
-			else if (_name == "gacha")
+			else if (_name == "gacha" || _name == "dormbuild")
 			{
 				UpdateWinChooseCard();
 			}

@@ -7,7 +7,8 @@ namespace com.rg.VeldeTor
 	/// <summary>
 	/// The dormitory: its keeper (the first girl) with a speech bubble and the buttons to the girl
 	/// list (进宿舍) and the gallery (少女图鉴). A girl chosen from the list stands in her room, whose
-	/// menu opens the wardrobe after the clothes reply. magicGirlList follows Dt.inst.dDorm.ts.
+	/// menu opens the wardrobe after the clothes reply, or her interaction panel (互动). magicGirlList follows
+	/// Dt.inst.dDorm.ts. Opening it continues the gift lesson (chain 5, 23).
 	/// </summary>
 	public class UWinDormitory : UWin
 	{
@@ -32,6 +33,8 @@ namespace com.rg.VeldeTor
 		public ITask[] mEyeTask;
 		public WitchGirlList mWitchGirlList;
 		public DormClothes mDormClothes;
+		public DormInteration mDormInteration;
+		public RgContainer tWinContcw;
 
 		public override void Init(UMain _rt)
 		{
@@ -49,6 +52,7 @@ namespace com.rg.VeldeTor
 			mDefultNpc = UWinTool.CreatDefaultNpc(mMainCont, -150, -80, 1, Dt.inst.dDorm.ts[0].z, null, true, 0.6f);
 			AddTypeBtn();
 			RandomNpcTalkTxt();
+			LessonMgr.inst.LessonContinue(5, 23);
 		}
 
 		public void AddTypeBtn()
@@ -119,11 +123,21 @@ namespace com.rg.VeldeTor
 		public void AddRoomMenu()
 		{
 			mRoomBtnCont = RgCreator.CreateContainer(mMainCont, "mRoomBtnCont");
+			AddBtn(mRoomBtnCont, "互动", 200, Interation);
 			AddBtn(mRoomBtnCont, "换装", 100, () =>
 			{
 				RgNetwork.SendHttp(mRt, "dclothes", "&a=" + currentSwitchID);
 			});
 			AddBtn(mRoomBtnCont, "返回", -100, LeaveRoom);
+		}
+
+		/// <summary>
+		/// The room menu gives way to the girl's interaction panel.
+		/// </summary>
+		public void Interation()
+		{
+			mRoomBtnCont = UtilG.Destory(mRoomBtnCont);
+			mDormInteration = new DormInteration();
 		}
 
 		private void LeaveRoom()

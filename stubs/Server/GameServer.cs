@@ -25,15 +25,15 @@
 //   action i2 &fid=: the invitation accepted (dFriendInvite, dFriendList); i14 &fid=: the home's box, 200 silver;
 //   i13 &fid=&a=place: help at the event, 10 exp (dFhome, dCub). mail: dMail; action e1 &a=mail: its attachment
 //   (s silver, g gems, e exp, item "id,count") taken once (dMail, dBag).
-//   dorm: dDorm (girls i, outfit worn z, affection b, level l); dclothes: dDormClothes, the owned outfits (i, level
+//   dorm: dDorm (girls i, outfit worn z, affection b, level l), dBag; dormbuild (the girl shop): as gacha; dclothes: dDormClothes, the owned outfits (i, level
 //   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear it, tag 1),
-//   f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
+//   f4 (&a=girl &c=item: one of the item from the bag, her affection up by its gift), f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
 //   ";"-separated "id,type,need", type 1 silver, 2 an item).
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
 //   choose and field (the portal): dDorm (the girls), dBag (the bread), dMaze.m (the map); maze, event, battle, battleend: see Maze.
 // Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], bshop {tab:
-// [{i, s}]}, ishop [{i, n, s}], friends and invites [{id, n, l}], fhomes {fid: dFhome}, items {id: {price, gold, t}},
+// [{i, s}]}, ishop [{i, n, s}], friends and invites [{id, n, l}], fhomes {fid: dFhome}, items {id: {price, gold, t, gift the affection it adds}},
 // fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
 // (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
 // minp/maxp for a need}], mazes {map: events}, battles {id: monsters [{i, h hp, a atk}]}, mazerewards
@@ -194,6 +194,7 @@ public class GameServer{
 				r["dFriStall"] = mState["fstalls"][q["fid"]];
 				break;
 			case "gacha":
+			case "dormbuild":
 				r["dGacha"] = Gacha();
 				r["dCub"] = mState["dCub"];
 				break;
@@ -211,6 +212,7 @@ public class GameServer{
 				break;
 			case "dorm":
 				r["dDorm"] = mState["dDorm"];
+				r["dBag"] = mState["dBag"];
 				break;
 			case "dclothes":
 				r["dDormClothes"] = Clothes();
@@ -493,6 +495,15 @@ public class GameServer{
 				r["dDormReceive"] = new JsonData();
 				r["dDormReceive"]["z"] = int.Parse(q["c"]);
 				r["dDorm"] = mState["dDorm"];
+				break;
+			case "f4":
+				if (!Take(int.Parse(q["c"]), 1)){
+					return "物品不足";
+				}
+				JsonData fan = Find(mState["dDorm"]["ts"], "i", q["a"]);
+				fan["b"] = (int)fan["b"] + (int)mState["items"][q["c"]]["gift"];
+				r["dDorm"] = mState["dDorm"];
+				r["dBag"] = bag;
 				break;
 			case "f6":
 				JsonData girl = Find(mState["dDorm"]["ts"], "i", q["a"]);

@@ -24,6 +24,13 @@ namespace MakeTables
 			tItems.items.Add(new CONFIG_ITEM { id = 6001, name = "木材", type = "4", star = "1", price = "20", icon = "wood", gold = 1, drop = "伐木场产出", priceh = 60, ordergold = 30 });
 			tItems.items.Add(new CONFIG_ITEM { id = 7001, name = "星光碎片", type = "4", star = "1", price = "50", icon = "star_piece", gold = 2, drop = "传送门产出", maketext = "进阶材料" });
 			tItems.items.Add(new CONFIG_ITEM { id = 7002, name = "魔法丝线", type = "4", star = "2", price = "80", icon = "magic_thread", gold = 3, drop = "传送门产出", maketext = "进阶材料" });
+			tItems.items.Add(new CONFIG_ITEM { id = 8001, name = "鲜花", type = "5", star = "1", price = "30", icon = "gift_flower", gold = 1, gift = 5 });
+			tItems.items.Add(new CONFIG_ITEM { id = 8002, name = "曲奇", type = "5", star = "1", price = "40", icon = "gift_cookie", gold = 1, gift = 8 });
+			tItems.items.Add(new CONFIG_ITEM { id = 8003, name = "发卡", type = "5", star = "2", price = "50", icon = "gift_hairpin", gold = 2, gift = 10 });
+			tItems.items.Add(new CONFIG_ITEM { id = 8004, name = "丝带", type = "5", star = "2", price = "60", icon = "gift_ribbon", gold = 2, gift = 12 });
+			tItems.items.Add(new CONFIG_ITEM { id = 8005, name = "蛋糕", type = "5", star = "3", price = "80", icon = "gift_cake", gold = 3, gift = 15 });
+			tItems.items.Add(new CONFIG_ITEM { id = 8006, name = "布偶", type = "5", star = "3", price = "100", icon = "gift_doll", gold = 4, gift = 20 });
+			tItems.items.Add(new CONFIG_ITEM { id = 8007, name = "香水", type = "5", star = "4", price = "150", icon = "gift_perfume", gold = 5, gift = 30 });
 			tItems.items.Add(new CONFIG_ITEM { id = 7003, name = "月之泪", type = "4", star = "3", price = "150", icon = "moon_tear", gold = 5, drop = "传送门产出", maketext = "进阶材料" });
 			Write(tDir, "item", tItems);
 
@@ -166,6 +173,12 @@ namespace MakeTables
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15897", info = "金币不足" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1814", info = "看看别人在卖什么吧" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1815", info = "买下这件商品" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1825", info = "去宿舍看看魔女们吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1850", info = "先回到菜单吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1851", info = "送她一份礼物吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1859", info = "这里是少女商店" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1860", info = "抽一位新的魔女吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1861", info = "多和她互动，好感会越来越高" });
 			// The NPC exchange's talk lines: business row i speaks text 2000 + i.
 			string[] tTalks = { "我想收购这件商品，开个价吧", "这个价太低了，我可不放心", "太贵了，便宜一点吧", "让我再想想……",
 				"好的，下次再见啦", "我没耐心了，再见！", "我有好东西要卖，出个价吧", "这个价太低了，再加点吧", "让我再想想……",
