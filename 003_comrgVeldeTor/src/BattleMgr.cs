@@ -61,7 +61,8 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// Sets up the battle of _team (the leader first) against _battle's monsters; the time runs after 1 s.
+		/// Sets up the battle of _team (the leader first) against _battle's monsters; the time runs after 1 s,
+		/// unless a lesson's step waits for the battle: that step shows and the lesson runs the time.
 		/// </summary>
 		public void StartBattle(List<RDDorm.Ts> _team, RDBattle _battle)
 		{
@@ -130,7 +131,14 @@ namespace com.rg.VeldeTor
 				tTime += Time.deltaTime;
 				yield return null;
 			}
-			TimeRun();
+			if (LessonMgr.inst.mCurLesson != null && LessonMgr.inst.mCurLesson.mCurStep != null && LessonMgr.inst.mCurLesson.mCurStep.mPause)
+			{
+				LessonMgr.inst.mCurLesson.SetPause(false);
+			}
+			else
+			{
+				TimeRun();
+			}
 		}
 
 		/// <summary>

@@ -18,6 +18,8 @@ namespace com.rg.VeldeTor
 		private float mDelay;
 		private bool mShown;
 		private RgContainer mLessonCont;
+		private RgSprite mLight;
+		private RgSprite mHand;
 
 		public virtual void Init()
 		{
@@ -34,6 +36,10 @@ namespace com.rg.VeldeTor
 
 		public virtual void Tick()
 		{
+			if (mShown && mLight != null)
+			{
+				Follow();
+			}
 			if (mCurStep == null || mShown || mCurStep.mPause)
 			{
 				return;
@@ -96,9 +102,39 @@ namespace com.rg.VeldeTor
 			RgSprite tLight = RgCreator.CreateSprite(mLessonCont, Atlas.Base, mCurStep.mSpriteName == string.Empty ? "lesson_light" : mCurStep.mSpriteName, mCurStep.mPos.x, mCurStep.mPos.y, 2);
 			tLight.SetWH(mCurStep.mWidth, mCurStep.mHeight);
 			tLight.GetEventLis().onClick += ClickStep;
+			mLight = tLight;
+			mHand = null;
 			if (mCurStep.mShowHand)
 			{
-				RgCreator.CreateSprite(mLessonCont, Atlas.Base, "lesson_hand", mCurStep.mPos.x + 30, mCurStep.mPos.y - 30, 3);
+				mHand = RgCreator.CreateSprite(mLessonCont, Atlas.Base, "lesson_hand", mCurStep.mPos.x + 30, mCurStep.mPos.y - 30, 3);
+			}
+			Follow();
+		}
+
+		/// <summary>
+		/// A step on a maze cell or on the player's fighter keeps its highlight (and hand) there: the cell's
+		/// local position in the maze's container, the leader's place in the battle.
+		/// </summary>
+		private void Follow()
+		{
+			Vector2 tPos;
+			if (mCurStep.mIsMazeBuild && UMain.mr.uWinMaze != null)
+			{
+				MazeGrid tGrid = MazeMgr.inst.GetGrid(mCurStep.mMazeTile);
+				tPos = new Vector2(UMain.mr.uWinMaze.mGridCont.X + tGrid.mLocalPosition.x, UMain.mr.uWinMaze.mGridCont.Y + tGrid.mLocalPosition.y);
+			}
+			else if (mCurStep.mIsPlayer && BattleMgr.inst.mLeaderTexture != null)
+			{
+				tPos = new Vector2(BattleMgr.inst.mLeaderTexture.X, BattleMgr.inst.mLeaderTexture.Y);
+			}
+			else
+			{
+				return;
+			}
+			mLight.SetPos(tPos.x, tPos.y);
+			if (mHand != null)
+			{
+				mHand.SetPos(tPos.x + 30, tPos.y - 30);
 			}
 		}
 
@@ -106,6 +142,7 @@ namespace com.rg.VeldeTor
 		{
 			if (mCurStep.mHasRegion && !mCurStep.mIsFree)
 			{
+				mLight = null;
 				mLessonCont = UtilG.Destory(mLessonCont);
 				TalkMgr.inst.CloseTalk();
 			}

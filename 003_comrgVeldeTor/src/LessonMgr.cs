@@ -51,6 +51,10 @@ namespace com.rg.VeldeTor
 		{
 			switch (_id)
 			{
+				case 12:
+					return new MLesson_Battle1(_id, true);
+				case 13:
+					return new MLesson_Battle2(_id, true);
 				case 33:
 					return new MLesson_Choose(_id, true);
 				case 34:

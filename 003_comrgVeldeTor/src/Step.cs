@@ -23,6 +23,9 @@ namespace com.rg.VeldeTor
 		public bool mWait;
 		public bool mPause;
 		public bool mIsFree;
+		public bool mIsMazeBuild;
+		public Vector2 mMazeTile;
+		public bool mIsPlayer;
 
 		public Step(Vector2 _pos, float _w, float _h, MDele.MCallback _callback, int _talkId = -1, int _talkId2 = -1,
 			float _delay = 0.2f, bool _anyClick = false, string _spriteName = "", bool _showHand = true)
@@ -69,6 +72,23 @@ namespace com.rg.VeldeTor
 		public void IsFree()
 		{
 			mIsFree = true;
+		}
+
+		/// <summary>
+		/// The highlight follows the maze cell at _tile.
+		/// </summary>
+		public void IsClickMazeBuild(Vector2 _tile)
+		{
+			mIsMazeBuild = true;
+			mMazeTile = _tile;
+		}
+
+		/// <summary>
+		/// The highlight follows the player's fighter, the battle's leader.
+		/// </summary>
+		public void IsPlayer()
+		{
+			mIsPlayer = true;
 		}
 	}
 }

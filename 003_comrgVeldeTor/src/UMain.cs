@@ -157,8 +157,12 @@ namespace com.rg.VeldeTor
 			uWinDormitory = UtilG.Destory(uWinDormitory);
 		}
 
+		/// <summary>
+		/// The launcher; a reply for its map (after the door's) opens it anew.
+		/// </summary>
 		public void UpdateWinBattle()
 		{
+			RemoveWinBattle();
 			uWinBattle = new UWinBattle();
 			uWinBattle.Init(this);
 		}

@@ -190,11 +190,16 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// The talk before the battle, from its reply: how many monsters stand there; 开始战斗 starts it.
+		/// The talk before the battle, from its reply: how many monsters stand there; 开始战斗 starts it. A lesson's
+		/// step held for the talk shows.
 		/// </summary>
 		public void ShowBattleTalk()
 		{
 			AddBtn(NewPanel("前方有" + Dt.inst.dBattle.ts.Count + "只魔物，准备战斗吧！"), "开始战斗", 430, -260, 250, 100, SureToStartBattle);
+			if (LessonMgr.inst.mCurLesson != null && LessonMgr.inst.mCurLesson.mCurStep != null && LessonMgr.inst.mCurLesson.mCurStep.mPause)
+			{
+				LessonMgr.inst.mCurLesson.SetPause(false);
+			}
 		}
 
 		/// <summary>

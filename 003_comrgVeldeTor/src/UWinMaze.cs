@@ -7,7 +7,8 @@ namespace com.rg.VeldeTor
 	/// <summary>
 	/// The maze: its cells around the player (the start cell at the centre, a cell 80 wide), the fog on them,
 	/// the event icons, the player walking from cell to cell, the log of what happened, and the way out (离开).
-	/// A tap on a cell walks there; on an event cell next to the player it runs the event.
+	/// A tap on a cell walks there; on an event cell next to the player it runs the event. A lesson's step held
+	/// for the maze shows when it opens.
 	/// </summary>
 	public class UWinMaze : UWin
 	{
@@ -49,6 +50,10 @@ namespace com.rg.VeldeTor
 			mLogCont = RgCreator.CreateContainer(mMainCont, "mLogCont", -380, -200, 6);
 			UpdateGrids();
 			AddLog(1, string.Empty);
+			if (LessonMgr.inst.mCurLesson != null && LessonMgr.inst.mCurLesson.mCurStep != null && LessonMgr.inst.mCurLesson.mCurStep.mPause)
+			{
+				LessonMgr.inst.mCurLesson.SetPause(false);
+			}
 		}
 
 		/// <summary>

@@ -36,7 +36,7 @@
 // [{i, s}]}, ishop [{i, n, s}], friends and invites [{id, n, l}], fhomes {fid: dFhome}, items {id: {price, gold, t}},
 // fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
 // (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
-// minp/maxp for a need}], mazes {map: events}, battles {id: monsters [{i, h hp, a atk}]}, mazerewards
+// minp/maxp for a need}], mazes {map: events}, guidemazes {battle chain lesson: events}, battles {id: monsters [{i, h hp, a atk}]}, mazerewards
 // {event or battle id: "item,count"}, Dt members.
 using System;
 using System.Collections.Generic;
@@ -309,6 +309,7 @@ public class GameServer{
 
 	/// <summary>
 	/// The maze: maze (&m=map &a=girls &b=bread) spends the bread and lays out the map's events ("x,y,event,battle");
+	/// while the guide's battle chain stands at a lesson with a tutorial maze (guidemazes), that maze's events, free;
 	/// event (&x= &y=) names a battle, or gives the event's reward and clears it; battle (&a=) its monsters;
 	/// battleend (&a= &w=1 won) gives the battle's reward and clears its event. dMaze.r is the reward given.
 	/// </summary>
@@ -320,12 +321,14 @@ public class GameServer{
 			if (string.IsNullOrEmpty(q["a"])){
 				return "请选择出战的魔女";
 			}
+			string lesson = ((string)mState["mguide"]).Split(',')[1];
+			bool guided = mState["guidemazes"].ContainsKey(lesson);
 			int bread = int.Parse(q["b"] ?? "0");
-			if (bread < 1 || !Take(1001, bread)){
+			if (!guided && (bread < 1 || !Take(1001, bread))){
 				return "面包不足";
 			}
 			maze["m"] = int.Parse(q["m"]);
-			maze["ev"] = JsonMapper.ToObject(mState["mazes"][q["m"]].ToJson());
+			maze["ev"] = JsonMapper.ToObject((guided ? mState["guidemazes"][lesson] : mState["mazes"][q["m"]]).ToJson());
 			r["dBag"] = mState["dBag"];
 		}else if (q["n"] == "battle"){
 			if (!mState["battles"].ContainsKey(q["a"])){

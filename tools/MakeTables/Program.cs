@@ -97,19 +97,19 @@ namespace MakeTables
 				hps = tHps, atks = tAtks, speeds = tSpeeds, names = tNames, skillnames = tSkills, skills = tSkillIds, skill1s = tSkill1s, skill2s = tSkill2s, buffs = tBuffs, lvups = "7003,1|7003,1|7003,1|7003,1|7003,1|7003,1" });
 			Write(tDir, "clothes", tClothes);
 
-			// The maze: map 1 is 16x14 ground ids (rows y 0-13, ';'), the player starts at 11,12 in fog.
+			// The maze: map 1 is 17x14 ground ids (rows y 0-13, ';'), the player starts at 11,12 in fog.
 			ACT_FIELD_ARRAY tFields = new ACT_FIELD_ARRAY();
 			string[] tRows = new string[14];
 			for (int y = 0; y < 14; y++)
 			{
-				string[] tCells = new string[16];
-				for (int x = 0; x < 16; x++)
+				string[] tCells = new string[17];
+				for (int x = 0; x < 17; x++)
 				{
 					tCells[x] = (x == 11 && y == 11) || (x == 12 && y == 13) ? "2" : "1";
 				}
 				tRows[y] = string.Join(",", tCells);
 			}
-			tFields.items.Add(new ACT_FIELD { id = 1, name = "迷雾森林", mapname = "迷雾森林", size = "16,14", map = string.Join(";", tRows), start = "11,12", fog = "1" });
+			tFields.items.Add(new ACT_FIELD { id = 1, name = "迷雾森林", mapname = "迷雾森林", size = "17,14", map = string.Join(";", tRows), start = "11,12", fog = "1" });
 			Write(tDir, "field", tFields);
 
 			CONFIG_GROUND_ARRAY tGrounds = new CONFIG_GROUND_ARRAY();
@@ -166,6 +166,18 @@ namespace MakeTables
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15897", info = "金币不足" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1814", info = "看看别人在卖什么吧" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1815", info = "买下这件商品" });
+			// The battle chain's lessons.
+			string[][] tBattleTalks = { new[] { "1829", "先关掉制作界面吧" }, new[] { "1830", "点击魔女，选择出战的魔女" },
+				new[] { "1831", "点击这里，走到魔物旁边" }, new[] { "1833", "这是双方的血量，血量为0时战斗结束" },
+				new[] { "1834", "这是能量槽，攻击时会积攒能量" }, new[] { "1835", "魔女和魔物会自动攻击" }, new[] { "1836", "能量满了！" },
+				new[] { "1852", "点击魔女，释放必杀技" }, new[] { "1885", "前方又有魔物，点击它" }, new[] { "1842", "迎战吧" },
+				new[] { "1845", "先关掉扩充面板" }, new[] { "1846", "再选一位魔女出战吧" }, new[] { "1855", "两位魔女可以一起出战" },
+				new[] { "1856", "查看队伍" }, new[] { "1862", "这里可以更换队长" }, new[] { "1840", "点击四叶草，带上道具" },
+				new[] { "1841", "点击这里，走过去看看" }, new[] { "1854", "领取全部奖励" } };
+			foreach (string[] tTalk in tBattleTalks)
+			{
+				tTexts.items.Add(new CONFIG_TEXTUNIT { id = tTalk[0], info = tTalk[1] });
+			}
 			// The NPC exchange's talk lines: business row i speaks text 2000 + i.
 			string[] tTalks = { "我想收购这件商品，开个价吧", "这个价太低了，我可不放心", "太贵了，便宜一点吧", "让我再想想……",
 				"好的，下次再见啦", "我没耐心了，再见！", "我有好东西要卖，出个价吧", "这个价太低了，再加点吧", "让我再想想……",

@@ -1,0 +1,125 @@
+using com.rg.VeldeTor;
+using LitJson;
+using UnityEngine;
+using Xunit;
+
+// The battle chain's lessons (guide chain 1: 12 Battle1, 13 Battle2, 14 Battle3, 15 GetEmpty), each seeded in the
+// server's guide and run from home by tapping the highlights as a person would; the guide's tutorial mazes are free.
+[Collection("Player")]
+public class BattleLessonTests : GameRun
+{
+	static int Count(JsonData state, int id)
+	{
+		foreach (JsonData t in state["dBag"]["ts"])
+		{
+			if ((int)t["i"] == id) return (int)t["n"];
+		}
+		return 0;
+	}
+
+	void Home(string guide)
+	{
+		mServer.mState["mguide"] = guide;
+		Start("1.0.1");
+		SignIn();
+		Player.Wait(1);
+	}
+
+	// Taps the highlight, which must be on screen at x,y, then lets s seconds pass.
+	void TapLight(int x, int y, float s)
+	{
+		string light = "sprite Base/lesson_light (" + x + "," + y + ")";
+		Assert.True(Screen().Contains(light), light + " not in:\n" + Screen());
+		Player.Tap(x, y);
+		Player.Wait(s);
+	}
+
+	// Battle1: door, map, girls, the first girl, a bread, launch, the monster's cell (13,12), 迎战, 开始战斗, the
+	// explanations held with the battle's time, the fever filled, the special attack that beats the monster.
+	// Then Battle2 runs on in the same maze: the monster at (16,12).
+	[Fact]
+	public void LessonBattle1RunsFromTheDoorToTheSpecialAttack()
+	{
+		Home("0,12,0,0,0,0,0,0,0");
+		Assert.IsType<MLesson_Battle1>(LessonMgr.inst.mCurLesson);
+		TapLight(350, 25, 1);
+		TapLight(-320, 123, 1);
+		// the map's "choose" opens the launcher anew: one launcher, one map name
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(Screen(), "label \"迷雾森林\""));
+		// the talk box lies over the highlight: a first tap takes the talk away
+		Assert.Contains("label \"点击魔女，选择出战的魔女\" (0,-200)", Screen());
+		Player.Tap(-375, -190);
+		TapLight(-375, -190, 0.5f);
+		TapLight(-270, 193, 0.5f);
+		Assert.Contains("label \"艾米\" (-220,-190)", Screen());
+		TapLight(515, 5, 0.5f);
+		Assert.Contains("label \"面包 1/3\"", Screen());
+		TapLight(470, -140, 1);
+		Assert.NotNull(UMain.mr.uWinMaze);
+		Assert.Equal(3, Count(mServer.mState, 1001));
+		// the monster's cell, two cells right of the start
+		TapLight(160, 0, 1);
+		Assert.Contains("sprite Maze/maze_player (80,0)", Screen());
+		TapLight(160, 0, 1);
+		Assert.Contains("label \"遭遇了魔物！\"", Screen());
+		TapLight(-13, -200, 1);
+		Assert.Contains("label \"前方有1只魔物，准备战斗吧！\"", Screen());
+		TapLight(430, -260, 1.5f);
+		// the time waits for the lesson: no hit yet
+		Assert.False(BattleMgr.inst.mIsTimeRun);
+		Assert.Contains("label \"60/60\" (300,270)", Screen());
+		Assert.Contains("sprite Base/lesson_light (0,0) 1136x640", Screen());
+		Assert.Contains("label \"这是双方的血量，血量为0时战斗结束\"", Screen());
+		Player.Tap(300, 150);
+		Player.Wait(0.5f);
+		Assert.Contains("sprite Base/new_fever (-90,235) 189x52", Screen());
+		Player.Tap(-90, 235);
+		Player.Wait(0.5f);
+		Assert.Contains("sprite Base/lesson_mb (0,86) 1136x467", Screen());
+		Assert.Contains("fever_bar (-90,235) 189x30 fill 0", Screen());
+		Player.Tap(0, 86);
+		Player.Wait(0.5f);
+		// the fever filled: the bar full
+		Assert.DoesNotContain("fever_bar (-90,235) 189x30 fill", Screen());
+		TapLight(-350, -55, 2);
+		Assert.Equal("0,13,0,0,0,0,0,0,0", Dt.inst.mguide);
+		Assert.Equal(3, Count(mServer.mState, 5001));
+		Assert.Contains("，获得低级卷轴x1\"", Screen());
+		// Battle2 goes on in the maze: the monster at (16,12), three cells right of the beaten one.
+		Assert.IsType<MLesson_Battle2>(LessonMgr.inst.mCurLesson);
+		TapLight(400, 0, 1);
+		Player.Tap(-13, -200);
+		TapLight(-13, -200, 1);
+		TapLight(430, -260, 1);
+		Assert.Equal("0,14,0,0,0,0,0,0,0", Dt.inst.mguide);
+		Assert.True(BattleMgr.inst.mIsStartBattle);
+	}
+
+	// Battle2 from home: door, map, girls, the first girl, launch (no bread: the tutorial maze is free), the
+	// monster's cell (16,12), 迎战, 开始战斗; the battle is then fought and won.
+	[Fact]
+	public void LessonBattle2RunsFromTheDoorToTheBattle()
+	{
+		Home("0,13,0,0,0,0,0,0,0");
+		Assert.IsType<MLesson_Battle2>(LessonMgr.inst.mCurLesson);
+		TapLight(350, 25, 1);
+		TapLight(-320, 123, 1);
+		TapLight(-375, -190, 0.5f);
+		TapLight(-271, 192, 0.5f);
+		TapLight(470, -140, 1);
+		Assert.Contains("sprite Maze/fog (400,0)", Screen());
+		TapLight(400, 0, 2);
+		Assert.Contains("sprite Maze/maze_player (320,0)", Screen());
+		Assert.Contains("sprite Maze/event_monster (400,0)", Screen());
+		TapLight(400, 0, 1);
+		Player.Tap(-13, -200);
+		TapLight(-13, -200, 1);
+		Assert.Contains("label \"前方有1只魔物，准备战斗吧！\"", Screen());
+		TapLight(430, -260, 1);
+		Assert.Equal("0,14,0,0,0,0,0,0,0", Dt.inst.mguide);
+		Assert.True(BattleMgr.inst.mIsTimeRun);
+		Player.Wait(12);
+		Assert.Equal(3, Count(mServer.mState, 5001));
+		Assert.Equal(3, Count(mServer.mState, 1001));
+	}
+}
