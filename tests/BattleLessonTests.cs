@@ -122,4 +122,48 @@ public class BattleLessonTests : GameRun
 		Assert.Equal(3, Count(mServer.mState, 5001));
 		Assert.Equal(3, Count(mServer.mState, 1001));
 	}
+
+	// Battle3 from home: door, map, girls, two girls (their bond shows), launch, the monsters' cell (9,8) without
+	// dragging, 迎战, the team screen, the second girl made leader, and the battle she leads.
+	[Fact]
+	public void LessonBattle3RunsFromTheDoorToALeaderChange()
+	{
+		Home("0,14,0,0,0,0,0,0,0");
+		Assert.IsType<MLesson_Battle3>(LessonMgr.inst.mCurLesson);
+		TapLight(350, 25, 1);
+		TapLight(-320, 123, 1);
+		Assert.Contains("label \"再选一位魔女出战吧\"", Screen());
+		Player.Tap(-375, -190);
+		TapLight(-375, -190, 0.5f);
+		TapLight(-271, 192, 0.5f);
+		TapLight(-271, 192, 0.5f);
+		Assert.Contains("label \"艾米\" (-220,-190)", Screen());
+		Assert.Contains("label \"诺拉\" (-90,-190)", Screen());
+		Assert.Contains("label \"羁绊 艾米-诺拉：30%\"", Screen());
+		TapLight(470, -140, 1);
+		// the cell (9,8): two left and four down of the start
+		Assert.Contains("sprite Base/lesson_light (-160,-320) 400x300", Screen());
+		Player.Tap(-160, -300);
+		Player.Wait(0.5f);
+		Assert.False(MazeMgr.inst.mCanDrag);
+		Player.Wait(4);
+		Assert.Contains("sprite Base/lesson_light (-160,-320) 160x80", Screen());
+		Player.Tap(-160, -300);
+		Player.Wait(1);
+		Assert.True(MazeMgr.inst.mCanDrag);
+		Assert.Contains("label \"遭遇了魔物！\"", Screen());
+		TapLight(-13, -200, 1);
+		Assert.Contains("label \"前方有2只魔物，准备战斗吧！\"", Screen());
+		TapLight(430, -171, 0.5f);
+		Assert.Contains("label \"队长\" (180,270)", Screen());
+		Assert.Contains("sprite Base/make_select (180,260) 240x80", Screen());
+		Player.Tap(0, 0);
+		Player.Wait(0.5f);
+		TapLight(430, 170, 0.5f);
+		Assert.Contains("label \"队长\" (180,170)", Screen());
+		TapLight(430, -260, 1);
+		Assert.Equal("0,15,0,0,0,0,0,0,0", Dt.inst.mguide);
+		Assert.Equal(2, BattleMgr.inst.mFighters[0].mGirlID);
+		Assert.True(BattleMgr.inst.mIsTimeRun);
+	}
 }

@@ -55,6 +55,8 @@ namespace com.rg.VeldeTor
 					return new MLesson_Battle1(_id, true);
 				case 13:
 					return new MLesson_Battle2(_id, true);
+				case 14:
+					return new MLesson_Battle3(_id, true);
 				case 33:
 					return new MLesson_Choose(_id, true);
 				case 34:

@@ -21,6 +21,11 @@ namespace com.rg.VeldeTor
 		public List<RDDorm.Ts> mUpGirls = new List<RDDorm.Ts>();
 		public int mBread;
 		public int mLeader;
+		public bool mShuoldCheckFetteShow;
+		public RgContainer mFetteCont;
+		public RgContainer mTeamScreen;
+		public TeamGirl[] mTeamGirls = new TeamGirl[0];
+		public UWinWaitForExpend mExpendOn;
 
 		public override void Init(UMain _rt)
 		{
@@ -99,9 +104,38 @@ namespace com.rg.VeldeTor
 				mUpGirls.Add(_girl);
 			}
 			UpdateTeam();
+			if (mShuoldCheckFetteShow)
+			{
+				mShuoldCheckFetteShow = false;
+				ShowFette();
+			}
 			if (_close)
 			{
 				mGirlCont = UtilG.Destory(mGirlCont);
+			}
+		}
+
+		/// <summary>
+		/// The bonds on the team: a girl whose fette ("girl,percent") names another team girl shows it.
+		/// </summary>
+		private void ShowFette()
+		{
+			mFetteCont = UtilG.Destory(mFetteCont);
+			mFetteCont = RgCreator.CreateContainer(mMainCont, "mFetteCont");
+			int tRow = 0;
+			foreach (RDDorm.Ts tGirl in mUpGirls)
+			{
+				string[] tFette = TableMgr.inst.GetMagicGirlDataByID(tGirl.i).fette.Split(',');
+				foreach (RDDorm.Ts tOther in mUpGirls)
+				{
+					if (tOther.i.ToString() == tFette[0])
+					{
+						string tName = MultiLanguage.inst.Format(TableMgr.inst.GetMagicGirlDataByID(tGirl.i).name);
+						string tOtherName = MultiLanguage.inst.Format(TableMgr.inst.GetMagicGirlDataByID(tOther.i).name);
+						RgCreator.CreateText(mFetteCont, "羁绊 " + MultiLanguage.inst.Format("1097", tName + "-" + tOtherName, tFette[1] + "%"), -220, -100 - tRow * 30, 4, 22);
+						tRow++;
+					}
+				}
 			}
 		}
 
@@ -196,10 +230,38 @@ namespace com.rg.VeldeTor
 		public void ShowBattleTalk()
 		{
 			AddBtn(NewPanel("前方有" + Dt.inst.dBattle.ts.Count + "只魔物，准备战斗吧！"), "开始战斗", 430, -260, 250, 100, SureToStartBattle);
+			AddBtn(mPanelCont, "队伍", 430, -171, 150, 70, OpenTeam);
 			if (LessonMgr.inst.mCurLesson != null && LessonMgr.inst.mCurLesson.mCurStep != null && LessonMgr.inst.mCurLesson.mCurStep.mPause)
 			{
 				LessonMgr.inst.mCurLesson.SetPause(false);
 			}
+		}
+
+		/// <summary>
+		/// The team screen over the battle's talk: a row a team girl, the leader marked; a tap on a row makes her
+		/// the leader.
+		/// </summary>
+		public void OpenTeam()
+		{
+			mTeamScreen = UtilG.Destory(mTeamScreen);
+			mTeamScreen = RgCreator.CreateContainer(mPanelCont, "mTeamScreen");
+			mTeamGirls = new TeamGirl[mUpGirls.Count];
+			for (int i = 0; i < mUpGirls.Count; i++)
+			{
+				mTeamGirls[i] = new TeamGirl(mUpGirls[i], i);
+				mTeamGirls[i].AddRow(mTeamScreen, this);
+			}
+		}
+
+		/// <summary>
+		/// The expend panel scales out and goes.
+		/// </summary>
+		public void CloseExpend()
+		{
+			mExpendOn.RemoveExpand(() =>
+			{
+				mExpendOn = UtilG.Destory(mExpendOn);
+			});
 		}
 
 		/// <summary>
