@@ -166,4 +166,45 @@ public class BattleLessonTests : GameRun
 		Assert.Equal(2, BattleMgr.inst.mFighters[0].mGirlID);
 		Assert.True(BattleMgr.inst.mIsTimeRun);
 	}
+
+	// GetEmpty from home: door, map, the free bread, 道具 and an item taken along, girls, the first girl, launch,
+	// the box's cell (13,12), its reward taken, the maze left: home, the battle chain done.
+	[Fact]
+	public void LessonGetEmptyRunsFromTheDoorToLeavingTheMaze()
+	{
+		Home("0,15,0,0,0,0,0,0,0");
+		Assert.IsType<MLesson_GetEmpty>(LessonMgr.inst.mCurLesson);
+		TapLight(350, 25, 1);
+		TapLight(-320, 123, 1);
+		TapLight(515, 5, 0.5f);
+		Assert.Contains("label \"面包 9/3\"", Screen());
+		Assert.Contains("label \"点击四叶草，带上道具\"", Screen());
+		TapLight(385, 160, 0.5f);
+		Assert.Contains("sprite Item/", Screen());
+		TapLight(-235, 175, 0.5f);
+		Assert.Single(UMain.mr.uWinBattle.mSelectItems);
+		Assert.Contains("label \"x1\" (415,25)", Screen());
+		TapLight(-375, -190, 0.5f);
+		TapLight(-271, 192, 0.5f);
+		Assert.Contains("label \"艾米\" (-220,-190)", Screen());
+		Assert.DoesNotContain("(-270,193) 100x100", Screen());
+		TapLight(470, -140, 1);
+		// the free tutorial maze: no bread spent
+		Assert.Equal(3, Count(mServer.mState, 1001));
+		Assert.Contains("sprite Maze/event_box (160,0)", Screen());
+		TapLight(160, 0, 1);
+		Assert.Contains("sprite Maze/maze_player (80,0)", Screen());
+		TapLight(160, 0, 1);
+		Assert.Contains("label \"获得 面包x2\"", Screen());
+		Assert.Equal(5, Count(mServer.mState, 1001));
+		Player.Tap(0, -230);
+		TapLight(0, -230, 0.5f);
+		Assert.DoesNotContain("获得 面包x2\"", Screen());
+		TapLight(365, 260, 1);
+		Assert.Null(UMain.mr.uWinMaze);
+		Assert.Null(UMain.mr.uWinBattle);
+		Assert.Contains("sprite Build/door (350,25)", Screen());
+		Assert.Null(LessonMgr.inst.mCurLesson);
+		Assert.Equal("0,16,0,0,0,0,0,0,0", Dt.inst.mguide);
+	}
 }

@@ -57,6 +57,8 @@ namespace com.rg.VeldeTor
 					return new MLesson_Battle2(_id, true);
 				case 14:
 					return new MLesson_Battle3(_id, true);
+				case 15:
+					return new MLesson_GetEmpty(_id, false);
 				case 33:
 					return new MLesson_Choose(_id, true);
 				case 34:

@@ -26,6 +26,9 @@ namespace com.rg.VeldeTor
 		public RgContainer mTeamScreen;
 		public TeamGirl[] mTeamGirls = new TeamGirl[0];
 		public UWinWaitForExpend mExpendOn;
+		public RgContainer mItemCont;
+		public RgContainer mSelectCont;
+		public List<ItemForBattle> mSelectItems = new List<ItemForBattle>();
 
 		public override void Init(UMain _rt)
 		{
@@ -44,6 +47,7 @@ namespace com.rg.VeldeTor
 			RgSprite tClose = RgCreator.CreateSprite(mMainCont, Atlas.Base, "btn_close4", 530, 280, 2);
 			tClose.GetEventLis().onClick += CloseWin;
 			AddBtn(mMainCont, "魔女", -375, -190, 120, 190, OpenGirls);
+			AddBtn(mMainCont, "道具", 385, 160, 100, 100, OpenItems);
 			AddBtn(mMainCont, "+", 515, 5, 100, 100, () =>
 			{
 				UpBread(mBread + 1);
@@ -75,6 +79,7 @@ namespace com.rg.VeldeTor
 		public void OpenGirls()
 		{
 			mGirls = Dt.inst.dDorm.ts;
+			mItemCont = UtilG.Destory(mItemCont);
 			mGirlCont = UtilG.Destory(mGirlCont);
 			mGirlCont = RgCreator.CreateContainer(mMainCont, "mGirlCont");
 			for (int i = 0; i < mGirls.Count; i++)
@@ -146,6 +151,45 @@ namespace com.rg.VeldeTor
 			for (int i = 0; i < mUpGirls.Count; i++)
 			{
 				RgCreator.CreateText(mTeamCont, MultiLanguage.inst.Format(TableMgr.inst.GetMagicGirlDataByID(mUpGirls[i].i).name), -220 + i * 130, -190, 4, 26);
+			}
+		}
+
+		/// <summary>
+		/// The bag's items in a row at the top (道具); a tap takes one along.
+		/// </summary>
+		public void OpenItems()
+		{
+			mGirlCont = UtilG.Destory(mGirlCont);
+			mItemCont = UtilG.Destory(mItemCont);
+			mItemCont = RgCreator.CreateContainer(mMainCont, "mItemCont");
+			for (int i = 0; i < Dt.inst.dBag.ts.Count; i++)
+			{
+				RDBag.Ts tItem = Dt.inst.dBag.ts[i];
+				new ItemForBattle(i, this, true, tItem.i, tItem.n, true).AddIcon(mItemCont, -235 + i * 100, 175);
+			}
+		}
+
+		/// <summary>
+		/// Takes _n of an item along: its slot shows on the launcher and the item list closes.
+		/// </summary>
+		public void StartPutItemUp(ItemForBattle _item, int _n)
+		{
+			_item.mCount = _n;
+			mSelectItems.Add(_item);
+			mItemCont = UtilG.Destory(mItemCont);
+			UpdateSelectItems();
+		}
+
+		/// <summary>
+		/// The items taken along, in slots under 道具.
+		/// </summary>
+		public void UpdateSelectItems()
+		{
+			mSelectCont = UtilG.Destory(mSelectCont);
+			mSelectCont = RgCreator.CreateContainer(mMainCont, "mSelectCont");
+			for (int i = 0; i < mSelectItems.Count; i++)
+			{
+				mSelectItems[i].AddIcon(mSelectCont, 385 - i * 100, 60);
 			}
 		}
 
