@@ -51,6 +51,14 @@ namespace com.rg.VeldeTor
 		{
 			switch (_id)
 			{
+				case 12:
+					return new MLesson_Battle1(_id, true);
+				case 13:
+					return new MLesson_Battle2(_id, true);
+				case 14:
+					return new MLesson_Battle3(_id, true);
+				case 15:
+					return new MLesson_GetEmpty(_id, false);
 				case 18:
 					return new MLesson_Mail(_id, true);
 				case 19:

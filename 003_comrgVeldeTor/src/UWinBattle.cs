@@ -21,6 +21,14 @@ namespace com.rg.VeldeTor
 		public List<RDDorm.Ts> mUpGirls = new List<RDDorm.Ts>();
 		public int mBread;
 		public int mLeader;
+		public bool mShuoldCheckFetteShow;
+		public RgContainer mFetteCont;
+		public RgContainer mTeamScreen;
+		public TeamGirl[] mTeamGirls = new TeamGirl[0];
+		public UWinWaitForExpend mExpendOn;
+		public RgContainer mItemCont;
+		public RgContainer mSelectCont;
+		public List<ItemForBattle> mSelectItems = new List<ItemForBattle>();
 
 		public override void Init(UMain _rt)
 		{
@@ -39,6 +47,7 @@ namespace com.rg.VeldeTor
 			RgSprite tClose = RgCreator.CreateSprite(mMainCont, Atlas.Base, "btn_close4", 530, 280, 2);
 			tClose.GetEventLis().onClick += CloseWin;
 			AddBtn(mMainCont, "魔女", -375, -190, 120, 190, OpenGirls);
+			AddBtn(mMainCont, "道具", 385, 160, 100, 100, OpenItems);
 			AddBtn(mMainCont, "+", 515, 5, 100, 100, () =>
 			{
 				UpBread(mBread + 1);
@@ -70,6 +79,7 @@ namespace com.rg.VeldeTor
 		public void OpenGirls()
 		{
 			mGirls = Dt.inst.dDorm.ts;
+			mItemCont = UtilG.Destory(mItemCont);
 			mGirlCont = UtilG.Destory(mGirlCont);
 			mGirlCont = RgCreator.CreateContainer(mMainCont, "mGirlCont");
 			for (int i = 0; i < mGirls.Count; i++)
@@ -99,9 +109,38 @@ namespace com.rg.VeldeTor
 				mUpGirls.Add(_girl);
 			}
 			UpdateTeam();
+			if (mShuoldCheckFetteShow)
+			{
+				mShuoldCheckFetteShow = false;
+				ShowFette();
+			}
 			if (_close)
 			{
 				mGirlCont = UtilG.Destory(mGirlCont);
+			}
+		}
+
+		/// <summary>
+		/// The bonds on the team: a girl whose fette ("girl,percent") names another team girl shows it.
+		/// </summary>
+		private void ShowFette()
+		{
+			mFetteCont = UtilG.Destory(mFetteCont);
+			mFetteCont = RgCreator.CreateContainer(mMainCont, "mFetteCont");
+			int tRow = 0;
+			foreach (RDDorm.Ts tGirl in mUpGirls)
+			{
+				string[] tFette = TableMgr.inst.GetMagicGirlDataByID(tGirl.i).fette.Split(',');
+				foreach (RDDorm.Ts tOther in mUpGirls)
+				{
+					if (tOther.i.ToString() == tFette[0])
+					{
+						string tName = MultiLanguage.inst.Format(TableMgr.inst.GetMagicGirlDataByID(tGirl.i).name);
+						string tOtherName = MultiLanguage.inst.Format(TableMgr.inst.GetMagicGirlDataByID(tOther.i).name);
+						RgCreator.CreateText(mFetteCont, "羁绊 " + MultiLanguage.inst.Format("1097", tName + "-" + tOtherName, tFette[1] + "%"), -220, -100 - tRow * 30, 4, 22);
+						tRow++;
+					}
+				}
 			}
 		}
 
@@ -112,6 +151,45 @@ namespace com.rg.VeldeTor
 			for (int i = 0; i < mUpGirls.Count; i++)
 			{
 				RgCreator.CreateText(mTeamCont, MultiLanguage.inst.Format(TableMgr.inst.GetMagicGirlDataByID(mUpGirls[i].i).name), -220 + i * 130, -190, 4, 26);
+			}
+		}
+
+		/// <summary>
+		/// The bag's items in a row at the top (道具); a tap takes one along.
+		/// </summary>
+		public void OpenItems()
+		{
+			mGirlCont = UtilG.Destory(mGirlCont);
+			mItemCont = UtilG.Destory(mItemCont);
+			mItemCont = RgCreator.CreateContainer(mMainCont, "mItemCont");
+			for (int i = 0; i < Dt.inst.dBag.ts.Count; i++)
+			{
+				RDBag.Ts tItem = Dt.inst.dBag.ts[i];
+				new ItemForBattle(i, this, true, tItem.i, tItem.n, true).AddIcon(mItemCont, -235 + i * 100, 175);
+			}
+		}
+
+		/// <summary>
+		/// Takes _n of an item along: its slot shows on the launcher and the item list closes.
+		/// </summary>
+		public void StartPutItemUp(ItemForBattle _item, int _n)
+		{
+			_item.mCount = _n;
+			mSelectItems.Add(_item);
+			mItemCont = UtilG.Destory(mItemCont);
+			UpdateSelectItems();
+		}
+
+		/// <summary>
+		/// The items taken along, in slots under 道具.
+		/// </summary>
+		public void UpdateSelectItems()
+		{
+			mSelectCont = UtilG.Destory(mSelectCont);
+			mSelectCont = RgCreator.CreateContainer(mMainCont, "mSelectCont");
+			for (int i = 0; i < mSelectItems.Count; i++)
+			{
+				mSelectItems[i].AddIcon(mSelectCont, 385 - i * 100, 60);
 			}
 		}
 
@@ -190,11 +268,44 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// The talk before the battle, from its reply: how many monsters stand there; 开始战斗 starts it.
+		/// The talk before the battle, from its reply: how many monsters stand there; 开始战斗 starts it. A lesson's
+		/// step held for the talk shows.
 		/// </summary>
 		public void ShowBattleTalk()
 		{
 			AddBtn(NewPanel("前方有" + Dt.inst.dBattle.ts.Count + "只魔物，准备战斗吧！"), "开始战斗", 430, -260, 250, 100, SureToStartBattle);
+			AddBtn(mPanelCont, "队伍", 430, -171, 150, 70, OpenTeam);
+			if (LessonMgr.inst.mCurLesson != null && LessonMgr.inst.mCurLesson.mCurStep != null && LessonMgr.inst.mCurLesson.mCurStep.mPause)
+			{
+				LessonMgr.inst.mCurLesson.SetPause(false);
+			}
+		}
+
+		/// <summary>
+		/// The team screen over the battle's talk: a row a team girl, the leader marked; a tap on a row makes her
+		/// the leader.
+		/// </summary>
+		public void OpenTeam()
+		{
+			mTeamScreen = UtilG.Destory(mTeamScreen);
+			mTeamScreen = RgCreator.CreateContainer(mPanelCont, "mTeamScreen");
+			mTeamGirls = new TeamGirl[mUpGirls.Count];
+			for (int i = 0; i < mUpGirls.Count; i++)
+			{
+				mTeamGirls[i] = new TeamGirl(mUpGirls[i], i);
+				mTeamGirls[i].AddRow(mTeamScreen, this);
+			}
+		}
+
+		/// <summary>
+		/// The expend panel scales out and goes.
+		/// </summary>
+		public void CloseExpend()
+		{
+			mExpendOn.RemoveExpand(() =>
+			{
+				mExpendOn = UtilG.Destory(mExpendOn);
+			});
 		}
 
 		/// <summary>
