@@ -14,6 +14,7 @@ namespace com.rg.VeldeTor
 		public bool mHasNext;
 		public List<Step> mSteps;
 		public Step mCurStep;
+		public Vector2 ToolV2;
 		private int mStepIndex;
 		private float mDelay;
 		private bool mShown;
@@ -52,6 +53,14 @@ namespace com.rg.VeldeTor
 		public void SetPause(bool _pause)
 		{
 			mCurStep.mPause = _pause;
+		}
+
+		/// <summary>
+		/// The next step's highlight goes on the tick of the placing tools that stand at ToolV2.
+		/// </summary>
+		public void GetPosition()
+		{
+			mSteps[mStepIndex + 1].mPos = new Vector2(ToolV2.x, ToolV2.y + 40);
 		}
 
 		private void NextStep()

@@ -13,7 +13,7 @@ namespace com.rg.VeldeTor
 		public static LessonMgr inst;
 		public Lesson mCurLesson;
 		private int mCurChain;
-		private static readonly int[] sWindowLessons = { 34, 36 };
+		private static readonly int[] sWindowLessons = { 5, 6, 9, 34, 36 };
 
 		/// <summary>
 		/// Starts lesson _lessonId when chain _chain of the guide stands at it and no lesson runs.
@@ -51,6 +51,32 @@ namespace com.rg.VeldeTor
 		{
 			switch (_id)
 			{
+				case 1:
+					return new MLesson_GetMain(_id, true);
+				case 2:
+					return new MLesson_BuildSS(_id, true);
+				case 3:
+					return new MLesson_GetSS(_id, true);
+				case 4:
+					return new MLesson_BuyJZ(_id, true);
+				case 5:
+					return new MLesson_BuildJXL(_id, true);
+				case 6:
+					return new MLesson_MakeBook(_id, true);
+				case 7:
+					return new MLesson_GetBook(_id, true);
+				case 8:
+					return new MLesson_BuildLab(_id, true);
+				case 9:
+					return new MLesson_MakeBread(_id, true);
+				case 10:
+					return new MLesson_GetBread(_id, true);
+				case 11:
+					return new MLesson_BuildXC(_id, false);
+				case 16:
+					return new MLesson_LvUpBag(_id, true);
+				case 17:
+					return new MLesson_LvUpFlyTan(_id, false);
 				case 33:
 					return new MLesson_Choose(_id, true);
 				case 34:

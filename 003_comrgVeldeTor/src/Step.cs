@@ -70,5 +70,31 @@ namespace com.rg.VeldeTor
 		{
 			mIsFree = true;
 		}
+
+		/// <summary>
+		/// The highlight sits on the building.
+		/// </summary>
+		public void IsClickBuild(Build _build)
+		{
+			mPos = (Vector2)_build.mBuildSprite.tf.position;
+			mWidth = _build.mBuildSprite.mUISprite.width;
+			mHeight = _build.mBuildSprite.mUISprite.height;
+			mAnyClick = false;
+		}
+
+		/// <summary>
+		/// The highlight sits on the building's collect icon; with no building the area stays as it was.
+		/// </summary>
+		public void IsGet(Build _build)
+		{
+			if (_build == null)
+			{
+				return;
+			}
+			mPos = (Vector2)_build.mCollectIcon.tf.position;
+			mWidth = _build.mCollectIcon.mUISprite.width;
+			mHeight = _build.mCollectIcon.mUISprite.height;
+			mAnyClick = false;
+		}
 	}
 }

@@ -32,6 +32,7 @@ namespace com.rg.VeldeTor
 		public UWinMail uWinMail;
 		public UWinBuildFunction uWinBuildFunction;
 		public UWinTeachUse uWinTeachUse;
+		public RgContainer uUnlockTip;
 
 		public void UpdateAccount()
 		{
@@ -313,6 +314,11 @@ namespace com.rg.VeldeTor
 		public void RemoveWinTeachUse()
 		{
 			uWinTeachUse = UtilG.Destory(uWinTeachUse);
+		}
+
+		public void RemoveUnlockTip()
+		{
+			uUnlockTip = UtilG.Destory(uUnlockTip);
 		}
 
 		/// <summary>

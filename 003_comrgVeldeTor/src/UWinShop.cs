@@ -50,6 +50,7 @@ namespace com.rg.VeldeTor
 					ClickBuy(10, 0);
 				};
 			}
+			LessonMgr.inst.LessonContinue(0, 5);
 		}
 
 		/// <summary>

@@ -32,6 +32,8 @@ namespace com.rg.VeldeTor
 				}
 				CloseWin();
 			};
+			LessonMgr.inst.LessonContinue(0, 6);
+			LessonMgr.inst.LessonContinue(0, 9);
 		}
 
 		public void CantOut()

@@ -166,6 +166,17 @@ namespace MakeTables
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15897", info = "金币不足" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1814", info = "看看别人在卖什么吧" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1815", info = "买下这件商品" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1803", info = "学会制作魔法书吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1806", info = "学会烤面包吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1823", info = "打开菜单，去商店买座建筑吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1824", info = "点一下，收取传送门的金币" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1826", info = "点一下道具屋" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1827", info = "选一件道具买下吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1837", info = "领取奖励，回家吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1838", info = "面包烤好了，收取吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1839", info = "点背包，做一个新背包" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1844", info = "再来升级飞行棋" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1884", info = "先关掉道具屋" });
 			// The NPC exchange's talk lines: business row i speaks text 2000 + i.
 			string[] tTalks = { "我想收购这件商品，开个价吧", "这个价太低了，我可不放心", "太贵了，便宜一点吧", "让我再想想……",
 				"好的，下次再见啦", "我没耐心了，再见！", "我有好东西要卖，出个价吧", "这个价太低了，再加点吧", "让我再想想……",
