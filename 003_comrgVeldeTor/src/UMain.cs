@@ -221,6 +221,7 @@ namespace com.rg.VeldeTor
 
 		public void UpdateWinMakeNew()
 		{
+			RemoveWinMakeNew();
 			uWinMakeNew = new UWinMakeNew();
 			uWinMakeNew.Init(this);
 		}
