@@ -165,19 +165,31 @@ public class LessonBoardTests : GameRun
 		Assert.Null(LessonMgr.inst.mCurLesson);
 		OpenTeaching();
 		Assert.False(UMain.mr.uWinTeachUse.mCanOut);
-		// MakeBook ended at once; GetBook closes the functions, then points at the library's (empty) collect icon.
+		Assert.Contains("label \"学会制作魔法书吧\"", Screen());
+		// MakeBook ended at once, its text left up; GetBook closes the functions with their teaching, then points
+		// at the library's (empty) collect icon.
 		Assert.Equal("7,0,0,0,0,0,0,0,0", Dt.inst.mguide);
 		Assert.IsType<MLesson_GetBook>(LessonMgr.inst.mCurLesson);
 		Assert.Contains("sprite Base/lesson_light (410,260) 100x100", Screen());
 		Player.Tap(410, 260);
 		Player.Wait(0.5f);
 		Assert.Null(UMain.mr.uWinBuildFunction);
+		Assert.Null(UMain.mr.uWinTeachUse);
+		Assert.DoesNotContain("学会制作魔法书吧", Screen());
 		Assert.Contains("sprite Base/lesson_light (30,250) 60x60", Screen());
 		Player.Tap(30, 250);
 		Player.Wait(1);
 		Assert.Equal(5000, (int)mServer.mState["dCub"]["s"]);
 		Assert.Equal("8,0,0,0,0,0,0,0,0", Dt.inst.mguide);
 		Assert.IsType<MLesson_BuildLab>(LessonMgr.inst.mCurLesson);
+		// BuildLab then runs on an open board: the lab bought, placed with its tick.
+		Player.Tap(395, -260);
+		Player.Wait(1);
+		Player.Tap(138, -265);
+		Player.Wait(0.5f);
+		Player.Tap(430, 200);
+		Player.Wait(1);
+		Assert.Equal(2500, (int)mServer.mState["dCub"]["s"]);
 	}
 
 	[Fact]
@@ -222,11 +234,13 @@ public class LessonBoardTests : GameRun
 		Assert.Null(LessonMgr.inst.mCurLesson);
 		OpenTeaching();
 		Assert.False(UMain.mr.uWinTeachUse.mCanOut);
+		Assert.Contains("label \"学会烤面包吧\"", Screen());
 		Assert.Equal("10,0,0,0,0,0,0,0,0", Dt.inst.mguide);
 		Assert.IsType<MLesson_GetBread>(LessonMgr.inst.mCurLesson);
 		Player.Tap(410, 260);
 		Player.Wait(0.5f);
 		Assert.Null(UMain.mr.uWinBuildFunction);
+		Assert.Null(UMain.mr.uWinTeachUse);
 		Assert.Contains("label \"面包烤好了，收取吧\"", Screen());
 		Player.Tap(30, 250);
 		Player.Wait(1);

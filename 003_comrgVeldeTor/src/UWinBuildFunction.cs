@@ -4,7 +4,8 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// A building's functions (the function table's rows whose functiongroup is its build id), opened by a
-	/// tap on it: each row's name and text; a tap on one opens its teaching window.
+	/// tap on it: each row's name and text; a tap on one opens its teaching window,
+	/// which closes with it.
 	/// </summary>
 	public class UWinBuildFunction : UWin
 	{
@@ -43,6 +44,10 @@ namespace com.rg.VeldeTor
 
 		public override void CloseWin(GameObject _go = null)
 		{
+			if (mRt.uWinTeachUse != null)
+			{
+				mRt.uWinTeachUse.CloseWin();
+			}
 			base.CloseWin(_go);
 			mRt.RemoveWinBuildFunction();
 		}
