@@ -77,6 +77,20 @@ public class LessonBoardTests : GameRun
 		Assert.Contains("label \"新建筑:道具屋\"", Screen());
 		Assert.Equal("3,0,0,0,0,0,0,0,0", Dt.inst.mguide);
 		Assert.IsType<MLesson_GetSS>(LessonMgr.inst.mCurLesson);
+		// The chain goes on: no portal stands, so GetSS takes a tap anywhere; BuyJZ closes the new-item popup with a
+		// tap anywhere, then points at the item shop just built.
+		Assert.Contains("sprite Base/lesson_light (0,0) 1000x1000", Screen());
+		Assert.Contains("label \"点一下，收取传送门的金币\"", Screen());
+		Player.Tap(0, 0);
+		Player.Wait(1);
+		Assert.IsType<MLesson_BuyJZ>(LessonMgr.inst.mCurLesson);
+		Player.Tap(0, 0);
+		Player.Wait(1);
+		Assert.DoesNotContain("新建筑", Screen());
+		Assert.Contains("sprite Base/lesson_light (-160,-160) 140x140", Screen());
+		Player.Tap(-160, -120);
+		Player.Wait(1);
+		Assert.NotNull(UMain.mr.uWinItemShop);
 	}
 
 	[Fact]
