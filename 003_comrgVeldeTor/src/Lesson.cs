@@ -6,7 +6,7 @@ namespace com.rg.VeldeTor
 	/// <summary>
 	/// A tutorial: its steps run one after another. A step shows after its delay (not while it is
 	/// paused, nor while it waits on a request), masks the screen and takes a tap on its highlight;
-	/// the last step tells LessonMgr.
+	/// the last step tells LessonMgr (a free one leaves its talk up).
 	/// </summary>
 	public abstract class Lesson
 	{
@@ -14,6 +14,7 @@ namespace com.rg.VeldeTor
 		public bool mHasNext;
 		public List<Step> mSteps;
 		public Step mCurStep;
+		public Vector2 ToolV2;
 		private int mStepIndex;
 		private float mDelay;
 		private bool mShown;
@@ -60,6 +61,14 @@ namespace com.rg.VeldeTor
 			mCurStep.mPause = _pause;
 		}
 
+		/// <summary>
+		/// The next step's highlight goes on the tick of the placing tools that stand at ToolV2.
+		/// </summary>
+		public void GetPosition()
+		{
+			mSteps[mStepIndex + 1].mPos = new Vector2(ToolV2.x, ToolV2.y + 40);
+		}
+
 		private void NextStep()
 		{
 			mStepIndex++;
@@ -68,7 +77,10 @@ namespace com.rg.VeldeTor
 			{
 				mCurStep = null;
 				mLessonCont = UtilG.Destory(mLessonCont);
-				TalkMgr.inst.CloseTalk();
+				if (!mSteps[mSteps.Count - 1].mIsFree)
+				{
+					TalkMgr.inst.CloseTalk();
+				}
 				LessonMgr.inst.EndLesson(this);
 				return;
 			}

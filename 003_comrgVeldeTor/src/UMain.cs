@@ -32,6 +32,7 @@ namespace com.rg.VeldeTor
 		public UWinMail uWinMail;
 		public UWinBuildFunction uWinBuildFunction;
 		public UWinTeachUse uWinTeachUse;
+		public RgContainer uUnlockTip;
 
 		public void UpdateAccount()
 		{
@@ -224,6 +225,7 @@ namespace com.rg.VeldeTor
 
 		public void UpdateWinMakeNew()
 		{
+			RemoveWinMakeNew();
 			uWinMakeNew = new UWinMakeNew();
 			uWinMakeNew.Init(this);
 		}
@@ -317,6 +319,11 @@ namespace com.rg.VeldeTor
 		public void RemoveWinTeachUse()
 		{
 			uWinTeachUse = UtilG.Destory(uWinTeachUse);
+		}
+
+		public void RemoveUnlockTip()
+		{
+			uUnlockTip = UtilG.Destory(uUnlockTip);
 		}
 
 		/// <summary>
