@@ -46,9 +46,8 @@ public class BattleLessonTests : GameRun
 		TapLight(-320, 123, 1);
 		// the map's "choose" opens the launcher anew: one launcher, one map name
 		Assert.Single(System.Text.RegularExpressions.Regex.Matches(Screen(), "label \"迷雾森林\""));
-		// the talk box lies over the highlight: a first tap takes the talk away
+		// the step's talk shows under the lesson's mask
 		Assert.Contains("label \"点击魔女，选择出战的魔女\" (0,-200)", Screen());
-		Player.Tap(-375, -190);
 		TapLight(-375, -190, 0.5f);
 		TapLight(-270, 193, 0.5f);
 		Assert.Contains("label \"艾米\" (-220,-190)", Screen());
@@ -88,7 +87,6 @@ public class BattleLessonTests : GameRun
 		// Battle2 goes on in the maze: the monster at (16,12), three cells right of the beaten one.
 		Assert.IsType<MLesson_Battle2>(LessonMgr.inst.mCurLesson);
 		TapLight(400, 0, 1);
-		Player.Tap(-13, -200);
 		TapLight(-13, -200, 1);
 		TapLight(430, -260, 1);
 		Assert.Equal("0,14,0,0,0,0,0,0,0", Dt.inst.mguide);
@@ -112,7 +110,6 @@ public class BattleLessonTests : GameRun
 		Assert.Contains("sprite Maze/maze_player (320,0)", Screen());
 		Assert.Contains("sprite Maze/event_monster (400,0)", Screen());
 		TapLight(400, 0, 1);
-		Player.Tap(-13, -200);
 		TapLight(-13, -200, 1);
 		Assert.Contains("label \"前方有1只魔物，准备战斗吧！\"", Screen());
 		TapLight(430, -260, 1);
@@ -133,7 +130,6 @@ public class BattleLessonTests : GameRun
 		TapLight(350, 25, 1);
 		TapLight(-320, 123, 1);
 		Assert.Contains("label \"再选一位魔女出战吧\"", Screen());
-		Player.Tap(-375, -190);
 		TapLight(-375, -190, 0.5f);
 		TapLight(-271, 192, 0.5f);
 		TapLight(-271, 192, 0.5f);
@@ -197,7 +193,6 @@ public class BattleLessonTests : GameRun
 		TapLight(160, 0, 1);
 		Assert.Contains("label \"获得 面包x2\"", Screen());
 		Assert.Equal(5, Count(mServer.mState, 1001));
-		Player.Tap(0, -230);
 		TapLight(0, -230, 0.5f);
 		Assert.DoesNotContain("获得 面包x2\"", Screen());
 		TapLight(365, 260, 1);

@@ -47,7 +47,7 @@ namespace com.rg.VeldeTor
 				return;
 			}
 			mTalkCont = RgCreator.CreateContainer(UMain.mr, "mTalkCont");
-			mTalkCont.SetPanel().depth = 101;
+			mTalkCont.SetPanel().depth = 99;
 			RgSprite tTalkBg = RgCreator.CreateSprite(mTalkCont, Atlas.Base4, "talk_bg", 0, -200, 1);
 			tTalkBg.SetWH(800, 100);
 			RgCreator.CreateText(mTalkCont, mGroups[0].GetText(), 0, -200, 2, 26);
