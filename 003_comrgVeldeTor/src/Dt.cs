@@ -29,6 +29,7 @@ namespace com.rg.VeldeTor{
 		public RDGacha dGacha = new RDGacha();
 		public RDCall dCall = new RDCall();
 		public RDCallresult dCallresult = new RDCallresult();
+		public RDMoney dMoney = new RDMoney();
 		public RDStall dStall = new RDStall();
 		public RDFriStall dFriStall = new RDFriStall();
 		public RDNpcTrade dNpcbuy;

@@ -13,7 +13,7 @@ namespace com.rg.VeldeTor
 		public static LessonMgr inst;
 		public Lesson mCurLesson;
 		private int mCurChain;
-		private static readonly int[] sWindowLessons = { 5, 6, 9, 18, 23, 34, 36 };
+		private static readonly int[] sWindowLessons = { 5, 6, 9, 18, 23, 25, 34, 36 };
 
 		/// <summary>
 		/// Starts lesson _lessonId when chain _chain of the guide stands at it and no lesson runs.
@@ -99,6 +99,8 @@ namespace com.rg.VeldeTor
 					return new MLesson_Gift(_id, true);
 				case 24:
 					return new MLesson_Head(_id, false);
+				case 25:
+					return new MLesson_Dial(_id, false);
 				case 33:
 					return new MLesson_Choose(_id, true);
 				case 34:

@@ -1596,6 +1596,36 @@ namespace com.rg.VeldeTor
         }
         private obdelin.CONFIG_ADDMONEY_ARRAY m_AddMoneyArray;
         /// <summary>
+        /// 得到CONFIG_MONEY
+        /// </summary>
+        public obdelin.CONFIG_MONEY_ARRAY MoneyArray
+        {
+
+            get
+            {
+                if (m_MoneyArray != null)
+                {
+                    return m_MoneyArray;
+                }
+                RgAsset.Ref tempAssetRef = RgAsset.instance.GetRef("externalProto/config_money.data", typeof(TextAsset));
+                tempAssetRef.RegisterListener(RgAsset.ListenerType.End, () =>
+                {
+                    TextAsset asset = (TextAsset)tempAssetRef.GetAsset();
+
+                    DataTable<obdelin.CONFIG_MONEY_ARRAY> dataTable = new DataTable<obdelin.CONFIG_MONEY_ARRAY>();
+
+                    m_MoneyArray = dataTable.Load(asset.bytes);
+
+
+                });
+
+                tempAssetRef.BeginLoad();
+                return m_MoneyArray;
+
+            }
+        }
+        private obdelin.CONFIG_MONEY_ARRAY m_MoneyArray;
+        /// <summary>
         /// 得到CONFIG_RECHARGE
         /// </summary>
         public obdelin.CONFIG_RECHARGE_ARRAY RechargeArray

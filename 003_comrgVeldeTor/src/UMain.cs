@@ -32,6 +32,7 @@ namespace com.rg.VeldeTor
 		public UWinMail uWinMail;
 		public UWinBuildFunction uWinBuildFunction;
 		public UWinTeachUse uWinTeachUse;
+		public UWinRoundPan uWinRoundPan;
 		public RgContainer uUnlockTip;
 
 		public void UpdateAccount()
@@ -321,6 +322,17 @@ namespace com.rg.VeldeTor
 			uWinTeachUse = UtilG.Destory(uWinTeachUse);
 		}
 
+		public void UpdateWinRoundPan()
+		{
+			uWinRoundPan = new UWinRoundPan();
+			uWinRoundPan.Init(this);
+		}
+
+		public void RemoveWinRoundPan()
+		{
+			uWinRoundPan = UtilG.Destory(uWinRoundPan);
+		}
+
 		public void RemoveUnlockTip()
 		{
 			uUnlockTip = UtilG.Destory(uUnlockTip);
@@ -361,7 +373,7 @@ namespace com.rg.VeldeTor
 		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage, an NPC's
 		/// exchange; a draw's result to the recruitment window; an outfit's change, upgrade or material to
 		/// the wardrobe; a bought lot to the item shop, an upgrade to the make window, a friend's box or help
-		/// to the friend's home, an accepted invitation to the friend window, a taken attachment to the mail.
+		/// to the friend's home, an accepted invitation to the friend window, a taken attachment to the mail, a spin to the round pan.
 		/// </summary>
 		private void OnAction(int _tag)
 		{
@@ -407,6 +419,10 @@ namespace com.rg.VeldeTor
 			else if (uWinFriend != null)
 			{
 				uWinFriend.InviteRefresh();
+			}
+			else if (uWinRoundPan != null)
+			{
+				uWinRoundPan.PlayRefresh();
 			}
 			else if (_tag == 1)
 			{
@@ -480,7 +496,7 @@ namespace com.rg.VeldeTor
 		/// goes to the title's version check, and home closes the title and the update window and
 		/// shows the header; the other replies open their window or go back to the one that sent
 		/// them. A refused login brings the tap prompt back; any other failure only shows
-		/// its tip (and lets an NPC's exchange take presses and the wardrobe ask for an upgrade again).
+		/// its tip (and lets an NPC's exchange take presses, the wardrobe ask for an upgrade and the round pan spin again).
 		/// </summary>
 		public void OnHttp(string _name, int _tag, string _err)
 		{
@@ -502,6 +518,10 @@ namespace com.rg.VeldeTor
 				if (uWinDormitory != null && uWinDormitory.mDormClothes != null)
 				{
 					uWinDormitory.mDormClothes.mIsAdvance = false;
+				}
+				if (uWinRoundPan != null)
+				{
+					uWinRoundPan.isRunning = false;
 				}
 			}
 			else if (_name == "network")
@@ -604,6 +624,10 @@ namespace com.rg.VeldeTor
 			else if (_name == "mail")
 			{
 				UpdateWinMail();
+			}
+			else if (_name == "cmoney")
+			{
+				UpdateWinRoundPan();
 			}
 			else if (_name == "fhome")
 			{

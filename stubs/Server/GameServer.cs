@@ -24,7 +24,9 @@
 //   (invites); fhome &fid=: dFhome (fhomes' home: fname, b the box, e the place with an event, ts its buildings);
 //   action i2 &fid=: the invitation accepted (dFriendInvite, dFriendList); i14 &fid=: the home's box, 200 silver;
 //   i13 &fid=&a=place: help at the event, 10 exp (dFhome, dCub). mail: dMail; action e1 &a=mail: its attachment
-//   (s silver, g gems, e exp, item "id,count") taken once (dMail, dBag).
+//   (s silver, g gems, e exp, item "id,count") taken once (dMail, dBag). cmoney (the 招财猫 pan): dMoney (t spins
+//   played), dCub; action c7: a spin of money row times t + 1 (else the last row): its cost gems spent, a crit of the
+//   row at random, cardinal times it in silver (dMoney c the crit's index, s the silver).
 //   dorm: dDorm (girls i, outfit worn z, affection b, level l), dBag; dormbuild (the girl shop): as gacha; dclothes: dDormClothes, the owned outfits (i, level
 //   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear it, tag 1),
 //   f4 (&a=girl &c=item: one of the item from the bag, her affection up by its gift), f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
@@ -37,7 +39,7 @@
 // fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
 // (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
 // minp/maxp for a need}], mazes {map: events}, guidemazes {battle chain lesson: events}, battles {id: monsters [{i, h hp, a atk}]}, mazerewards
-// {event or battle id: "item,count"}, Dt members.
+// {event or battle id: "item,count"}, money [{times, cost, cardinal, crit}] (as config_money), Dt members.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -267,6 +269,10 @@ public class GameServer{
 				break;
 			case "mail":
 				r["dMail"] = mState["dMail"];
+				break;
+			case "cmoney":
+				r["dMoney"] = mState["dMoney"];
+				r["dCub"] = mState["dCub"];
 				break;
 			case "friendlist":
 				r["dFriendList"] = Friends();
@@ -543,6 +549,26 @@ public class GameServer{
 				Give(int.Parse(q["a"]), int.Parse(q["c"]));
 				r["dDormClothes"] = Clothes();
 				r["dBag"] = bag;
+				break;
+			case "c7":
+				JsonData played = mState["dMoney"], row = null;
+				foreach (JsonData m in mState["money"]){
+					if ((int)m["times"] == (int)played["t"] + 1){
+						row = m;
+					}
+				}
+				row = row ?? mState["money"][mState["money"].Count - 1];
+				if (gems < (int)row["cost"]){
+					return "水晶不足";
+				}
+				string[] crits = ((string)row["crit"]).Split(',');
+				int crit = mRandom.Next(crits.Length);
+				cub["g"] = gems - (int)row["cost"];
+				cub["s"] = (int)cub["s"] + (int)row["cardinal"] * int.Parse(crits[crit]);
+				played["t"] = (int)played["t"] + 1;
+				played["c"] = crit;
+				played["s"] = (int)row["cardinal"] * int.Parse(crits[crit]);
+				r["dMoney"] = played;
 				break;
 			case "c22":
 				JsonData lot = mState["ishop"][int.Parse(q["a"]) - 1];

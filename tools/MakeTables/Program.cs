@@ -205,6 +205,8 @@ namespace MakeTables
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1839", info = "点背包，做一个新背包" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1844", info = "再来升级飞行棋" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1884", info = "先关掉道具屋" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1817", info = "点开始，转一次招财猫吧" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1818", info = "转盘停在几倍，就得到几倍的金币" });
 			// The NPC exchange's talk lines: business row i speaks text 2000 + i.
 			string[] tTalks = { "我想收购这件商品，开个价吧", "这个价太低了，我可不放心", "太贵了，便宜一点吧", "让我再想想……",
 				"好的，下次再见啦", "我没耐心了，再见！", "我有好东西要卖，出个价吧", "这个价太低了，再加点吧", "让我再想想……",
@@ -262,6 +264,13 @@ namespace MakeTables
 			tMails.items.Add(new CONFIG_MAIL { id = 1, title = "欢迎来到魔法学院", from = "学院长", desc = "这是给新同学的见面礼" });
 			tMails.items.Add(new CONFIG_MAIL { id = 2, title = "冒险的心得", from = "图书馆", desc = "多读书，多冒险" });
 			Write(tDir, "mail", tMails);
+
+			// The 招财猫 round pan: the spin of times costs cost gems and gives cardinal silver times the crit it lands on.
+			CONFIG_MONEY_ARRAY tMoneys = new CONFIG_MONEY_ARRAY();
+			tMoneys.items.Add(new CONFIG_MONEY { id = 1, times = "1", cost = "20", cardinal = "1000", crit = "1,2,3,5" });
+			tMoneys.items.Add(new CONFIG_MONEY { id = 2, times = "2", cost = "40", cardinal = "1500", crit = "1,2,3,5" });
+			tMoneys.items.Add(new CONFIG_MONEY { id = 3, times = "3", cost = "80", cardinal = "2000", crit = "1,2,5,10" });
+			Write(tDir, "money", tMoneys);
 
 			CONFIG_ACTER_ARRAY tActers = new CONFIG_ACTER_ARRAY();
 			tActers.items.Add(new CONFIG_ACTER { ID = 10005, name = "艾米", route = "npc_10005", position = "60,0", feeldesc = "1,2,3,4,5", close = 6, vhappy = "v10005_happy" });
