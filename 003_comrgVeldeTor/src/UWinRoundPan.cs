@@ -12,10 +12,10 @@ namespace com.rg.VeldeTor
 	{
 		public UMain mRt;
 		public bool isRunning;
-		public RgContainer mPanCont;
-		public RgContainer mRowCont;
-		public RgContainer mPan;
-		public RgLabel mResultTxt;
+		private RgContainer mPanCont;
+		private RgContainer mRowCont;
+		private RgContainer mPan;
+		private RgLabel mResultTxt;
 		private string[] mCrits;
 
 		public override void Init(UMain _rt)
@@ -49,7 +49,7 @@ namespace com.rg.VeldeTor
 		/// <summary>
 		/// The row of the next spin: times t + 1, or the last row once the spins are past the table.
 		/// </summary>
-		public obdelin.CONFIG_MONEY GetNextMoney()
+		private obdelin.CONFIG_MONEY GetNextMoney()
 		{
 			foreach (obdelin.CONFIG_MONEY tMoney in TableMgr.inst.MoneyArray.items)
 			{
@@ -64,7 +64,7 @@ namespace com.rg.VeldeTor
 		/// <summary>
 		/// The rows, the next one marked.
 		/// </summary>
-		public void RowRefresh()
+		private void RowRefresh()
 		{
 			obdelin.CONFIG_MONEY tNext = GetNextMoney();
 			mRowCont = UtilG.Destory(mRowCont);
@@ -81,7 +81,7 @@ namespace com.rg.VeldeTor
 		/// <summary>
 		/// The pan anew, unturned, with the next row's crits around it clockwise from the pointer.
 		/// </summary>
-		public void PanRefresh()
+		private void PanRefresh()
 		{
 			mCrits = GetNextMoney().crit.Split(',');
 			mPan = UtilG.Destory(mPan);
