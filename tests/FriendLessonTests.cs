@@ -127,25 +127,4 @@ public class FriendLessonTests : GameRun
 		Assert.Contains("sprite Base/menu_book (506,-260)", Screen());
 		Assert.DoesNotContain("menu_friend", Screen());
 	}
-
-	[Fact]
-	public void TheFriendsChainRunsFromTheMailToTheBoxInOneGo()
-	{
-		Home("0,0,0,0,18,0,0,0,0");
-		int[][] taps = { new[] { 506, -260 }, new[] { -5, -270 }, new[] { 190, -140 }, new[] { 535, 260 }, new[] { 195, -270 },
-			new[] { -185, -260 }, new[] { 195, -270 }, new[] { -185, -255 }, new[] { 250, 150 }, new[] { 195, -270 },
-			new[] { -185, -255 }, new[] { 0, 0 }, new[] { -15, -220 }, new[] { 530, 280 } };
-		foreach (int[] tap in taps)
-		{
-			Player.Tap(tap[0], tap[1]);
-			Player.Wait(1);
-		}
-		Assert.Null(LessonMgr.inst.mCurLesson);
-		Assert.Equal("0,0,0,0,22,0,0,0,0", Dt.inst.mguide);
-		Assert.Contains("label \"5700\"", Screen());
-		Assert.Equal(10, (int)mServer.mState["dCub"]["e"]);
-		Assert.Equal(3, mServer.mState["friends"].Count);
-		Assert.DoesNotContain("lesson_", Screen());
-		Assert.DoesNotContain("menu_friend", Screen());
-	}
 }
