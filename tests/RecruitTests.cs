@@ -136,7 +136,16 @@ public class RecruitTests : GameRun
 		AudioSource music = VeldeTor.instance.GetComponent<AudioSource>();
 		Player.Wait(3.5f);
 		Assert.Equal("bgm_map_ground_01", music.clip.name);
+		// Each track plays its length, then the next fades in over 3 s; the fourth goes back to the first.
 		Player.Wait(34 + 3);
 		Assert.Equal("bgm_novel_middletempo", music.clip.name);
+		Player.Wait(86);
+		Assert.Equal("bgm_novel_middletempo", music.clip.name);
+		Player.Wait(1 + 3);
+		Assert.Equal("bgm_map_ground_02", music.clip.name);
+		Player.Wait(42 + 3);
+		Assert.Equal("bgm_novel_hightempo", music.clip.name);
+		Player.Wait(41 + 3);
+		Assert.Equal("bgm_map_ground_01", music.clip.name);
 	}
 }
