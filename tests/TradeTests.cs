@@ -57,6 +57,9 @@ public class TradeTests : GameRun
 	{
 		Home();
 		OpenStorage();
+		// The menu's book lies under the window.
+		Player.Tap(506, -260);
+		Assert.DoesNotContain("menu_bag", Screen());
 		Assert.Contains("sprite Item/scroll_low", Screen());
 		Assert.Contains("sprite Item/scroll_high", Screen());
 		Assert.DoesNotContain("Item/wood", Screen());

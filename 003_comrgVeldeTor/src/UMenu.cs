@@ -4,7 +4,8 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// The home menu: the book button opens a row of buttons, each sending the request that opens
-	/// its window. While a bought building is unplaced the player can't close it.
+	/// its window. While a bought building is unplaced the player can't close it. The book sits under the
+	/// windows; the open menu over the board.
 	/// </summary>
 	public class UMenu : RgContainer
 	{
@@ -14,6 +15,7 @@ namespace com.rg.VeldeTor
 
 		public void AddStatic()
 		{
+			SetPanel().depth = -1;
 			mBookBtn = RgCreator.CreateSprite(this, Atlas.Base, "menu_book", 506, -260, 5);
 			mBookBtn.SetWH(100, 100);
 			mBookBtn.GetEventLis().onClick += OpenMenu;
