@@ -17,12 +17,7 @@ namespace com.rg.VeldeTor
 		{
 			base.Init(_rt);
 			mRt = _rt;
-			mFunctionCont = RgCreator.CreateContainer(this, "mFunctionCont");
-			mFunctionCont.SetPanel().depth = 26;
-			UtilUI.CreateCoverLayer(mFunctionCont, 0x000000FF, 0.5f, -1);
-			RgCreator.CreateText(mFunctionCont, mBuild.mData.name, 0, 250, 2, 34);
-			RgSprite tClose = RgCreator.CreateSprite(mFunctionCont, Atlas.Base, "btn_close4", 410, 260, 10);
-			tClose.GetEventLis().onClick += CloseWin;
+			mFunctionCont = UtilUI.CreateWinCont(this, "mFunctionCont", mBuild.mData.name, 410, 260);
 			int i = 0;
 			foreach (obdelin.CONFIG_BUILD_FUNCTION tFunction in TableMgr.inst.BuildFunctionArray.items)
 			{

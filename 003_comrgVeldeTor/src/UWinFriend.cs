@@ -21,12 +21,7 @@ namespace com.rg.VeldeTor
 		{
 			base.Init(_rt);
 			mRt = _rt;
-			mFriendCont = RgCreator.CreateContainer(this, "mFriendCont");
-			mFriendCont.SetPanel().depth = 26;
-			UtilUI.CreateCoverLayer(mFriendCont, 0x000000FF, 0.5f, -1);
-			RgCreator.CreateText(mFriendCont, "好友", 0, 250, 2, 34);
-			RgSprite tClose = RgCreator.CreateSprite(mFriendCont, Atlas.Base, "btn_close4", 530, 280, 10);
-			tClose.GetEventLis().onClick += CloseWin;
+			mFriendCont = UtilUI.CreateWinCont(this, "mFriendCont", "好友", 530, 280);
 			AddTabBtn("好友", -10, "friendlist", 0);
 			AddTabBtn("拜访", 190, "friendlist", 1);
 			AddTabBtn("邀请", 390, "friendinvite", 2);

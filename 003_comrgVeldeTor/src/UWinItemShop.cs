@@ -19,12 +19,7 @@ namespace com.rg.VeldeTor
 		{
 			base.Init(_rt);
 			mRt = _rt;
-			mShopCont = RgCreator.CreateContainer(this, "mShopCont");
-			mShopCont.SetPanel().depth = 26;
-			UtilUI.CreateCoverLayer(mShopCont, 0x000000FF, 0.5f, -1);
-			RgCreator.CreateText(mShopCont, "道具屋", 0, 250, 2, 34);
-			RgSprite tClose = RgCreator.CreateSprite(mShopCont, Atlas.Base, "btn_close4", 530, 280, 10);
-			tClose.GetEventLis().onClick += CloseWin;
+			mShopCont = UtilUI.CreateWinCont(this, "mShopCont", "道具屋", 530, 280);
 			for (int i = 0; i < Dt.inst.dIshop.ts.Count; i++)
 			{
 				ItemMsg tMsg = new ItemMsg(i, Dt.inst.dIshop.ts[i]);

@@ -19,12 +19,7 @@ namespace com.rg.VeldeTor
 		{
 			base.Init(_rt);
 			mRt = _rt;
-			mMailCont = RgCreator.CreateContainer(this, "mMailCont");
-			mMailCont.SetPanel().depth = 26;
-			UtilUI.CreateCoverLayer(mMailCont, 0x000000FF, 0.5f, -1);
-			RgCreator.CreateText(mMailCont, "邮件", 0, 250, 2, 34);
-			RgSprite tClose = RgCreator.CreateSprite(mMailCont, Atlas.Base, "btn_close4", 535, 260, 10);
-			tClose.GetEventLis().onClick += CloseWin;
+			mMailCont = UtilUI.CreateWinCont(this, "mMailCont", "邮件", 535, 260);
 			if (Dt.inst.dMail.ts.Count > 0)
 			{
 				mCurMail = Dt.inst.dMail.ts[0];

@@ -28,12 +28,7 @@ namespace com.rg.VeldeTor
 				}
 			}
 			mCurMake = mMakes[0];
-			mMakeCont = RgCreator.CreateContainer(this, "mMakeCont");
-			mMakeCont.SetPanel().depth = 26;
-			UtilUI.CreateCoverLayer(mMakeCont, 0x000000FF, 0.5f, -1);
-			RgCreator.CreateText(mMakeCont, "制作", 0, 250, 2, 34);
-			RgSprite tClose = RgCreator.CreateSprite(mMakeCont, Atlas.Base, "btn_close4", 530, 280, 10);
-			tClose.GetEventLis().onClick += CloseWin;
+			mMakeCont = UtilUI.CreateWinCont(this, "mMakeCont", "制作", 530, 280);
 			RgSprite tUp = RgCreator.CreateSprite(mMakeCont, Atlas.Base, "btn_05", 0, -225, 3);
 			tUp.SetWH(210, 90);
 			RgCreator.CreateText(tUp.tf, "升级", 0, 0, 4, 30);

@@ -22,12 +22,7 @@ namespace com.rg.VeldeTor
 		{
 			base.Init(_rt);
 			mRt = _rt;
-			mPanCont = RgCreator.CreateContainer(this, "mPanCont");
-			mPanCont.SetPanel().depth = 26;
-			UtilUI.CreateCoverLayer(mPanCont, 0x000000FF, 0.5f, -1);
-			RgCreator.CreateText(mPanCont, "招财猫", 0, 250, 2, 34);
-			RgSprite tClose = RgCreator.CreateSprite(mPanCont, Atlas.Base, "btn_close4", 535, 260, 10);
-			tClose.GetEventLis().onClick += CloseWin;
+			mPanCont = UtilUI.CreateWinCont(this, "mPanCont", "招财猫", 535, 260);
 			RgCreator.CreateSprite(mPanCont, Atlas.Base, "roundpan_point", -200, 190, 5);
 			mResultTxt = RgCreator.CreateText(mPanCont, string.Empty, 305, -150, 3, 28);
 			RgSprite tStart = RgCreator.CreateSprite(mPanCont, Atlas.Base, "btn_05", 305, -250, 3);

@@ -36,6 +36,20 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
+		/// A window's content under _win: a panel at depth 26 with a cover, the title at the top and a
+		/// close button at _closeX, _closeY that closes _win.
+		/// </summary>
+		public static RgContainer CreateWinCont(UWin _win, string _name, string _title, float _closeX, float _closeY)
+		{
+			RgContainer tCont = RgCreator.CreateContainer(_win, _name);
+			tCont.SetPanel().depth = 26;
+			CreateCoverLayer(tCont, 0x000000FF, 0.5f, -1);
+			RgCreator.CreateText(tCont, _title, 0, 250, 2, 34);
+			RgCreator.CreateSprite(tCont, Atlas.Base, "btn_close4", _closeX, _closeY, 10).GetEventLis().onClick += _win.CloseWin;
+			return tCont;
+		}
+
+		/// <summary>
 		/// A clipping panel at _pos showing _clipRegion (centre x, y, width, height); what is made in
 		/// the returned container is clipped, and its parent is the panel's container.
 		/// </summary>
