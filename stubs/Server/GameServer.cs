@@ -364,14 +364,7 @@ public class GameServer{
 				string reward = (string)rewards[q["n"] == "event" ? e[2] : e[3]];
 				Give(int.Parse(reward.Split(',')[0]), int.Parse(reward.Split(',')[1]));
 				maze["r"] = reward;
-				JsonData left = new JsonData();
-				left.SetJsonType(JsonType.Array);
-				for (int i = 0; i < ev.Count; i++){
-					if (i != at){
-						left.Add((string)ev[i]);
-					}
-				}
-				maze["ev"] = left;
+				maze["ev"] = Without(ev, ev[at]);
 				r["dBag"] = mState["dBag"];
 			}
 		}
@@ -599,13 +592,7 @@ public class GameServer{
 				if (invite == null){
 					return "邀请已失效";
 				}
-				JsonData invites = new JsonData();
-				invites.SetJsonType(JsonType.Array);
-				foreach (JsonData v in mState["invites"]){
-					if (v != invite){
-						invites.Add(v);
-					}
-				}
+				JsonData invites = Without(mState["invites"], invite);
 				mState["invites"] = invites;
 				mState["friends"].Add(invite);
 				r["dFriendInvite"] = new JsonData();
@@ -802,14 +789,7 @@ public class GameServer{
 				break;
 		}
 		if (gone){
-			JsonData rest = new JsonData();
-			rest.SetJsonType(JsonType.Array);
-			foreach (JsonData v in mState["npcs"]){
-				if (v != visit){
-					rest.Add(v);
-				}
-			}
-			mState["npcs"] = rest;
+			mState["npcs"] = Without(mState["npcs"], visit);
 		}
 		r[key] = gone ? null : Deal(key, d);
 		r["dCub"] = cub;
@@ -909,16 +889,23 @@ public class GameServer{
 		}
 		stack["n"] = (int)stack["n"] - count;
 		if ((int)stack["n"] == 0){
-			JsonData rest = new JsonData();
-			rest.SetJsonType(JsonType.Array);
-			for (int i = 0; i < ts.Count; i++){
-				if (ts[i] != stack){
-					rest.Add(ts[i]);
-				}
-			}
-			mState["dBag"]["ts"] = rest;
+			mState["dBag"]["ts"] = Without(ts, stack);
 		}
 		return true;
+	}
+
+	/// <summary>
+	/// A new array of list's elements but item.
+	/// </summary>
+	private static JsonData Without(JsonData list, JsonData item){
+		JsonData rest = new JsonData();
+		rest.SetJsonType(JsonType.Array);
+		foreach (JsonData v in list){
+			if (v != item){
+				rest.Add(v);
+			}
+		}
+		return rest;
 	}
 
 	private void Give(int id, int count){
