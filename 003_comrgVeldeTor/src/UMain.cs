@@ -371,13 +371,17 @@ namespace com.rg.VeldeTor
 		/// <summary>
 		/// An "action" reply goes to the open window that sent it: the goods list back to the stall,
 		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage, an NPC's
-		/// exchange; a draw's result to the recruitment window; an outfit's change, upgrade or material to
+		/// exchange; a draw's result to the recruitment window (also the girl shop's, over the dormitory); an outfit's change, upgrade or material to
 		/// the wardrobe; a bought lot to the item shop, an upgrade to the make window, a friend's box or help
 		/// to the friend's home, an accepted invitation to the friend window, a taken attachment to the mail, a spin to the round pan.
 		/// </summary>
 		private void OnAction(int _tag)
 		{
-			if (uWinDormitory != null)
+			if (uWinChooseCard != null)
+			{
+				uWinChooseCard.ChooseCard();
+			}
+			else if (uWinDormitory != null)
 			{
 				if (_tag == 3)
 				{
@@ -395,10 +399,6 @@ namespace com.rg.VeldeTor
 				{
 					uWinDormitory.mDormClothes.UpdateAdvancInfo();
 				}
-			}
-			else if (uWinChooseCard != null)
-			{
-				uWinChooseCard.ChooseCard();
 			}
 			else if (uWinItemShop != null)
 			{

@@ -144,6 +144,8 @@ namespace com.rg.VeldeTor
 		public void AddStatic()
 		{
 			mCardMain = RgCreator.CreateContainer(this, "mCardMain");
+			// Above a window it opens over (the dormitory's girl shop).
+			mCardMain.SetPanel().depth = 1;
 			// Cover layer under the whole screen, so taps do not reach widgets behind it.
 			UtilUI.CreateCoverLayer(mCardMain, 255, 0.5f, -1);
 			Debug.Log("抽卡！！！！");
