@@ -98,6 +98,7 @@ public class NpcExchangeTests : GameRun
 		Assert.Contains("label \"已完成\"", Screen());
 		Player.Wait(1);
 		Assert.Contains("label \"5300\"", Screen());
+		Assert.Contains("label \"20\" (-388,290)", Screen());
 		Assert.Null(UMain.mr.uWinProductExchange);
 		Assert.Equal(1, Stack(5001));
 		Assert.Equal(5, Stack(6001));

@@ -646,6 +646,7 @@ namespace com.rg.VeldeTor
 			{
 				uHomeInfo.UpdateGold();
 				uHomeInfo.UpdateGem();
+				uHomeInfo.UpdateExp();
 				if (_name == "items")
 				{
 					uWinBagNew.SellRefresh();

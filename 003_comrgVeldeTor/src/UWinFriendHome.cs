@@ -69,12 +69,10 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// After the box (i14) or the help (i13): what is gone from the home goes, and the header's
-		/// experience follows.
+		/// After the box (i14) or the help (i13): what is gone from the home goes.
 		/// </summary>
 		public void HomeRefresh()
 		{
-			mRt.uHomeInfo.UpdateExp();
 			if (Dt.inst.dFhome.b == 0)
 			{
 				mBox = UtilG.Destory(mBox);

@@ -91,12 +91,11 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// A taken attachment: the mail anew and the header's experience.
+		/// A taken attachment: the mail anew.
 		/// </summary>
 		public void GetMailRefresh()
 		{
 			mCurMail = Dt.inst.dMail.ts.Find((RDMail.Ts _mail) => _mail.i == mCurMail.i);
-			mRt.uHomeInfo.UpdateExp();
 			MailRefresh();
 		}
 
