@@ -62,6 +62,13 @@ public class RecruitTests : GameRun
 		Assert.Equal(10, Dt.inst.dCallresult.ts.Count);
 		Assert.Equal(300, (int)mServer.mState["dCub"]["g"]);
 		Assert.Contains("sprite Base/white_bg (0,0) 1136x600", Screen());
+		// Taps fly the cards to their slots; after the tenth, the confirm button (text 724).
+		for (int i = 0; i < 20; i++)
+		{
+			Player.Tap(0, 0);
+			Player.Wait(2);
+		}
+		Assert.Contains("label \"确定\" (0,-220)", Screen());
 	}
 
 	[Fact]

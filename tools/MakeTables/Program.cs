@@ -171,6 +171,7 @@ namespace MakeTables
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1097", info = "{0}：{1}" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15896", info = "水晶不足" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "15897", info = "金币不足" });
+			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "724", info = "确定" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1814", info = "看看别人在卖什么吧" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1815", info = "买下这件商品" });
 			tTexts.items.Add(new CONFIG_TEXTUNIT { id = "1808", info = "好友的家园里有宝箱，打开看看吧" });
