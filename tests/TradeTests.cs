@@ -169,12 +169,12 @@ public class TradeTests : GameRun
 		Assert.Contains("label \"298\"", Screen());
 		Assert.DoesNotContain("6000", Screen());
 		Assert.Equal(2, (int)Stack(mServer.mState["dBag"], 5002)["n"]);
-		// The grid has sprung back to its left edge (x + 157) since the first tap on it.
-		Player.Tap(-167, -140);
+		// The grid that fits its clip stays where it was at the first tap.
+		Player.Tap(-324, -140);
 		Player.Wait(2);
 		Assert.Contains("label \"5030\"", Screen());
 		Assert.DoesNotContain("label \"30\"", Screen());
-		Player.Tap(-5, -185);
+		Player.Tap(-162, -185);
 		Player.Wait(1);
 		Assert.Contains("label \"293\"", Screen());
 		Assert.Equal(4, mServer.mState["dStall"]["ts"].Count);
@@ -212,8 +212,8 @@ public class TradeTests : GameRun
 		Player.Tap(283, -225);
 		Player.Wait(1);
 		Assert.Null(UMain.mr.uWinListGoods);
-		Assert.Contains("label \"x2\" (-119,125)", Screen());
-		Assert.Contains("label \"961\" (-185,0)", Screen());
+		Assert.Contains("label \"x2\" (-276,125)", Screen());
+		Assert.Contains("label \"961\" (-342,0)", Screen());
 		Assert.Null(Stack(mServer.mState["dBag"], 5001));
 		Assert.Equal("5001,2,961", (string)mServer.mState["dStall"]["ts"][0]["item"]);
 	}

@@ -26,17 +26,17 @@ public class UIScrollView : MonoBehaviour {
 		if (p != null) p.clipOffset -= new Vector2(relative.x, relative.y);
 	}
 
-	// Content smaller than the clip region sits at contentPivot; larger content leaves no gap at an edge.
+	// Content that lies inside the clip region stays put; content dragged past an edge comes back to it, and larger
+	// content leaves no gap at an edge.
 	void RestrictWithinBounds() {
 		if (panel == null) return;
 		Bounds b = NGUIMath.CalculateRelativeWidgetBounds(transform, transform);
 		Vector4 c = panel.ClipRect;
-		Vector2 pv = NGUIMath.GetPivotOffset(contentPivot);
-		Vector3 d = horizontal ? new Vector3(Fit(b.min.x, b.max.x, c.x, c.z, pv.x), 0) : new Vector3(0, Fit(b.min.y, b.max.y, c.y, c.w, pv.y));
+		Vector3 d = horizontal ? new Vector3(Fit(b.min.x, b.max.x, c.x, c.z), 0) : new Vector3(0, Fit(b.min.y, b.max.y, c.y, c.w));
 		if (d.sqrMagnitude >= 0.01f) MoveRelative(d);
 	}
-	static float Fit(float b0, float b1, float c0, float c1, float pv) {
-		if (b1 - b0 <= c1 - c0) return c0 + pv * (c1 - c0 - (b1 - b0)) - b0;
+	static float Fit(float b0, float b1, float c0, float c1) {
+		if (b1 - b0 <= c1 - c0) return b0 < c0 ? c0 - b0 : b1 > c1 ? c1 - b1 : 0;
 		return b0 > c0 ? c0 - b0 : b1 < c1 ? c1 - b1 : 0;
 	}
 }
