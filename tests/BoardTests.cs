@@ -67,7 +67,7 @@ public class BoardTests : GameRun
 		Assert.DoesNotContain("传送门", Screen());
 		Player.Tap(-200, 170);
 		Player.Wait(1);
-		Player.Tap(-210, -265);
+		Player.Tap(-140, -265);
 		Player.Wait(1);
 		Assert.Null(UMain.mr.uWinShop);
 		Assert.Contains("sprite Build/build_300002 (0,-200)", Screen());
@@ -99,7 +99,7 @@ public class BoardTests : GameRun
 		Player.Wait(0.5f);
 		Player.Tap(395, -260);
 		Player.Wait(1);
-		Player.Tap(-210, -265);
+		Player.Tap(-140, -265);
 		Player.Wait(0.2f);
 		Assert.Contains("label \"金币不足\"", Screen());
 		Assert.NotNull(UMain.mr.uWinShop);
@@ -135,6 +135,9 @@ public class BoardTests : GameRun
 		Assert.Contains("label \"4920\"", Screen());
 		Assert.Contains("label \"获得 面包 x10\"", Screen());
 		Assert.DoesNotContain("价格:80", Screen());
+		Player.Tap(-470, -270);
+		Player.Wait(0.5f);
+		Assert.Null(UMain.mr.uWinItemShop);
 	}
 
 	[Fact]
@@ -166,6 +169,14 @@ public class BoardTests : GameRun
 		Assert.Equal(4700, (int)mServer.mState["dCub"]["s"]);
 		Assert.Contains("label \"背包 拥有:1\"", Screen());
 		Assert.Contains("label \"4700\"", Screen());
+		// The flying chess's card, where its lesson points: chosen, then made.
+		Player.Tap(-210, -195);
+		Player.Wait(0.5f);
+		Assert.Contains("sprite Base/make_select (-210,-195) 140x220", Screen());
+		Player.Tap(0, -225);
+		Player.Wait(1);
+		Assert.Equal(1, Stack(2016));
+		Assert.Equal(4200, (int)mServer.mState["dCub"]["s"]);
 	}
 
 	[Fact]

@@ -314,6 +314,7 @@ public class LessonBoardTests : GameRun
 		Assert.Equal("0,0,17,0,0,0,0,0,0", Dt.inst.mguide);
 		Assert.IsType<MLesson_LvUpFlyTan>(LessonMgr.inst.mCurLesson);
 		Assert.Contains("sprite Base/lesson_light (-210,-195) 120x200", Screen());
+		Assert.Contains("sprite Base/bg_white (-210,-195) 120x200", Screen());
 		Assert.Contains("再来升级飞行棋", Screen());
 		Player.Tap(-210, -195);
 		Player.Wait(1);

@@ -19,7 +19,7 @@ namespace com.rg.VeldeTor
 		{
 			base.Init(_rt);
 			mRt = _rt;
-			mShopCont = UtilUI.CreateWinCont(this, "mShopCont", "道具屋", 530, 280);
+			mShopCont = UtilUI.CreateWinCont(this, "mShopCont", "道具屋", -470, -270);
 			for (int i = 0; i < Dt.inst.dIshop.ts.Count; i++)
 			{
 				ItemMsg tMsg = new ItemMsg(i, Dt.inst.dIshop.ts[i]);

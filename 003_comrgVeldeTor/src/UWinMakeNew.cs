@@ -50,17 +50,18 @@ namespace com.rg.VeldeTor
 			{
 				obdelin.CONFIG_MAKE tMake = mMakes[i];
 				obdelin.CONFIG_ITEM tItem = TableMgr.inst.GetItemData(tMake.id);
-				float tX = -300 + i * 300;
-				RgSprite tIcon = RgCreator.CreateSprite(mItemCont, Atlas.Item, tItem.icon, tX, 80, 3);
-				tIcon.SetWH(120, 120);
-				tIcon.GetEventLis().onClick += (GameObject _go) =>
+				float tX = -490 + i * 280;
+				RgSprite tCard = RgCreator.CreateSprite(mItemCont, Atlas.Base, "bg_white", tX, -195, 3);
+				tCard.SetWH(120, 200);
+				RgCreator.CreateSprite(tCard.tf, Atlas.Item, tItem.icon, 0, 0, 4).SetWH(120, 120);
+				tCard.GetEventLis().onClick += (GameObject _go) =>
 				{
 					mCurMake = tMake;
 					MakeRefresh();
 				};
 				if (tMake == mCurMake)
 				{
-					RgCreator.CreateSprite(mItemCont, Atlas.Base, "make_select", tX, 80, 2).SetWH(140, 140);
+					RgCreator.CreateSprite(mItemCont, Atlas.Base, "make_select", tX, -195, 2).SetWH(140, 220);
 				}
 				RgCreator.CreateText(mItemCont, tItem.name + " 拥有:" + Count(tMake.id), tX, -10, 3, 24);
 				List<string> tNeeds = new List<string>();

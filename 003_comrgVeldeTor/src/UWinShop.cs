@@ -32,7 +32,7 @@ namespace com.rg.VeldeTor
 			for (int i = 0; i < Dt.inst.dBshop.ts.Count; i++)
 			{
 				RDBshop.Ts tItem = Dt.inst.dBshop.ts[i];
-				float tX = -420 + i * 210;
+				float tX = -420 + i * 280;
 				RgCreator.CreateSprite(mShopCont, "externalNGUI/Atlas/Build/Build", "build_" + tItem.i, tX, 0, 2).SetWH(180, 180);
 				RgCreator.CreateText(mShopCont, TableMgr.inst.GetBuildData(tItem.i).name, tX, -120, 3, 24);
 				RgCreator.CreateText(mShopCont, tItem.s.ToString(), tX, -170, 3, 24);
