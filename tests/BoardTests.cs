@@ -32,7 +32,7 @@ public class BoardTests : GameRun
 		Assert.Contains("sprite Build/build_300011 (-420,190)", Screen());
 		Assert.Contains("sprite Build/build_300012 (-220,190)", Screen());
 		Assert.Contains("label \"市场\"", Screen());
-		// Only the market has produced: one collect icon.
+		// The market has produced, the stall not.
 		Assert.Contains("sprite Item/silver (-370,250)", Screen());
 		Assert.DoesNotContain("sprite Item/silver (-170,250)", Screen());
 		// The stall has produced nothing: a tap does nothing.
