@@ -91,6 +91,56 @@ public class BoardTests : GameRun
 	}
 
 	[Fact]
+	public void ASecondBuildingBoughtTakesTheUnplacedOnesPlaceAndTheMenuIsHeldOnlyTillItIsPlaced()
+	{
+		mServer.mState["mguide"] = "8,0,0,0,0,0,0,0,0";
+		Home();
+		// BuildLab buys the lab; while it is unplaced a tap beside the open menu leaves it open.
+		Player.Tap(395, -260);
+		Player.Wait(1);
+		Player.Tap(138, -265);
+		Player.Wait(0.5f);
+		Assert.Contains("sprite Build/build_300014 (320,160)", Screen());
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(0, 100);
+		Player.Wait(0.5f);
+		Assert.Contains("sprite Base/menu_shop (395,-270)", Screen());
+		// The lab bought again from its 购买 stands alone: one building to place, paid once.
+		Player.Tap(395, -270);
+		Player.Wait(1);
+		Player.Tap(0, 170);
+		Player.Wait(1);
+		Player.Tap(140, -265);
+		Player.Wait(1);
+		Assert.DoesNotContain("build_300014 (320,160)", Screen());
+		Assert.Contains("sprite Build/build_300014 (0,-200)", Screen());
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(Screen(), "btn_ok"));
+		Player.Tap(110, -160);
+		Player.Wait(1);
+		Assert.Equal(2500, (int)mServer.mState["dCub"]["s"]);
+		Player.Tap(0, 200);
+		Player.Wait(0.5f);
+		// Placed: a tap beside the menu closes it; the library bought next is placed and paid once.
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(0, 100);
+		Player.Wait(0.5f);
+		Assert.DoesNotContain("menu_shop", Screen());
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(395, -270);
+		Player.Wait(1);
+		Player.Tap(-140, -265);
+		Player.Wait(1);
+		Player.Tap(110, -160);
+		Player.Wait(1);
+		Assert.Equal(1000, (int)mServer.mState["dCub"]["s"]);
+		Assert.Equal(3 + 2, mServer.mState["dBuild"].Count);
+		Assert.Null(UMain.mr.newBoard.mCurMoveBuild);
+	}
+
+	[Fact]
 	public void BuildShopRefusesWhatTheGoldCantPay()
 	{
 		mServer.mState["dCub"]["s"] = 1000;

@@ -41,10 +41,11 @@ namespace com.rg.VeldeTor
 
 		/// <summary>
 		/// A bought building stands at board tile (_x, _y) with its tools beside it: confirm, and
-		/// put back while mCanPutInBag.
+		/// put back while mCanPutInBag. One bought before and still unplaced (never paid for) goes.
 		/// </summary>
 		public void AddMoveBuild(int _id, int _x, int _y)
 		{
+			UtilG.Destory(mCurMoveBuild);
 			mCurMoveBuild = new Build();
 			mCurMoveBuild.mId = _id;
 			mCurMoveBuild.Show(mHadBuildCont, (_x - 10) * 40, (_y - 5) * 40);
@@ -68,10 +69,11 @@ namespace com.rg.VeldeTor
 
 		/// <summary>
 		/// The server placed the bought building: it takes the new place id and stands, and the
-		/// new-item popup shows it; a tap closes the popup.
+		/// new-item popup shows it; a tap closes the popup. The menu, held while it was unplaced, can be left again.
 		/// </summary>
 		public void BuildRefresh()
 		{
+			UMain.mr.menu.mCanOut = true;
 			RDBuild tData = Dt.inst.dBuild[Dt.inst.dBuild.Count - 1];
 			mCurMoveBuild.mBid = tData.id;
 			mDicHadBuild[tData.id] = mCurMoveBuild;
