@@ -32,7 +32,7 @@ public class BoardTests : GameRun
 		Assert.Contains("sprite Build/build_300011 (-420,190)", Screen());
 		Assert.Contains("sprite Build/build_300012 (-220,190)", Screen());
 		Assert.Contains("label \"市场\"", Screen());
-		// Only the market has produced: one collect icon.
+		// The market has produced, the stall not.
 		Assert.Contains("sprite Item/silver (-370,250)", Screen());
 		Assert.DoesNotContain("sprite Item/silver (-170,250)", Screen());
 		// The stall has produced nothing: a tap does nothing.
@@ -67,7 +67,7 @@ public class BoardTests : GameRun
 		Assert.DoesNotContain("传送门", Screen());
 		Player.Tap(-200, 170);
 		Player.Wait(1);
-		Player.Tap(-210, -265);
+		Player.Tap(-140, -265);
 		Player.Wait(1);
 		Assert.Null(UMain.mr.uWinShop);
 		Assert.Contains("sprite Build/build_300002 (0,-200)", Screen());
@@ -91,6 +91,56 @@ public class BoardTests : GameRun
 	}
 
 	[Fact]
+	public void ASecondBuildingBoughtTakesTheUnplacedOnesPlaceAndTheMenuIsHeldOnlyTillItIsPlaced()
+	{
+		mServer.mState["mguide"] = "8,0,0,0,0,0,0,0,0";
+		Home();
+		// BuildLab buys the lab; while it is unplaced a tap beside the open menu leaves it open.
+		Player.Tap(395, -260);
+		Player.Wait(1);
+		Player.Tap(138, -265);
+		Player.Wait(0.5f);
+		Assert.Contains("sprite Build/build_300014 (320,160)", Screen());
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(0, 100);
+		Player.Wait(0.5f);
+		Assert.Contains("sprite Base/menu_shop (395,-270)", Screen());
+		// The lab bought again from its 购买 stands alone: one building to place, paid once.
+		Player.Tap(395, -270);
+		Player.Wait(1);
+		Player.Tap(0, 170);
+		Player.Wait(1);
+		Player.Tap(140, -265);
+		Player.Wait(1);
+		Assert.DoesNotContain("build_300014 (320,160)", Screen());
+		Assert.Contains("sprite Build/build_300014 (0,-200)", Screen());
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(Screen(), "btn_ok"));
+		Player.Tap(110, -160);
+		Player.Wait(1);
+		Assert.Equal(2500, (int)mServer.mState["dCub"]["s"]);
+		Player.Tap(0, 200);
+		Player.Wait(0.5f);
+		// Placed: a tap beside the menu closes it; the library bought next is placed and paid once.
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(0, 100);
+		Player.Wait(0.5f);
+		Assert.DoesNotContain("menu_shop", Screen());
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(395, -270);
+		Player.Wait(1);
+		Player.Tap(-140, -265);
+		Player.Wait(1);
+		Player.Tap(110, -160);
+		Player.Wait(1);
+		Assert.Equal(1000, (int)mServer.mState["dCub"]["s"]);
+		Assert.Equal(3 + 2, mServer.mState["dBuild"].Count);
+		Assert.Null(UMain.mr.newBoard.mCurMoveBuild);
+	}
+
+	[Fact]
 	public void BuildShopRefusesWhatTheGoldCantPay()
 	{
 		mServer.mState["dCub"]["s"] = 1000;
@@ -99,7 +149,7 @@ public class BoardTests : GameRun
 		Player.Wait(0.5f);
 		Player.Tap(395, -260);
 		Player.Wait(1);
-		Player.Tap(-210, -265);
+		Player.Tap(-140, -265);
 		Player.Wait(0.2f);
 		Assert.Contains("label \"金币不足\"", Screen());
 		Assert.NotNull(UMain.mr.uWinShop);
@@ -135,6 +185,9 @@ public class BoardTests : GameRun
 		Assert.Contains("label \"4920\"", Screen());
 		Assert.Contains("label \"获得 面包 x10\"", Screen());
 		Assert.DoesNotContain("价格:80", Screen());
+		Player.Tap(-470, -270);
+		Player.Wait(0.5f);
+		Assert.Null(UMain.mr.uWinItemShop);
 	}
 
 	[Fact]
@@ -166,6 +219,14 @@ public class BoardTests : GameRun
 		Assert.Equal(4700, (int)mServer.mState["dCub"]["s"]);
 		Assert.Contains("label \"背包 拥有:1\"", Screen());
 		Assert.Contains("label \"4700\"", Screen());
+		// The flying chess's card, where its lesson points: chosen, then made.
+		Player.Tap(-210, -195);
+		Player.Wait(0.5f);
+		Assert.Contains("sprite Base/make_select (-210,-195) 140x220", Screen());
+		Player.Tap(0, -225);
+		Player.Wait(1);
+		Assert.Equal(1, Stack(2016));
+		Assert.Equal(4200, (int)mServer.mState["dCub"]["s"]);
 	}
 
 	[Fact]
