@@ -27,14 +27,14 @@ public class MazeBattleTests : GameRun
 		Player.Wait(1);
 	}
 
-	// 魔女 -> the first two girls -> bread + -> 出发.
+	// 魔女 -> the first two girls (the first girl off the team, twice) -> bread + -> 出发.
 	void Launch()
 	{
 		OpenLauncher();
 		Player.Tap(-375, -190);
 		Player.Wait(0.5f);
 		Player.Tap(-270, 193);
-		Player.Tap(-130, 193);
+		Player.Tap(-270, 193);
 		Player.Tap(515, 5);
 		Player.Wait(0.5f);
 		Player.Tap(470, -140);
@@ -50,11 +50,16 @@ public class MazeBattleTests : GameRun
 		Player.Tap(-375, -190);
 		Player.Wait(0.5f);
 		Player.Tap(-270, 193);
-		Player.Tap(-130, 193);
+		Player.Tap(-270, 193);
 		Assert.Contains("label \"艾米\" (-220,-190)", Screen());
 		Assert.Contains("label \"诺拉\" (-90,-190)", Screen());
 		Player.Tap(515, 5);
 		Assert.Contains("label \"面包 1/3\"", Screen());
+		// 道具 lists the bag's food: the bread, taken along
+		Player.Tap(385, 160);
+		Player.Wait(0.5f);
+		Player.Tap(-235, 175);
+		Assert.Contains("sprite Item/bread (385,60)", Screen());
 		Player.Tap(470, -140);
 		Player.Wait(1);
 		Assert.Equal(2, Count(mServer.mState, 1001));
@@ -83,7 +88,7 @@ public class MazeBattleTests : GameRun
 		Assert.Contains("label \"获得 面包x2\"", Screen());
 		Assert.Equal(4, Count(mServer.mState, 1001));
 		Assert.DoesNotContain("event_box", Screen());
-		Player.Tap(0, -150);
+		Player.Tap(0, -230);
 		Player.Wait(0.5f);
 		Assert.DoesNotContain("获得 面包x2\"", Screen());
 	}
@@ -124,11 +129,9 @@ public class MazeBattleTests : GameRun
 		Assert.Equal(1, mServer.mState["maze"]["ev"].Count);
 		Assert.Contains("，获得低级卷轴x1\"", Screen());
 		Assert.DoesNotContain("event_monster", Screen());
-		Player.Tap(0, -150);
+		Player.Tap(0, -230);
 		Player.Wait(0.5f);
-		Player.Tap(480, 280);
-		Player.Wait(0.5f);
-		Player.Tap(120, -120);
+		Player.Tap(365, 260);
 		Player.Wait(1);
 		Assert.Null(UMain.mr.uWinMaze);
 		Assert.Null(UMain.mr.uWinBattle);

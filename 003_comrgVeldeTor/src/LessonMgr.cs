@@ -6,7 +6,7 @@ namespace com.rg.VeldeTor
 	/// (18-21), 5 the dormitory (22-24), 6 the dial (25), 7 the market (36), 8 the stall (37). Home starts
 	/// the lesson a chain stands at; a lesson that needs a window (sWindowLessons) waits for that
 	/// window's LessonContinue. A finished lesson moves its chain on to the next id, and starts that
-	/// lesson when it has one that needs no window.
+	/// lesson when it has one that needs no window and the maze is not open (the launcher starts it).
 	/// </summary>
 	public class LessonMgr
 	{
@@ -119,7 +119,7 @@ namespace com.rg.VeldeTor
 			tGuide[mCurChain] = (_lesson.mid + 1).ToString();
 			Dt.inst.mguide = string.Join(",", tGuide);
 			mCurLesson = null;
-			if (_lesson.mHasNext && System.Array.IndexOf(sWindowLessons, _lesson.mid + 1) < 0)
+			if (_lesson.mHasNext && System.Array.IndexOf(sWindowLessons, _lesson.mid + 1) < 0 && UMain.mr.uWinMaze == null)
 			{
 				LessonContinue(mCurChain, _lesson.mid + 1);
 			}

@@ -7,7 +7,8 @@ namespace com.rg.VeldeTor
 	/// The maze launcher behind the home's door: the map, the girls to send (魔女 opens the list, a girl taps on
 	/// and off the team, three at most), the bread to take (+), and 出发, which sends them into the maze. While the
 	/// maze runs it holds the maze's prompts: a battle met (迎战), the talk before it (开始战斗), its end and a
-	/// reward (全部领取, 离开), and leaving (离开).
+	/// reward (全部领取, 离开), and leaving (离开). A battle lesson handed on in the maze starts here: Battle2 when a
+	/// reward is taken, Battle3 and GetEmpty when the launcher opens again.
 	/// </summary>
 	public class UWinBattle : UWin
 	{
@@ -59,6 +60,8 @@ namespace com.rg.VeldeTor
 			mBreadTxt = RgCreator.CreateText(mMainCont, string.Empty, 380, 5, 2, 24);
 			UpBread(0);
 			UpdateTeam();
+			LessonMgr.inst.LessonContinue(1, 14);
+			LessonMgr.inst.LessonContinue(1, 15);
 		}
 
 		private RgSprite AddBtn(RgContainer _cont, string _name, float _x, float _y, float _w, float _h, MDele.MCallback _onClick)
@@ -74,7 +77,8 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// The girls of the "choose" reply in a row at the top, each with her name; a tap puts her up.
+		/// The girls of the "choose" reply in a row at the top, those off the team first, each with her name; a tap
+		/// puts her up.
 		/// </summary>
 		public void OpenGirls()
 		{
@@ -82,9 +86,11 @@ namespace com.rg.VeldeTor
 			mItemCont = UtilG.Destory(mItemCont);
 			mGirlCont = UtilG.Destory(mGirlCont);
 			mGirlCont = RgCreator.CreateContainer(mMainCont, "mGirlCont");
-			for (int i = 0; i < mGirls.Count; i++)
+			List<RDDorm.Ts> tRow = mGirls.FindAll((RDDorm.Ts _girl) => !mUpGirls.Contains(_girl));
+			tRow.AddRange(mUpGirls);
+			for (int i = 0; i < tRow.Count; i++)
 			{
-				RDDorm.Ts tGirl = mGirls[i];
+				RDDorm.Ts tGirl = tRow[i];
 				RgSprite tHead = RgCreator.CreateSprite(mGirlCont, Atlas.RoundHead, TableMgr.inst.GetClothesData(tGirl.z).smallhead, -270 + i * 140, 193, 5);
 				tHead.SetWH(100, 100);
 				RgCreator.CreateText(tHead.tf, MultiLanguage.inst.Format(TableMgr.inst.GetMagicGirlDataByID(tGirl.i).name), 0, -60, 6, 22);
@@ -96,7 +102,8 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// Puts a girl on the team (three at most), or takes her off when she is on it; _close closes the list.
+		/// Puts a girl on the team (three at most), or takes her off when she is on it; _close closes the list, else
+		/// an open list shows the new order.
 		/// </summary>
 		public void PutUp(RDDorm.Ts _girl, bool _close = false)
 		{
@@ -117,6 +124,10 @@ namespace com.rg.VeldeTor
 			if (_close)
 			{
 				mGirlCont = UtilG.Destory(mGirlCont);
+			}
+			else if (mGirlCont != null)
+			{
+				OpenGirls();
 			}
 		}
 
@@ -155,16 +166,17 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// The bag's items in a row at the top (道具); a tap takes one along.
+		/// The bag's food (items of type 1) in a row at the top (道具); a tap takes one along.
 		/// </summary>
 		public void OpenItems()
 		{
 			mGirlCont = UtilG.Destory(mGirlCont);
 			mItemCont = UtilG.Destory(mItemCont);
 			mItemCont = RgCreator.CreateContainer(mMainCont, "mItemCont");
-			for (int i = 0; i < Dt.inst.dBag.ts.Count; i++)
+			List<RDBag.Ts> tFood = Dt.inst.dBag.ts.FindAll((RDBag.Ts _item) => TableMgr.inst.GetItemData(_item.i).type == "1");
+			for (int i = 0; i < tFood.Count; i++)
 			{
-				RDBag.Ts tItem = Dt.inst.dBag.ts[i];
+				RDBag.Ts tItem = tFood[i];
 				new ItemForBattle(i, this, true, tItem.i, tItem.n, true).AddIcon(mItemCont, -235 + i * 100, 175);
 			}
 		}
@@ -349,18 +361,19 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// What an event or a battle gave: 全部领取 goes on in the maze, 离开 leaves it.
+		/// What an event or a battle gave: 全部领取 goes on in the maze, 离开 leaves it (where the maze's own 离开 stands).
 		/// </summary>
 		public void ShowReward(string _reward)
 		{
 			RgContainer tPanel = NewPanel("获得 " + mRt.uWinMaze.RewardText(_reward));
-			AddBtn(tPanel, "全部领取", 0, -150, 190, 80, GetAll);
+			AddBtn(tPanel, "全部领取", 0, -230, 190, 80, GetAll);
 			AddBtn(tPanel, "离开", 365, 260, 165, 70, EmptyLeave);
 		}
 
 		public void GetAll()
 		{
 			mPanelCont = UtilG.Destory(mPanelCont);
+			LessonMgr.inst.LessonContinue(1, 13);
 		}
 
 		public void EmptyLeave()

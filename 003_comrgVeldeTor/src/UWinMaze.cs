@@ -40,12 +40,12 @@ namespace com.rg.VeldeTor
 			}
 			mPlayer = RgCreator.CreateSprite(mGridCont, "externalNGUI/Atlas/Maze/Maze", "maze_player", tStart.x * 80, tStart.y * 80, 4);
 			RgCreator.CreateText(mMainCont, MazeMgr.inst.mField.mapname, 0, 280, 6, 30);
-			RgSprite tLeave = RgCreator.CreateSprite(mMainCont, Atlas.Base4, "dorm_btn", 480, 280, 6);
-			tLeave.SetWH(140, 60);
+			RgSprite tLeave = RgCreator.CreateSprite(mMainCont, Atlas.Base4, "dorm_btn", 365, 260, 6);
+			tLeave.SetWH(165, 70);
 			RgCreator.CreateText(tLeave.tf, "离开", 0, 0, 7, 26);
 			tLeave.GetEventLis().onClick += (GameObject _go) =>
 			{
-				mRt.uWinBattle.WinLeave();
+				mRt.uWinBattle.EmptyLeave();
 			};
 			mLogCont = RgCreator.CreateContainer(mMainCont, "mLogCont", -380, -200, 6);
 			UpdateGrids();
