@@ -6,7 +6,7 @@ namespace com.rg.VeldeTor
 	/// (18-21), 5 the dormitory (22-24), 6 the dial (25), 7 the market (36), 8 the stall (37). Home starts
 	/// the lesson a chain stands at; a lesson that needs a window (sWindowLessons) waits for that
 	/// window's LessonContinue. A finished lesson moves its chain on to the next id, and starts that
-	/// lesson when it has one that needs no window and the maze is not open (the launcher starts it).
+	/// lesson when it has one that needs no window.
 	/// </summary>
 	public class LessonMgr
 	{
@@ -113,6 +113,10 @@ namespace com.rg.VeldeTor
 			return null;
 		}
 
+		/// <summary>
+		/// The lesson's chain moves on; its next lesson starts at once unless the maze is open (the launcher starts
+		/// a battle lesson handed on there).
+		/// </summary>
 		public void EndLesson(Lesson _lesson)
 		{
 			string[] tGuide = Dt.inst.mguide.Split(',');
