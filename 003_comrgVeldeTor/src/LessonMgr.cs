@@ -113,13 +113,17 @@ namespace com.rg.VeldeTor
 			return null;
 		}
 
+		/// <summary>
+		/// The lesson's chain moves on; its next lesson starts at once unless the maze is open (the launcher starts
+		/// a battle lesson handed on there).
+		/// </summary>
 		public void EndLesson(Lesson _lesson)
 		{
 			string[] tGuide = Dt.inst.mguide.Split(',');
 			tGuide[mCurChain] = (_lesson.mid + 1).ToString();
 			Dt.inst.mguide = string.Join(",", tGuide);
 			mCurLesson = null;
-			if (_lesson.mHasNext && System.Array.IndexOf(sWindowLessons, _lesson.mid + 1) < 0)
+			if (_lesson.mHasNext && System.Array.IndexOf(sWindowLessons, _lesson.mid + 1) < 0 && UMain.mr.uWinMaze == null)
 			{
 				LessonContinue(mCurChain, _lesson.mid + 1);
 			}
