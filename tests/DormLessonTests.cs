@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // A girl's interaction panel in her room (互动: her affection and the gifts, a gift sent through action f4) and the
-// dormitory chain's lessons (5: 22 the girl shop, 23 the gift, 24 the head), each seeded and run by its highlights.
+// dormitory chain's lessons (2: 22 the girl shop, 23 the gift, 24 the head), each seeded and run by its highlights.
 [Collection("Player")]
 public class DormLessonTests : GameRun
 {
@@ -68,23 +68,43 @@ public class DormLessonTests : GameRun
 	}
 
 	[Fact]
-	public void LessonGirlShopRunsFromHomeToTheGirlShop()
+	public void LessonGirlShopRunsFromHomeToTheGirlShopWhoseFirstLowDrawIsFree()
 	{
-		Home("0,0,0,0,0,22,0,0,0");
+		Home("0,0,22,0,0,0,0,0,0");
 		Assert.IsType<MLesson_GirlShop>(LessonMgr.inst.mCurLesson);
 		TapLight(95, -270);
 		Assert.NotNull(UMain.mr.uWinDormitory);
 		TapLight(360, 60);
-		// The girl shop is the card window, where girls are drawn.
+		// The girl shop is the card window, where girls are drawn; the last talk stays until the player's tap.
 		Assert.NotNull(UMain.mr.uWinChooseCard);
 		Assert.Null(LessonMgr.inst.mCurLesson);
-		Assert.Equal("0,0,0,0,0,23,0,0,0", Dt.inst.mguide);
+		Assert.Equal("0,0,23,0,0,0,0,0,0", Dt.inst.mguide);
+		Assert.Equal("0,0,23,0,0,0,0,0,0", (string)mServer.mState["mguide"]);
+		Assert.Contains("label \"抽一位新的魔女吧\"", Screen());
+		Assert.Contains("label \"免费\" (420,-262)", Screen());
+		Player.Tap(0, -200);
+		Player.Wait(1);
+		Assert.DoesNotContain("抽一位新的魔女吧", Screen());
+		// The guide's one free draw keeps silver and the scroll; the next pays both.
+		for (int i = 0; i < 2; i++)
+		{
+			Player.Tap(420, -245);
+			Player.Wait(0.5f);
+			Player.Tap(120, -120);
+			Player.Wait(4);
+			Assert.Equal(5000 - 1000 * i, (int)mServer.mState["dCub"]["s"]);
+			Assert.Equal(2 - i, (int)Find(mServer.mState["dBag"]["ts"], 5001)["n"]);
+			Assert.Contains("label \"" + (5000 - 1000 * i) + "\" (-196,290)", Screen());
+			Player.Tap(450, -270);
+			Player.Wait(2);
+			Assert.Contains("label \"1000\" (420,-262)", Screen());
+		}
 	}
 
 	[Fact]
 	public void LessonGiftWaitsForTheDormThenGivesTheSeventhGiftAndHeadHoldsThePanel()
 	{
-		Home("0,0,0,0,0,23,0,0,0");
+		Home("0,0,23,0,0,0,0,0,0");
 		Assert.Null(LessonMgr.inst.mCurLesson);
 		Player.Tap(506, -260);
 		Player.Wait(0.5f);
@@ -101,7 +121,7 @@ public class DormLessonTests : GameRun
 		Assert.Equal(1, (int)Find(mServer.mState["dBag"]["ts"], 8007)["n"]);
 		Assert.Contains("label \"好感 180\"", Screen());
 		Assert.Null(LessonMgr.inst.mCurLesson);
-		Assert.Equal("0,0,0,0,0,25,0,0,0", Dt.inst.mguide);
+		Assert.Equal("0,0,25,0,0,0,0,0,0", Dt.inst.mguide);
 		Player.Tap(-470, -260);
 		Assert.Contains("先送份礼物吧", Screen());
 		Assert.NotNull(UMain.mr.uWinDormitory.mDormInteration);
@@ -110,14 +130,14 @@ public class DormLessonTests : GameRun
 	[Fact]
 	public void LessonHeadRunsFromHomeIntoTheRoomsPanelThatCantBeLeft()
 	{
-		Home("0,0,0,0,0,24,0,0,0");
+		Home("0,0,24,0,0,0,0,0,0");
 		Assert.IsType<MLesson_Head>(LessonMgr.inst.mCurLesson);
 		TapLight(95, -270);
 		TapLight(360, 195);
 		TapLight(240, 230);
 		TapLight(410, 165);
 		Assert.Null(LessonMgr.inst.mCurLesson);
-		Assert.Equal("0,0,0,0,0,25,0,0,0", Dt.inst.mguide);
+		Assert.Equal("0,0,25,0,0,0,0,0,0", Dt.inst.mguide);
 		Assert.False(UMain.mr.uWinDormitory.mDormInteration.mCanOut);
 		Player.Tap(-470, -260);
 		Assert.Contains("先送份礼物吧", Screen());

@@ -127,4 +127,32 @@ public class FriendLessonTests : GameRun
 		Assert.Contains("sprite Base/menu_book (506,-260)", Screen());
 		Assert.DoesNotContain("menu_friend", Screen());
 	}
+
+	[Fact]
+	public void TheFriendsChainRunsOnceAndANewSignInStartsNoneOfItAgain()
+	{
+		Home("0,0,0,0,18,0,0,0,0");
+		int[][] taps = { new[] { 506, -260 }, new[] { -5, -270 }, new[] { 190, -140 }, new[] { 535, 260 }, new[] { 195, -270 },
+			new[] { -185, -260 }, new[] { 195, -270 }, new[] { -185, -255 }, new[] { 250, 150 }, new[] { 195, -270 },
+			new[] { -185, -255 }, new[] { 0, 0 }, new[] { -15, -220 }, new[] { 530, 280 } };
+		foreach (int[] tap in taps)
+		{
+			Player.Tap(tap[0], tap[1]);
+			Player.Wait(1);
+		}
+		Assert.Equal("0,0,0,0,22,0,0,0,0", (string)mServer.mState["mguide"]);
+		// A new sign-in on the same server: home starts nothing (22 is past the chain), nor does the mail.
+		Start("1.0.1");
+		SignIn();
+		Player.Wait(1);
+		Assert.Equal("0,0,0,0,22,0,0,0,0", Dt.inst.mguide);
+		Assert.Null(LessonMgr.inst.mCurLesson);
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(-5, -270);
+		Player.Wait(1);
+		Assert.NotNull(UMain.mr.uWinMail);
+		Assert.Null(LessonMgr.inst.mCurLesson);
+		Assert.DoesNotContain("lesson_", Screen());
+	}
 }

@@ -3,7 +3,7 @@ using LitJson;
 using UnityEngine;
 using Xunit;
 
-// The board chain's lessons (0: 1-11) and the making chain's (2: 16-17), each run from home with the guide seeded at
+// The board chain's lessons (0: 1-11) and the making chain's (5: 16-17), each run from home with the guide seeded at
 // it, by taps on the highlights shown, to its end; then the server's state and the guide.
 [Collection("Player")]
 public class LessonBoardTests : GameRun
@@ -298,7 +298,7 @@ public class LessonBoardTests : GameRun
 	[Fact]
 	public void LessonLvUpBagMakesABagThenLvUpFlyTanAFlyingChess()
 	{
-		Home("0,0,16,0,0,0,0,0,0");
+		Home("0,0,0,0,0,16,0,0,0");
 		Assert.IsType<MLesson_LvUpBag>(LessonMgr.inst.mCurLesson);
 		Assert.Contains("label \"点背包，做一个新背包\"", Screen());
 		Assert.Contains("sprite Base/lesson_light (520,290) 100x100", Screen());
@@ -311,7 +311,7 @@ public class LessonBoardTests : GameRun
 		Assert.Equal(1, Stack(2001));
 		Assert.Equal(1, Stack(1001));
 		Assert.Equal(4700, (int)mServer.mState["dCub"]["s"]);
-		Assert.Equal("0,0,17,0,0,0,0,0,0", Dt.inst.mguide);
+		Assert.Equal("0,0,0,0,0,17,0,0,0", Dt.inst.mguide);
 		Assert.IsType<MLesson_LvUpFlyTan>(LessonMgr.inst.mCurLesson);
 		Assert.Contains("sprite Base/lesson_light (-210,-195) 120x200", Screen());
 		Assert.Contains("再来升级飞行棋", Screen());
@@ -325,14 +325,14 @@ public class LessonBoardTests : GameRun
 		Assert.Single(System.Text.RegularExpressions.Regex.Matches(Screen(), "label \"制作\""));
 		Assert.Contains("label \"飞行棋 拥有:1\"", Screen());
 		Assert.Equal(4200, (int)mServer.mState["dCub"]["s"]);
-		Assert.Equal("0,0,18,0,0,0,0,0,0", Dt.inst.mguide);
+		Assert.Equal("0,0,0,0,0,18,0,0,0", Dt.inst.mguide);
 		Assert.Null(LessonMgr.inst.mCurLesson);
 	}
 
 	[Fact]
 	public void LessonLvUpFlyTanMakesAFlyingChess()
 	{
-		Home("0,0,17,0,0,0,0,0,0");
+		Home("0,0,0,0,0,17,0,0,0");
 		Assert.IsType<MLesson_LvUpFlyTan>(LessonMgr.inst.mCurLesson);
 		Assert.Contains("label \"再来升级飞行棋\"", Screen());
 		Player.Tap(-210, -195);
@@ -344,6 +344,6 @@ public class LessonBoardTests : GameRun
 		Player.Wait(1);
 		Assert.Equal(1, Stack(2016));
 		Assert.Equal(4500, (int)mServer.mState["dCub"]["s"]);
-		Assert.Equal("0,0,18,0,0,0,0,0,0", Dt.inst.mguide);
+		Assert.Equal("0,0,0,0,0,18,0,0,0", Dt.inst.mguide);
 	}
 }

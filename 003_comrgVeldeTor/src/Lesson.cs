@@ -6,7 +6,7 @@ namespace com.rg.VeldeTor
 	/// <summary>
 	/// A tutorial: its steps run one after another. A step shows after its delay (not while it is
 	/// paused, nor while it waits on a request), masks the screen and takes a tap on its highlight;
-	/// the last step tells LessonMgr (a free one leaves its talk up).
+	/// the last step tells LessonMgr (a free or no-region one leaves its talk up for the player's tap).
 	/// </summary>
 	public abstract class Lesson
 	{
@@ -77,10 +77,6 @@ namespace com.rg.VeldeTor
 			{
 				mCurStep = null;
 				mLessonCont = UtilG.Destory(mLessonCont);
-				if (!mSteps[mSteps.Count - 1].mIsFree)
-				{
-					TalkMgr.inst.CloseTalk();
-				}
 				LessonMgr.inst.EndLesson(this);
 				return;
 			}

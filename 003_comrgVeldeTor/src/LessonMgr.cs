@@ -2,11 +2,12 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// Runs one lesson at a time. The player's guide progress (Dt.inst.mguide) holds one lesson id a
-	/// chain: 0 the board (1-11), 1 battle (12-15), 2 making (16-17), 3 recruitment (33-35), 4 friends
-	/// (18-21), 5 the dormitory (22-24), 6 the dial (25), 7 the market (36), 8 the stall (37). Home starts
-	/// the lesson a chain stands at; a lesson that needs a window (sWindowLessons) waits for that
-	/// window's LessonContinue. A finished lesson moves its chain on to the next id, and starts that
-	/// lesson when it has one that needs no window.
+	/// chain: 0 the board (1-11), 1 battle (12-15), 2 the dormitory (22-24), 3 recruitment (33-35), 4
+	/// friends (18-21), 5 making (16-17), 6 the dial (25), 7 the market (36), 8 the stall (37). Home
+	/// starts the lesson a chain stands at, none past the chain's last (sChainEnds); a lesson that needs
+	/// a window (sWindowLessons) waits for that window's LessonContinue. A finished lesson moves its
+	/// chain on to the next id, tells the server (guide), shows an open card window the guide's free
+	/// draw, and starts that lesson when it has one that needs no window.
 	/// </summary>
 	public class LessonMgr
 	{
@@ -14,6 +15,7 @@ namespace com.rg.VeldeTor
 		public Lesson mCurLesson;
 		private int mCurChain;
 		private static readonly int[] sWindowLessons = { 5, 6, 9, 18, 23, 25, 34, 36 };
+		private static readonly int[] sChainEnds = { 11, 15, 24, 35, 21, 17, 25, 36, 37 };
 
 		/// <summary>
 		/// Starts lesson _lessonId when chain _chain of the guide stands at it and no lesson runs.
@@ -40,7 +42,7 @@ namespace com.rg.VeldeTor
 			string[] tGuide = Dt.inst.mguide.Split(',');
 			for (int i = 0; i < tGuide.Length; i++)
 			{
-				if (System.Array.IndexOf(sWindowLessons, int.Parse(tGuide[i])) < 0)
+				if (int.Parse(tGuide[i]) <= sChainEnds[i] && System.Array.IndexOf(sWindowLessons, int.Parse(tGuide[i])) < 0)
 				{
 					LessonContinue(i, int.Parse(tGuide[i]));
 				}
@@ -118,6 +120,11 @@ namespace com.rg.VeldeTor
 			string[] tGuide = Dt.inst.mguide.Split(',');
 			tGuide[mCurChain] = (_lesson.mid + 1).ToString();
 			Dt.inst.mguide = string.Join(",", tGuide);
+			RgNetwork.SendHttp(UMain.mr, "guide", "&a=" + Dt.inst.mguide);
+			if (UMain.mr.uWinChooseCard != null)
+			{
+				UMain.mr.uWinChooseCard.ChangeForLesson2();
+			}
 			mCurLesson = null;
 			if (_lesson.mHasNext && System.Array.IndexOf(sWindowLessons, _lesson.mid + 1) < 0)
 			{

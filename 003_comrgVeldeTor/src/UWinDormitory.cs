@@ -52,7 +52,7 @@ namespace com.rg.VeldeTor
 			mDefultNpc = UWinTool.CreatDefaultNpc(mMainCont, -150, -80, 1, Dt.inst.dDorm.ts[0].z, null, true, 0.6f);
 			AddTypeBtn();
 			RandomNpcTalkTxt();
-			LessonMgr.inst.LessonContinue(5, 23);
+			LessonMgr.inst.LessonContinue(2, 23);
 		}
 
 		public void AddTypeBtn()

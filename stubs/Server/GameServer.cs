@@ -11,9 +11,9 @@
 //   action &key=h8 (enlarge storage a=1 resources/2 items, &c=1 gems for what is short), g1 (unlock a slot,
 //   5 gems), g2 (no cooldown, 1 gem), g3 (&b=item,count,price &a=slot &c=1 with an advert: list goods),
 //   g4 (withdraw, 1 gem), g5 (advert), g6 (&fid= &a=listing: buy from a friend's stall), g7 (collect a sold
-//   slot), c9 (a=1 low scroll and 1000 silver, a=2 300 gems, a=3 high scroll and 10000 silver), c10 (2700 gems,
-//   ten draws), m1-m8 (an NPC visit's deal, see NpcAction): the changed members; any other name: {}. What the
-//   state can't pay for answers {"err": tip}.
+//   slot), c9 (a=1 low scroll and 1000 silver, free once (guidedraw) while the guide's field 2 stands at 23, a=2
+//   300 gems, a=3 high scroll and 10000 silver), c10 (2700 gems, ten draws), m1-m8 (an NPC visit's deal, see
+//   NpcAction): the changed members; any other name: {}. What the state can't pay for answers {"err": tip}.
 //   gacha: dGacha (i1, i2 the low and high scrolls in the bag), dCub; call (&a=1|2): dCall, that pool's clothes
 //   (f 1 owned). A draw picks a pool's clothes or item at random; clothes already owned turn into its item.
 //   collect &a=place: the building's produced silver m into dCub, dCub and dBuild; bshop &a=tab: dBshop (a, ts the
@@ -31,6 +31,7 @@
 //   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear it, tag 1),
 //   f4 (&a=girl &c=item: one of the item from the bag, her affection up by its gift), f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
 //   ";"-separated "id,type,need", type 1 silver, 2 an item).
+//   guide &a=: the client's guide progress, kept as mguide and answered by home.
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
 //   choose and field (the portal): dDorm (the girls), dBag (the bread), dMaze.m (the map); maze, event, battle, battleend: see Maze.
@@ -39,7 +40,8 @@
 // fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
 // (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
 // minp/maxp for a need}], mazes {map: events}, guidemazes {battle chain lesson: events}, battles {id: monsters [{i, h hp, a atk}]}, mazerewards
-// {event or battle id: "item,count"}, money [{times, cost, cardinal, crit}] (as config_money), Dt members.
+// {event or battle id: "item,count"}, money [{times, cost, cardinal, crit}] (as config_money), guidedraw (1 while the
+// guide's free draw is not taken), Dt members.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -270,6 +272,10 @@ public class GameServer{
 			case "mail":
 				r["dMail"] = mState["dMail"];
 				break;
+			case "guide":
+				mState["mguide"] = q["a"];
+				r["mguide"] = mState["mguide"];
+				break;
 			case "cmoney":
 				r["dMoney"] = mState["dMoney"];
 				r["dCub"] = mState["dCub"];
@@ -471,14 +477,16 @@ public class GameServer{
 				break;
 			case "c9":
 			case "c10":
-				int silver = q["a"] == "1" ? 1000 : q["a"] == "3" ? 10000 : 0;
+				bool free = q["key"] == "c9" && q["a"] == "1" && ((string)mState["mguide"]).Split(',')[2] == "23" && (int)mState["guidedraw"] == 1;
+				int silver = free ? 0 : q["a"] == "1" ? 1000 : q["a"] == "3" ? 10000 : 0;
 				int cost = q["key"] == "c10" ? 2700 : q["a"] == "2" ? 300 : 0;
-				int scroll = q["a"] == "1" ? 5001 : q["a"] == "3" ? 5002 : 0;
+				int scroll = free ? 0 : q["a"] == "1" ? 5001 : q["a"] == "3" ? 5002 : 0;
 				if ((int)cub["s"] < silver || gems < cost || (scroll != 0 && !Take(scroll, 1))){
 					return "材料不足";
 				}
 				cub["s"] = (int)cub["s"] - silver;
 				cub["g"] = gems - cost;
+				mState["guidedraw"] = free ? 0 : (int)mState["guidedraw"];
 				JsonData result = new JsonData();
 				result["ts"] = new JsonData();
 				result["ts"].SetJsonType(JsonType.Array);
