@@ -44,7 +44,7 @@ public class DormLessonTests : GameRun
 		Player.Wait(2);
 		Player.Tap(240, 230);
 		Player.Wait(2);
-		Player.Tap(360, 200);
+		Player.Tap(405, 160);
 		Player.Wait(1);
 		Assert.Contains("label \"好感 150\"", Screen());
 		Assert.Contains("label \"鲜花\"", Screen());
@@ -113,6 +113,8 @@ public class DormLessonTests : GameRun
 		Assert.IsType<MLesson_Gift>(LessonMgr.inst.mCurLesson);
 		TapLight(365, 190);
 		TapLight(240, 230);
+		// The highlight lies on the room's 互动.
+		Assert.Contains("sprite Base4/dorm_btn (405,160)", Screen());
 		TapLight(405, 160);
 		Assert.Contains("label \"香水\"", Screen());
 		TapLight(270, -35);

@@ -122,7 +122,8 @@ namespace com.rg.VeldeTor
 
 		public void AddRoomMenu()
 		{
-			mRoomBtnCont = RgCreator.CreateContainer(mMainCont, "mRoomBtnCont");
+			// 互动 stands at 405,160, where the Gift and Head lessons highlight it.
+			mRoomBtnCont = RgCreator.CreateContainer(mMainCont, "mRoomBtnCont", 45, -40);
 			AddBtn(mRoomBtnCont, "互动", 200, Interation);
 			AddBtn(mRoomBtnCont, "换装", 100, () =>
 			{
