@@ -52,7 +52,7 @@ namespace com.rg.VeldeTor
 			mDefultNpc = UWinTool.CreatDefaultNpc(mMainCont, -150, -80, 1, Dt.inst.dDorm.ts[0].z, null, true, 0.6f);
 			AddTypeBtn();
 			RandomNpcTalkTxt();
-			LessonMgr.inst.LessonContinue(5, 23);
+			LessonMgr.inst.LessonContinue(2, 23);
 		}
 
 		public void AddTypeBtn()
@@ -122,7 +122,8 @@ namespace com.rg.VeldeTor
 
 		public void AddRoomMenu()
 		{
-			mRoomBtnCont = RgCreator.CreateContainer(mMainCont, "mRoomBtnCont");
+			// 互动 stands at 405,160, where the Gift and Head lessons highlight it.
+			mRoomBtnCont = RgCreator.CreateContainer(mMainCont, "mRoomBtnCont", 45, -40);
 			AddBtn(mRoomBtnCont, "互动", 200, Interation);
 			AddBtn(mRoomBtnCont, "换装", 100, () =>
 			{
