@@ -102,8 +102,6 @@ public class BattleLessonTests : GameRun
 		Player.Wait(1);
 		Assert.Null(LessonMgr.inst.mCurLesson);
 		Assert.Null(UMain.mr.uWinMaze);
-		// the server keeps the guide as the client moved it on (issue 16, item 1)
-		mServer.mState["mguide"] = Dt.inst.mguide;
 		Player.Tap(350, 25);
 		Player.Wait(1);
 		Assert.IsType<MLesson_Battle3>(LessonMgr.inst.mCurLesson);
@@ -145,7 +143,6 @@ public class BattleLessonTests : GameRun
 		Player.Wait(0.5f);
 		Player.Tap(365, 260);
 		Player.Wait(1);
-		mServer.mState["mguide"] = Dt.inst.mguide;
 		Player.Tap(350, 25);
 		Player.Wait(1);
 		Assert.IsType<MLesson_GetEmpty>(LessonMgr.inst.mCurLesson);
