@@ -68,6 +68,42 @@ public class DormLessonTests : GameRun
 	}
 
 	[Fact]
+	public void GiftsShowTheNewHeartInTheWardrobeAndTheGirlList()
+	{
+		Home("0,0,0,0,0,0,0,0,0");
+		Player.Tap(506, -260);
+		Player.Wait(0.5f);
+		Player.Tap(95, -270);
+		Player.Wait(2);
+		Player.Tap(360, 195);
+		Player.Wait(2);
+		Assert.Contains("label \"0\" (478,95)", Screen());
+		// 诺拉 (40): two 香水 (+30) make 100, her first heart.
+		Player.Tap(240, 100);
+		Player.Wait(2);
+		Player.Tap(360, 200);
+		Player.Wait(1);
+		Player.Tap(270, -35);
+		Player.Wait(2);
+		Player.Tap(270, -35);
+		Player.Wait(2);
+		Assert.Equal(100, (int)Find(mServer.mState["dDorm"]["ts"], 2)["b"]);
+		// The wardrobe's HP: the outfit's 100 and her base at heart 1 (was 110 at heart 0).
+		Player.Tap(-470, -260);
+		Player.Wait(1);
+		Player.Tap(360, 100);
+		Player.Wait(2);
+		Assert.Contains("label \"120\" (400,90)", Screen());
+		Player.Tap(-470, -270);
+		Player.Wait(2);
+		Player.Tap(360, -100);
+		Player.Wait(2);
+		Player.Tap(360, 195);
+		Player.Wait(2);
+		Assert.Contains("label \"1\" (478,95)", Screen());
+	}
+
+	[Fact]
 	public void LessonGirlShopRunsFromHomeToTheGirlShop()
 	{
 		Home("0,0,0,0,0,22,0,0,0");
@@ -108,7 +144,7 @@ public class DormLessonTests : GameRun
 	}
 
 	[Fact]
-	public void LessonHeadRunsFromHomeIntoTheRoomsPanelThatCantBeLeft()
+	public void LessonHeadRunsFromHomeIntoTheRoomsPanelThatAGiftFrees()
 	{
 		Home("0,0,0,0,0,24,0,0,0");
 		Assert.IsType<MLesson_Head>(LessonMgr.inst.mCurLesson);
@@ -121,5 +157,13 @@ public class DormLessonTests : GameRun
 		Assert.False(UMain.mr.uWinDormitory.mDormInteration.mCanOut);
 		Player.Tap(-470, -260);
 		Assert.Contains("先送份礼物吧", Screen());
+		// 发卡 given, back leaves the panel for the room menu.
+		Player.Wait(2);
+		Player.Tap(490, 185);
+		Player.Wait(2);
+		Player.Tap(-470, -260);
+		Player.Wait(1);
+		Assert.Null(UMain.mr.uWinDormitory.mDormInteration);
+		Assert.Contains("label \"换装\"", Screen());
 	}
 }

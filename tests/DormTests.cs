@@ -1,10 +1,12 @@
+using System.Text.RegularExpressions;
 using com.rg.VeldeTor;
 using LitJson;
 using UnityEngine;
 using Xunit;
 
-// The dormitory from the home menu: the gallery and a girl's profile, the girl list in both views, a girl's room and
-// her wardrobe (changing, upgrading and crafting), with the server stand-in's state checked after each change.
+// The dormitory from the home menu: the girl shop, the gallery and a girl's profile, the girl list in both views, a
+// girl's room and her wardrobe (her own outfits; changing, upgrading and crafting), with the server stand-in's state
+// checked after each change.
 [Collection("Player")]
 public class DormTests : GameRun
 {
@@ -41,10 +43,26 @@ public class DormTests : GameRun
 	}
 
 	[Fact]
-	public void J13_GalleryPagesThreeCardsAndOpensAProfile()
+	public void GirlShopButtonOpensTheCardWindowOverTheDormitoryAndDraws()
 	{
 		OpenDorm();
 		Player.Tap(360, 60);
+		Player.Wait(2);
+		Assert.NotNull(UMain.mr.uWinChooseCard);
+		Assert.True(Screen().IndexOf("label \"十连抽\"") > Screen().IndexOf("label \"少女商店\" (360,60)"));
+		Player.Tap(420, -245);
+		Player.Wait(0.5f);
+		Player.Tap(120, -120);
+		Player.Wait(4);
+		Assert.Equal(4000, (int)mServer.mState["dCub"]["s"]);
+		Assert.Single(Dt.inst.dCallresult.ts);
+	}
+
+	[Fact]
+	public void J13_GalleryPagesThreeCardsAndOpensAProfile()
+	{
+		OpenDorm();
+		Player.Tap(70, 195);
 		Player.Wait(2);
 		Assert.Contains("label \"艾米\"", Screen());
 		Assert.Contains("label \"莉莉：40%\"", Screen());
@@ -60,6 +78,10 @@ public class DormTests : GameRun
 		Assert.Contains("label \"兴趣\"", Screen());
 		Assert.Contains("label \"一年4班\"", Screen());
 		Assert.Contains("label \"18岁\"", Screen());
+		// A tap on her figure: a new face in place of the one she had.
+		Player.Tap(-220, -110);
+		Player.Wait(1);
+		Assert.Single(Regex.Matches(Screen(), "mouth_\\w+ \\(-220,"));
 		Player.Tap(-470, -260);
 		Player.Wait(2);
 		Assert.DoesNotContain("一年4班", Screen());
@@ -166,5 +188,31 @@ public class DormTests : GameRun
 		Player.Wait(2);
 		Assert.DoesNotContain("战斗力:", Screen());
 		Assert.Contains("label \"换装\"", Screen());
+	}
+
+	[Fact]
+	public void WardrobesListOnlyTheGirlsOwnOutfitsAndRefuseAnothers()
+	{
+		OpenWardrobe();
+		Assert.Contains("label \"校服\"", Screen());
+		Assert.DoesNotContain("礼服", Screen());
+		// Back to the room, out of it, and into 诺拉's.
+		Player.Tap(-470, -270);
+		Player.Wait(2);
+		Player.Tap(360, -100);
+		Player.Wait(2);
+		Player.Tap(360, 195);
+		Player.Wait(2);
+		Player.Tap(240, 100);
+		Player.Wait(2);
+		Player.Tap(360, 100);
+		Player.Wait(2);
+		Assert.Contains("label \"礼服\"", Screen());
+		Assert.DoesNotContain("校服", Screen());
+		// 艾米's 校服 asked for her as the wardrobe would: refused.
+		RgNetwork.SendHttp(UMain.mr, "action", "&key=f2&a=2&c=40001", 1);
+		Player.Wait(1);
+		Assert.Contains("label \"这不是她的服装\"", Screen());
+		Assert.Equal(40012, (int)Girl(mServer.mState, 2)["z"]);
 	}
 }

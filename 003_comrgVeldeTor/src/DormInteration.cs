@@ -6,7 +6,7 @@ namespace com.rg.VeldeTor
 	/// <summary>
 	/// A girl's interaction panel in her room: her affection, and on the right the gifts (the items with a
 	/// gift value, with the count the bag holds), three a row; a gift sent makes her smile. Its back button
-	/// returns to the room menu, or after SetCantOut only shows a tip.
+	/// returns to the room menu, or after SetCantOut, until the next gift is given, only shows a tip.
 	/// </summary>
 	public class DormInteration
 	{
@@ -62,11 +62,13 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// A gift was taken: the list and affection anew, and she answers with her happy face and voice.
+		/// A gift was taken: the list and affection anew (also her entry in magicGirlList, which the girl
+		/// list and the wardrobe read), and she answers with her happy face and voice.
 		/// </summary>
 		public void GiftRefresh()
 		{
 			UWinDormitory tDorm = UMain.mr.uWinDormitory;
+			tDorm.magicGirlList[tDorm.mSwitchIndex] = new MagicGirl(Dt.inst.dDorm.ts[tDorm.mSwitchIndex]);
 			AddRightItem();
 			TalkMgr.inst.ClickChangeFeels(tDorm.tNpcActor, tDorm.mActorId, tDorm.mEyeTask, ref tDorm.tFaceMouth, ref tDorm.tFaceEye, 4);
 			TaskManager.inst.RunSimpleTask(tDorm.SoundIEnumerator(tDorm.mCurActorData, 4));

@@ -35,10 +35,12 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// Gives one of this gift to the girl of the room (action f4, answered to the panel).
+		/// Gives one of this gift to the girl of the room (action f4, answered to the panel); a panel held by
+		/// SetCantOut may be left again.
 		/// </summary>
 		public void Send()
 		{
+			UMain.mr.uWinDormitory.mDormInteration.mCanOut = true;
 			RgNetwork.SendHttp(UMain.mr, "action", "&key=f4&a=" + UMain.mr.uWinDormitory.currentSwitchID + "&c=" + mData.id, 3);
 		}
 	}

@@ -73,11 +73,19 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// A face part (eye or mouth) of _atlas on an actor's figure at its "x,y", mirrored when _flip is "1".
+		/// A face part (eye or mouth) of _atlas on an actor's figure at its "x,y", mirrored when _flip is "1". It
+		/// replaces the part that sat there before, unless _front lays it over that part (a blink's closed eye).
 		/// </summary>
 		public RgSprite GetFace(RgSprite _actor, string _atlas, string _sprite, string _flip, string _position, bool _front)
 		{
 			string[] tPos = _position.Split(',');
+			foreach (Transform tPart in _actor.tf)
+			{
+				if (!_front && tPart.localPosition.x == float.Parse(tPos[0]) && tPart.localPosition.y == float.Parse(tPos[1]))
+				{
+					GameObject.Destroy(tPart.gameObject);
+				}
+			}
 			RgSprite tFace = RgCreator.CreateSprite(_actor.tf, _atlas, _sprite, float.Parse(tPos[0]), float.Parse(tPos[1]), _actor.Depth + 1);
 			if (_flip == "1")
 			{

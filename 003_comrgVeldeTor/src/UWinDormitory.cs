@@ -6,7 +6,7 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// The dormitory: its keeper (the first girl) with a speech bubble and the buttons to the girl
-	/// list (进宿舍) and the gallery (少女图鉴). A girl chosen from the list stands in her room, whose
+	/// list (进宿舍), the girl shop (少女商店, the card window) and the gallery (少女图鉴). A girl chosen from the list stands in her room, whose
 	/// menu opens the wardrobe after the clothes reply, or her interaction panel (互动). magicGirlList follows
 	/// Dt.inst.dDorm.ts. Opening it continues the gift lesson (chain 5, 23).
 	/// </summary>
@@ -59,15 +59,19 @@ namespace com.rg.VeldeTor
 		{
 			mTypeBtnCont = RgCreator.CreateContainer(mMainCont, "mTypeBtnCont");
 			AddBtn(mTypeBtnCont, "进宿舍", 195, GetInDorm);
-			AddBtn(mTypeBtnCont, "少女图鉴", 60, () =>
+			AddBtn(mTypeBtnCont, "少女商店", 60, () =>
+			{
+				RgNetwork.SendHttp(mRt, "dormbuild", string.Empty, 0);
+			});
+			AddBtn(mTypeBtnCont, "少女图鉴", 195, () =>
 			{
 				new MagicAtlasList();
-			});
+			}, 70);
 		}
 
-		private void AddBtn(RgContainer _cont, string _name, float _y, MDele.MCallback _onClick)
+		private void AddBtn(RgContainer _cont, string _name, float _y, MDele.MCallback _onClick, float _x = 360)
 		{
-			RgSprite tBtn = RgCreator.CreateSprite(_cont, Atlas.Base4, "dorm_btn", 360, _y, 5);
+			RgSprite tBtn = RgCreator.CreateSprite(_cont, Atlas.Base4, "dorm_btn", _x, _y, 5);
 			tBtn.SetWH(283, 100);
 			RgCreator.CreateText(tBtn.tf, _name, 0, 0, 6, 30);
 			tBtn.GetEventLis().onClick += (GameObject _go) =>
@@ -152,7 +156,7 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// The room figure blinks every 3 s: the closed eye of its actor's close brow for 0.15 s.
+		/// The room figure blinks every 3 s: the closed eye of its actor's close brow over the open one for 0.15 s.
 		/// </summary>
 		public void StartEyeTask()
 		{
@@ -168,7 +172,7 @@ namespace com.rg.VeldeTor
 				yield return new _Wait(3);
 				obdelin.CONFIG_BROW tBrow = TalkMgr.inst.GetBrowData(mCurActorData.close);
 				string tAtlas = tNpcActor.mUISprite.spriteName.Replace("_stand", string.Empty);
-				_wink.mEye = TalkMgr.inst.GetFace(tNpcActor, "ActorTalk/" + tAtlas + "/" + tAtlas, tBrow.eye, tBrow.flipe, tBrow.positione, false);
+				_wink.mEye = TalkMgr.inst.GetFace(tNpcActor, "ActorTalk/" + tAtlas + "/" + tAtlas, tBrow.eye, tBrow.flipe, tBrow.positione, true);
 				yield return new _Wait(0.15f);
 				_wink.RemoveEyeSprite();
 			}

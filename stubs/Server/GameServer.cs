@@ -27,8 +27,8 @@
 //   (s silver, g gems, e exp, item "id,count") taken once (dMail, dBag). cmoney (the 招财猫 pan): dMoney (t spins
 //   played), dCub; action c7: a spin of money row times t + 1 (else the last row): its cost gems spent, a crit of the
 //   row at random, cardinal times it in silver (dMoney c the crit's index, s the silver).
-//   dorm: dDorm (girls i, outfit worn z, affection b, level l), dBag; dormbuild (the girl shop): as gacha; dclothes: dDormClothes, the owned outfits (i, level
-//   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear it, tag 1),
+//   dorm: dDorm (girls i, outfit worn z, affection b, level l), dBag; dormbuild (the girl shop): as gacha; dclothes (&a=girl): dDormClothes, her owned outfits (i, level
+//   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear one of hers, tag 1),
 //   f4 (&a=girl &c=item: one of the item from the bag, her affection up by its gift), f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
 //   ";"-separated "id,type,need", type 1 silver, 2 an item).
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
@@ -37,7 +37,7 @@
 // Seed: accounts {name: password}, ser and cdn (paths under this server), assets [{n, v, d, off}], bshop {tab:
 // [{i, s}]}, ishop [{i, n, s}], friends and invites [{id, n, l}], fhomes {fid: dFhome}, items {id: {price, gold, t, gift the affection it adds}},
 // fstalls {fid: dFriStall}, gacha {pool: {clothes, items}}, owned clothes, dclothes
-// (owned outfits), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
+// (owned outfits, g the girl the outfit's config row names), lvups {outfit: [per level "id,count;.."]}, make {item: recipe}, npcs [{npc, one deal member,
 // minp/maxp for a need}], mazes {map: events}, guidemazes {battle chain lesson: events}, battles {id: monsters [{i, h hp, a atk}]}, mazerewards
 // {event or battle id: "item,count"}, money [{times, cost, cardinal, crit}] (as config_money), Dt members.
 using System;
@@ -217,7 +217,7 @@ public class GameServer{
 				r["dBag"] = mState["dBag"];
 				break;
 			case "dclothes":
-				r["dDormClothes"] = Clothes();
+				r["dDormClothes"] = Clothes(q["a"]);
 				break;
 			case "choose":
 			case "field":
@@ -493,6 +493,9 @@ public class GameServer{
 				if (Find(mState["dclothes"], "i", q["c"]) == null){
 					return "没有这件服装";
 				}
+				if (Find(mState["dclothes"], "i", q["c"])["g"].ToString() != q["a"]){
+					return "这不是她的服装";
+				}
 				Find(mState["dDorm"]["ts"], "i", q["a"])["z"] = int.Parse(q["c"]);
 				r["dDormReceive"] = new JsonData();
 				r["dDormReceive"]["z"] = int.Parse(q["c"]);
@@ -519,7 +522,7 @@ public class GameServer{
 				}
 				outfit["s"] = (int)outfit["s"] + 1;
 				girl["l"] = outfit["s"];
-				r["dDormClothes"] = Clothes();
+				r["dDormClothes"] = Clothes(q["a"]);
 				r["dDorm"] = mState["dDorm"];
 				r["dBag"] = bag;
 				break;
@@ -540,7 +543,7 @@ public class GameServer{
 					}
 				}
 				Give(int.Parse(q["a"]), int.Parse(q["c"]));
-				r["dDormClothes"] = Clothes();
+				r["dDormClothes"] = Clothes(null);
 				r["dBag"] = bag;
 				break;
 			case "c7":
@@ -628,13 +631,16 @@ public class GameServer{
 	}
 
 	/// <summary>
-	/// The owned outfits with their slots filled from the bag, and the bag as cs.
+	/// The girl's owned outfits (a null girl: all) with their slots filled from the bag, and the bag as cs.
 	/// </summary>
-	private JsonData Clothes(){
+	private JsonData Clothes(string girl){
 		JsonData clothes = new JsonData();
 		clothes["ts"] = new JsonData();
 		clothes["ts"].SetJsonType(JsonType.Array);
 		foreach (JsonData outfit in mState["dclothes"]){
+			if (girl != null && outfit["g"].ToString() != girl){
+				continue;
+			}
 			JsonData t = new JsonData();
 			t["i"] = outfit["i"];
 			t["s"] = outfit["s"];
