@@ -6,9 +6,9 @@ namespace com.rg.VeldeTor
 {
 	/// <summary>
 	/// The dormitory: its keeper (the first girl) with a speech bubble and the buttons to the girl
-	/// list (进宿舍), the girl shop (少女商店, the card window) and the gallery (少女图鉴). A girl chosen from the list stands in her room, whose
-	/// menu opens the wardrobe after the clothes reply, or her interaction panel (互动). magicGirlList follows
-	/// Dt.inst.dDorm.ts. Opening it continues the gift lesson (chain 5, 23).
+	/// list (进宿舍), the girl shop (少女商店, the card window) and the gallery (少女图鉴). A girl chosen
+	/// from the list stands in her room, whose menu opens the wardrobe after the clothes reply, or her
+	/// interaction panel (互动). magicGirlList follows Dt.inst.dDorm.ts (a gift's reply renews her entry). Opening it continues the gift lesson (chain 5, 23).
 	/// </summary>
 	public class UWinDormitory : UWin
 	{
@@ -156,7 +156,8 @@ namespace com.rg.VeldeTor
 		}
 
 		/// <summary>
-		/// The room figure blinks every 3 s: the closed eye of its actor's close brow over the open one for 0.15 s.
+		/// The room figure blinks every 3 s: the closed eye of its actor's close brow, laid over the open
+		/// one, for 0.15 s.
 		/// </summary>
 		public void StartEyeTask()
 		{
