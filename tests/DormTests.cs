@@ -50,12 +50,19 @@ public class DormTests : GameRun
 		Player.Wait(2);
 		Assert.NotNull(UMain.mr.uWinChooseCard);
 		Assert.True(Screen().IndexOf("label \"十连抽\"") > Screen().IndexOf("label \"少女商店\" (360,60)"));
-		Player.Tap(420, -245);
-		Player.Wait(0.5f);
-		Player.Tap(120, -120);
-		Player.Wait(4);
-		Assert.Equal(4000, (int)mServer.mState["dCub"]["s"]);
-		Assert.Single(Dt.inst.dCallresult.ts);
+		// Each draw's reply goes to the card window (the dormitory's panels are not open): its result, then 返回 and
+		// a second draw.
+		for (int i = 1; i <= 2; i++)
+		{
+			Player.Tap(420, -245);
+			Player.Wait(0.5f);
+			Player.Tap(120, -120);
+			Player.Wait(4);
+			Assert.Equal(5000 - 1000 * i, (int)mServer.mState["dCub"]["s"]);
+			Assert.Contains("label \"返回\"", Screen());
+			Player.Tap(450, -270);
+			Player.Wait(2);
+		}
 	}
 
 	[Fact]

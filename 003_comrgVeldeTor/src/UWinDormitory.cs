@@ -8,7 +8,7 @@ namespace com.rg.VeldeTor
 	/// The dormitory: its keeper (the first girl) with a speech bubble and the buttons to the girl
 	/// list (进宿舍), the girl shop (少女商店, the card window) and the gallery (少女图鉴). A girl chosen
 	/// from the list stands in her room, whose menu opens the wardrobe after the clothes reply, or her
-	/// interaction panel (互动). magicGirlList follows Dt.inst.dDorm.ts (a gift's reply renews her entry). Opening it continues the gift lesson (chain 5, 23).
+	/// interaction panel (互动). magicGirlList follows Dt.inst.dDorm.ts (a gift's reply renews her entry). Opening it continues the gift lesson (chain 2, 23).
 	/// </summary>
 	public class UWinDormitory : UWin
 	{
