@@ -42,9 +42,10 @@ namespace com.rg.VeldeTor
 			string[] tGuide = Dt.inst.mguide.Split(',');
 			for (int i = 0; i < tGuide.Length; i++)
 			{
-				if (int.Parse(tGuide[i]) <= sChainEnds[i] && System.Array.IndexOf(sWindowLessons, int.Parse(tGuide[i])) < 0)
+				int tId = int.Parse(tGuide[i]);
+				if (tId <= sChainEnds[i] && System.Array.IndexOf(sWindowLessons, tId) < 0)
 				{
-					LessonContinue(i, int.Parse(tGuide[i]));
+					LessonContinue(i, tId);
 				}
 			}
 		}

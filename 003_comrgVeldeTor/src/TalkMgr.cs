@@ -79,14 +79,16 @@ namespace com.rg.VeldeTor
 		public RgSprite GetFace(RgSprite _actor, string _atlas, string _sprite, string _flip, string _position, bool _front)
 		{
 			string[] tPos = _position.Split(',');
+			float tX = float.Parse(tPos[0]);
+			float tY = float.Parse(tPos[1]);
 			foreach (Transform tPart in _actor.tf)
 			{
-				if (!_front && tPart.localPosition.x == float.Parse(tPos[0]) && tPart.localPosition.y == float.Parse(tPos[1]))
+				if (!_front && tPart.localPosition.x == tX && tPart.localPosition.y == tY)
 				{
 					GameObject.Destroy(tPart.gameObject);
 				}
 			}
-			RgSprite tFace = RgCreator.CreateSprite(_actor.tf, _atlas, _sprite, float.Parse(tPos[0]), float.Parse(tPos[1]), _actor.Depth + 1);
+			RgSprite tFace = RgCreator.CreateSprite(_actor.tf, _atlas, _sprite, tX, tY, _actor.Depth + 1);
 			if (_flip == "1")
 			{
 				tFace.RY = 180;

@@ -486,7 +486,9 @@ public class GameServer{
 				}
 				cub["s"] = (int)cub["s"] - silver;
 				cub["g"] = gems - cost;
-				mState["guidedraw"] = free ? 0 : (int)mState["guidedraw"];
+				if (free){
+					mState["guidedraw"] = 0;
+				}
 				JsonData result = new JsonData();
 				result["ts"] = new JsonData();
 				result["ts"].SetJsonType(JsonType.Array);
