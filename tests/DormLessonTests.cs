@@ -104,7 +104,7 @@ public class DormLessonTests : GameRun
 	}
 
 	[Fact]
-	public void LessonGirlShopRunsFromHomeToTheGirlShopWhoseFirstLowDrawIsFree()
+	public void TheDormChainRunsFromTheGirlShopWhoseFirstLowDrawIsFreeThroughGiftAndHeadOnce()
 	{
 		Home("0,0,22,0,0,0,0,0,0");
 		Assert.IsType<MLesson_GirlShop>(LessonMgr.inst.mCurLesson);
@@ -135,6 +135,22 @@ public class DormLessonTests : GameRun
 			Player.Wait(2);
 			Assert.Contains("label \"1000\" (420,-262)", Screen());
 		}
+		// The card window closed over the dormitory: Gift goes on there, then Head in the room's panel.
+		Player.Tap(530, 280);
+		Player.Wait(2);
+		Assert.IsType<MLesson_Gift>(LessonMgr.inst.mCurLesson);
+		TapLight(365, 190);
+		TapLight(240, 230);
+		TapLight(405, 160);
+		TapLight(270, -35);
+		Assert.Null(LessonMgr.inst.mCurLesson);
+		Assert.Equal("0,0,25,0,0,0,0,0,0", (string)mServer.mState["mguide"]);
+		// A new sign-in on the same server starts none of the chain again.
+		Start("1.0.1");
+		SignIn();
+		Player.Wait(1);
+		Assert.Null(LessonMgr.inst.mCurLesson);
+		Assert.DoesNotContain("lesson_", Screen());
 	}
 
 	[Fact]

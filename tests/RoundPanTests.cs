@@ -3,13 +3,14 @@ using com.rg.VeldeTor;
 using UnityEngine;
 using Xunit;
 
-// The 招财猫 round pan, opened from recruitment's not-enough-silver dialog: its money rows, a paid spin, a spin the
-// gems can't pay, and the dial lesson.
+// The 招财猫 round pan, opened from recruitment's not-enough-silver dialog (or the girl shop's, over the dormitory): its
+// money rows, a paid spin, a spin the gems can't pay, and the dial lesson.
 [Collection("Player")]
 public class RoundPanTests : GameRun
 {
-	// Home with 400 silver, the menu, recruitment, a low-scroll draw (short of silver), then the dialog's 招财猫.
-	void OpenPan()
+	// Home with 400 silver, the menu, recruitment (or the dormitory's girl shop), a low-scroll draw (short of silver),
+	// then the dialog's 招财猫.
+	void OpenPan(bool overDorm = false)
 	{
 		mServer.mState["dCub"]["s"] = 400;
 		Start("1.0.1");
@@ -17,7 +18,16 @@ public class RoundPanTests : GameRun
 		Player.Wait(1);
 		Player.Tap(506, -260);
 		Player.Wait(0.5f);
-		Player.Tap(-205, -270);
+		if (overDorm)
+		{
+			Player.Tap(95, -270);
+			Player.Wait(2);
+			Player.Tap(360, 60);
+		}
+		else
+		{
+			Player.Tap(-205, -270);
+		}
 		Player.Wait(2);
 		Player.Tap(420, -245);
 		Player.Wait(0.5f);
@@ -42,10 +52,12 @@ public class RoundPanTests : GameRun
 		Assert.Null(UMain.mr.uWinRoundPan);
 	}
 
-	[Fact]
-	public void ASpinSpendsItsGemsAndAddsTheSilverThePanLandsOn()
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void ASpinSpendsItsGemsAndAddsTheSilverThePanLandsOn(bool overDorm)
 	{
-		OpenPan();
+		OpenPan(overDorm);
 		Player.Tap(305, -250);
 		Player.Wait(3);
 		int crit = new[] { 1, 2, 3, 5 }[Dt.inst.dMoney.c];
@@ -63,6 +75,8 @@ public class RoundPanTests : GameRun
 		Player.Wait(3);
 		Assert.Equal(240, (int)mServer.mState["dCub"]["g"]);
 		Assert.Equal(1500 * new[] { 1, 2, 3, 5 }[Dt.inst.dMoney.c], Dt.inst.dMoney.s);
+		Assert.Contains("label \"+" + Dt.inst.dMoney.s + "金币\"", Screen());
+		Assert.Equal(overDorm, UMain.mr.uWinDormitory != null);
 	}
 
 	[Fact]

@@ -371,15 +371,19 @@ namespace com.rg.VeldeTor
 		/// <summary>
 		/// An "action" reply goes to the open window that sent it: the goods list back to the stall,
 		/// the stall (the money of a sold slot, or its slots anew), a friend's stall, storage, an NPC's
-		/// exchange; a draw's result to the recruitment window (also the girl shop's, over the dormitory); an outfit's change, upgrade or material to
+		/// exchange; a draw's result to the recruitment window (also the girl shop's, over the dormitory), a spin to the round pan (also over the dormitory); an outfit's change, upgrade or material to
 		/// the wardrobe; a bought lot to the item shop, an upgrade to the make window, a friend's box or help
-		/// to the friend's home, an accepted invitation to the friend window, a taken attachment to the mail, a spin to the round pan.
+		/// to the friend's home, an accepted invitation to the friend window, a taken attachment to the mail.
 		/// </summary>
 		private void OnAction(int _tag)
 		{
 			if (uWinChooseCard != null)
 			{
 				uWinChooseCard.ChooseCard();
+			}
+			else if (uWinRoundPan != null)
+			{
+				uWinRoundPan.PlayRefresh();
 			}
 			else if (uWinDormitory != null)
 			{
@@ -419,10 +423,6 @@ namespace com.rg.VeldeTor
 			else if (uWinFriend != null)
 			{
 				uWinFriend.InviteRefresh();
-			}
-			else if (uWinRoundPan != null)
-			{
-				uWinRoundPan.PlayRefresh();
 			}
 			else if (_tag == 1)
 			{

@@ -443,6 +443,11 @@ namespace com.rg.VeldeTor
 			// list views.
 			mCardMain = UtilG.Destory(mCardMain);
 			mRt.RemoveWinChooseCard();
+			// Closed over the dormitory (the girl shop): the gift lesson goes on there.
+			if (mRt.uWinDormitory != null)
+			{
+				LessonMgr.inst.LessonContinue(2, 23);
+			}
 		}
 
 		public void CardInfoWin()

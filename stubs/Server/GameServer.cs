@@ -31,7 +31,7 @@
 //   s, item: 1 a slot of the level's lvups the bag holds) and cs the bag; f2 (&a=girl &c=outfit: wear one of hers, tag 1),
 //   f4 (&a=girl &c=item: one of the item from the bag, her affection up by its gift), f6 (&a=girl: her outfit up a level, its lvups taken from the bag), c12 (&a=item: made from its make recipe,
 //   ";"-separated "id,type,need", type 1 silver, 2 an item).
-//   guide &a=: the client's guide progress, kept as mguide and answered by home.
+//   guide &a=: the client's guide progress, each chain's furthest lesson sent kept as mguide (answered by home, not by guide).
 // GET {ser}data/data.txt: "name@ver|" for each asset. GET {cdn}uo/{ver}/Assets/{name}: the asset's text d packed
 // as .lzma (5 property bytes, 8-byte size, data); 404 from the first `off` cdn hosts.
 //   choose and field (the portal): dDorm (the girls), dBag (the bread), dMaze.m (the map); maze, event, battle, battleend: see Maze.
@@ -273,8 +273,11 @@ public class GameServer{
 				r["dMail"] = mState["dMail"];
 				break;
 			case "guide":
-				mState["mguide"] = q["a"];
-				r["mguide"] = mState["mguide"];
+				string[] kept = ((string)mState["mguide"]).Split(','), sent = q["a"].Split(',');
+				for (int i = 0; i < kept.Length; i++){
+					kept[i] = Math.Max(int.Parse(kept[i]), int.Parse(sent[i])).ToString();
+				}
+				mState["mguide"] = string.Join(",", kept);
 				break;
 			case "cmoney":
 				r["dMoney"] = mState["dMoney"];
