@@ -420,9 +420,13 @@ namespace com.rg.VeldeTor
 
         public void RemoveEffect(bool immediate)
         {
-            if (mGo != null)
+            if (mGo != null && immediate)
             {
-                GameObject.DestroyImmediate(mGo, immediate);
+                GameObject.DestroyImmediate(mGo, false);
+            }
+            else if (mGo != null)
+            {
+                GameObject.Destroy(mGo);
             }
         }
 

@@ -121,7 +121,7 @@ namespace com.rg.VeldeTor
         
         public void CloseMake()
         {
-            UMain.mr.uWinMakeNew.CloseWin(new GameObject());
+            UMain.mr.uWinMakeNew.CloseWin(null);
         }
 
         public void ClickDoor()

@@ -49,7 +49,7 @@ namespace com.rg.VeldeTor
 
         public void CloseItemShop()
         {
-            UMain.mr.uWinItemShop.CloseWin(new GameObject());
+            UMain.mr.uWinItemShop.CloseWin(null);
         }
 
         public void OpenMenu()

@@ -39,7 +39,7 @@ namespace com.rg.VeldeTor {
 		}
 		public void CloseMail()
 		{
-			UMain.mr.uWinMail.CloseWin(new UnityEngine.GameObject());
+			UMain.mr.uWinMail.CloseWin(null);
 		}
 		public void OpenFriend(){
 

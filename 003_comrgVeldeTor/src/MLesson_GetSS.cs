@@ -22,9 +22,7 @@ namespace com.rg.VeldeTor {
             //点击关闭按钮
             Vector2 pos;
             Step step;
-            // newBoard is read here without a null check, even though the search above allows for
-            // it being null.
-            if (UMain.mr.newBoard.tNewItemCont != null && UMain.mr.newBoard.tNewItemCont.tf != null && UMain.mr.newBoard.tNewItemCont.active)
+            if (UMain.mr.newBoard != null && UMain.mr.newBoard.tNewItemCont != null && UMain.mr.newBoard.tNewItemCont.tf != null && UMain.mr.newBoard.tNewItemCont.active)
             {
 				pos = new Vector2(0, 0);
 				// The 10000 by 10000 area covers the whole screen, so any tap closes the new item

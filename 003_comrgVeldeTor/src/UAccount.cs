@@ -210,7 +210,6 @@ namespace com.rg.VeldeTor{
             }
             
             var appVersion = PlayerPrefs.GetString("VERSION_KEY", String.Empty);
-            appVersion = "1.0.0";
 
             RgNetwork.SendHttp(mRt, "server", "&type=login&username=" + WWW.EscapeURL(mNameInput.Value) + "&password=" + WWW.EscapeURL(mPwdInput.Value) + "&rksdkid=1001&rkchannel=dev_andr&v=" + appVersion);
         }

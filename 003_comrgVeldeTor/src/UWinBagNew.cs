@@ -1249,13 +1249,13 @@ namespace com.rg.VeldeTor
                 tCaptureBtn.GetEventLis().onClick += (GameObject go) => {
 
                     // mCanExpend is read when the button is clicked, not when the popup was built.
-                    // The gem path requires a gem balance strictly greater than the cost. The
-                    // "&c=1" flag asks for the shortfall to be paid in gems.
+                    // The gem path requires a gem balance that covers the cost. The "&c=1" flag
+                    // asks for the shortfall to be paid in gems.
                     if (this.mCanExpend)
                     {
                         RgNetwork.SendHttp(UMain.mr, "action", "&key=h8&a=" + this.mCurShowtype, EventCallBack.NONE);
                     }
-                    else if (Dt.inst.dCub.g > needGem)
+                    else if (Dt.inst.dCub.g >= needGem)
                     {
                         RgNetwork.SendHttp(UMain.mr, "action", "&key=h8&a=" + this.mCurShowtype + "&c=1", EventCallBack.NONE);
                     }

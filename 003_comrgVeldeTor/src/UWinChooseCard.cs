@@ -520,10 +520,9 @@ namespace com.rg.VeldeTor
 							tHeadIcon.SetColor(Color.gray);
 						}
 						UIEventListener tClick = tHeadIcon.GetEventLis(true, true, true);
-						// The parameter is the list index i, but OnClickCard uses it to index
-						// tCardIconList. The two only match when every earlier entry had a
-						// matching row.
-						tClick.parameter = i;
+						// The parameter is this icon's place in tCardIconList, which OnClickCard
+						// indexes.
+						tClick.parameter = tCardIconList.Count;
 						tClick.onClick += OnClickCard;
 						tCardIconList.Add(tHeadIcon);
 						tHeadIcon.SetDrag(scrollView);

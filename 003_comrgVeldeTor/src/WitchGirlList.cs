@@ -535,7 +535,7 @@ namespace com.rg.VeldeTor {
 			for(int i = 0;i < 4; i++){
 				RgSprite tBox = RgCreator.CreateSprite(tLayBottom.tf,"internalNGUI/Atlas/Base2/Base2","gray_btn",-225+i*150,-5,tLayBottom.Depth+1);
 				tBox.SetWH(132,57);
-				if(i == 0){
+				if(i == (int)mHeadType){
 					tBox.mUISprite.spriteName = "redBtn_bg";
 				}
 				RgLabel tTxt = RgCreator.CreateText(tBox.tf,tTxtArr[i],0,0,tBox.Depth+1,25);
@@ -548,7 +548,7 @@ namespace com.rg.VeldeTor {
 			}
 
 			
-			// Opens on the last chosen sort, while the red highlight always starts on button 0.
+			// Opens on the last chosen sort, its button highlighted.
 			AddHeadItem(mHeadType);
 		}
 
