@@ -197,6 +197,41 @@ public class DormTests : GameRun
 		Assert.Contains("label \"换装\"", Screen());
 	}
 
+	// 艾米 alone, owning 礼服 (another look: its own group, listed first) and her two 校服 outfits, wearing 魔女服 (the
+	// second group's second card); the bag holds both outfits' materials.
+	[Fact]
+	public void WardrobeUpgradesTheWornOutfitOfEitherGroup()
+	{
+		mServer.mState["dDorm"]["ts"] = JsonMapper.ToObject("[{\"i\": 1, \"z\": 40002, \"b\": 150, \"l\": 0}]");
+		mServer.mState["dclothes"] = JsonMapper.ToObject("[{\"i\": 40012, \"s\": 0, \"g\": 1}, {\"i\": 40001, \"s\": 0, \"g\": 1}, {\"i\": 40002, \"s\": 0, \"g\": 1}]");
+		mServer.mState["dBag"]["ts"].Add(JsonMapper.ToObject("{\"i\": 7003, \"n\": 2, \"t\": 1}"));
+		OpenWardrobe();
+		Player.Tap(320, -225);
+		Player.Wait(0.5f);
+		Player.Tap(120, -120);
+		Player.Wait(4);
+		Assert.Contains("label \"进阶成功\"", Screen());
+		Assert.Equal(1, (int)mServer.mState["dclothes"][2]["s"]);
+		Player.Tap(250, 190);
+		Player.Wait(1);
+		// Into 礼服, then up a level: 校服's strip still shows its own two cards.
+		Player.Tap(-430, 180);
+		Player.Wait(0.5f);
+		Player.Tap(120, -120);
+		Player.Wait(6);
+		Player.Tap(320, -225);
+		Player.Wait(0.5f);
+		Player.Tap(120, -120);
+		Player.Wait(4);
+		Assert.Equal(1, (int)mServer.mState["dclothes"][0]["s"]);
+		Player.Tap(250, 190);
+		Player.Wait(1);
+		Player.Tap(-430, 100);
+		Player.Wait(1);
+		Assert.Contains("sprite Head/10005_1 (-510,-245)", Screen());
+		Assert.Contains("sprite Head/10005_2 (-390,-245)", Screen());
+	}
+
 	[Fact]
 	public void WardrobesListOnlyTheGirlsOwnOutfitsAndRefuseAnothers()
 	{

@@ -654,8 +654,8 @@ namespace com.rg.VeldeTor
         private int ShowItemCount()
         {
             // Only the last page can be short. With 7 characters, pages 1 and 2 show 3 cards and
-            // page 3 shows 1.
-            if (Dt.inst.dDorm.ts.Count % 3 == 0)
+            // page 3 shows 1; an empty list shows none.
+            if (Dt.inst.dDorm.ts.Count % 3 == 0 && Dt.inst.dDorm.ts.Count > 0)
             {
                 mShowItemCount = 3;
             }

@@ -233,11 +233,9 @@ namespace com.rg.VeldeTor{
 				else
 				{
 					dictionary.Add(clothItem.clothesData.id, clothItem.clothesData.acter);
-					// The button's Y position uses j, the index in the owned list, not the count
-					// of buttons made. When outfits of one acter are skipped, gaps are left in the
-					// column. For example, with j = 0 and j = 2 shown, the buttons sit at 180 and
-					// 20.
-					RgContainer rgContainer = RgCreator.CreateContainer(this.mClothesLeftCont, "tCont", -430f, (float)(180 - j * 80), 0, 0f);
+					// The button's Y position counts the buttons made, so skipped outfits leave no
+					// gap: the buttons sit 80 apart from 180 down.
+					RgContainer rgContainer = RgCreator.CreateContainer(this.mClothesLeftCont, "tCont", -430f, (float)(180 - (dictionary.Count - 1) * 80), 0, 0f);
 					clothItem.mBtn = RgCreator.CreateSprite(rgContainer, "internalNGUI/Atlas/Base4/Base4", "dorm_33", 0f, 0f, 3, UIWidget.Pivot.Center);
 					clothItem.mBtn.SetStyle(UIBasicSprite.Type.Sliced);
 					clothItem.mBtn.SetWH(280f, 77f);
@@ -260,8 +258,9 @@ namespace com.rg.VeldeTor{
 					eventLis.onClick += new UIEventListener.VoidDelegate(this.OnClickClothes);
 				}
 			}
-			// This finds which group and which card hold the currently worn outfit. mClothesNum is
-			// reused as the group index and overwrites the count set above.
+			// This finds which group (mClothesIndex, read by the upgrade and the card handlers) and
+			// which card hold the currently worn outfit. mClothesNum also takes the group index and
+			// overwrites the count set above.
 			for (int l = 0; l < this.mClothItemList.Count; l++)
 			{
 				for (int m = 0; m < this.mClothItemList[l].mCardList.Count; m++)
@@ -270,6 +269,7 @@ namespace com.rg.VeldeTor{
 					{
 						this.mCardIndex = m;
 						this.mClothesNum = l;
+						this.mClothesIndex = l;
 						this.mCurCloth = this.mClothItemList[this.mClothesNum].mCardList[this.mCardIndex];
 						this.UpdateItem(this.mCurCloth);
 						this.tNowSelect = UtilG.Destory<RgSprite>(this.tNowSelect);
@@ -349,7 +349,7 @@ namespace com.rg.VeldeTor{
 			for (int i = 0; i < this.mItemList.Count; i++)
 			{
 				this.mItemList[i] = UtilG.Destory<RgSprite>(this.mItemList[i]);
-				this.mItemBgList[i] = UtilG.Destory<RgSprite>(this.mItemBgList[i]);
+				GameObject.Destroy(this.mItemBgList[i].tf.parent.gameObject);
 			}
 			this.mItemList.Clear();
 			this.mItemBgList.Clear();
@@ -450,6 +450,10 @@ namespace com.rg.VeldeTor{
 							})[2]) < 26)
 							{
 								num4 = 2;
+							}
+							else
+							{
+								num4 = 3;
 							}
 							UWinTool.ConfirmWinNew(UMain.mr, "快捷合成", MultiLanguage.inst.Format("15861", null), delegate
 							{
@@ -848,9 +852,8 @@ namespace com.rg.VeldeTor{
 				if (Dt.inst.dDormClothes.ts[i].i == this.mCurCloth.i)
 				{
 					this.mCurCloth = Dt.inst.dDormClothes.ts[i];
-					// The write uses mClothesNum, but the read below uses mClothesIndex. The two
-					// are set in different places.
-					this.mClothItemList[this.mClothesNum].mCardList[this.mCardIndex] = Dt.inst.dDormClothes.ts[i];
+					// The worn outfit's group, which the check below reads as well.
+					this.mClothItemList[this.mClothesIndex].mCardList[this.mCardIndex] = Dt.inst.dDormClothes.ts[i];
 					break;
 				}
 			}
