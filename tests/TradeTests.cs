@@ -133,6 +133,22 @@ public class TradeTests : GameRun
 	}
 
 	[Fact]
+	public void ARebuiltBoardsFirstPosterVisitsTheNewFirstSeller()
+	{
+		Home();
+		OpenBoard();
+		// 小红's poster gone, the board is built again from the posters left.
+		Dt.inst.dPoster.ts.RemoveAt(0);
+		UMain.mr.uWinAd.AddStatic();
+		Player.Wait(0.5f);
+		Assert.DoesNotContain("label \"小红\"", Screen());
+		Player.Tap(-150, -148);
+		Player.Wait(1);
+		Assert.Contains("label \"小蓝的交易所\"", Screen());
+		Assert.Equal(10003L, Dt.inst.dFriStall.fid);
+	}
+
+	[Fact]
 	public void BuyingWithoutTheGoldGivesTheServersTip()
 	{
 		mServer.mState["dCub"]["s"] = 100;
@@ -219,6 +235,51 @@ public class TradeTests : GameRun
 	}
 
 	[Fact]
+	public void ListGoodsOnAnEmptyTabShowsNoSlidersAndPutsUpNothing()
+	{
+		JsonData bag = mServer.mState["dBag"]["ts"];
+		for (int i = bag.Count - 1; i >= 0; i--)
+		{
+			if ((int)bag[i]["t"] == 1) bag.Remove(bag[i]);
+		}
+		Home();
+		OpenOwnStall();
+		Player.Tap(-324, 65);
+		Player.Wait(1);
+		Assert.Contains("label \"调整价格\"", Screen());
+		// 素材: the bag holds no materials.
+		Player.Tap(-410, 43);
+		Player.Wait(0.5f);
+		Assert.DoesNotContain("调整价格", Screen());
+		Assert.DoesNotContain("label \"700\"", Screen());
+		Assert.DoesNotContain("stall_21", Screen());
+		// Where the quantity handle was, then 上架.
+		Player.Drag(266, 143, 436, 143);
+		Player.Wait(0.5f);
+		Player.Tap(283, -225);
+		Player.Wait(1);
+		Assert.NotNull(UMain.mr.uWinListGoods);
+		Assert.Equal(0, (int)mServer.mState["dStall"]["ts"][0]["f"]);
+	}
+
+	[Fact]
+	public void RebuiltSlotsStopTheOldAdvertCountdown()
+	{
+		mServer.mState["dStall"]["ts"][1]["g"] = 10800;
+		Home();
+		OpenOwnStall();
+		Assert.Contains("sprite Base3/order_17", Screen());
+		ITask advert = UMain.mr.uWinStall.mStallItemList[1].itemTimeTask;
+		// Collecting the sold slot's silver builds the slots again.
+		Player.Tap(-324, -140);
+		Player.Wait(2);
+		Assert.Contains("label \"空闲\" (-324,-140)", Screen());
+		Assert.Contains("sprite Base3/order_17", Screen());
+		Assert.True(advert.IsFinished);
+		Assert.False(UMain.mr.uWinStall.mStallItemList[1].itemTimeTask.IsFinished);
+	}
+
+	[Fact]
 	public void LessonBuyWaitsForTheFriendsStallThenBuys()
 	{
 		mServer.mState["mguide"] = "0,0,0,0,0,0,0,36,0";
@@ -238,7 +299,7 @@ public class TradeTests : GameRun
 		Player.Tap(300, 0);
 		Player.Wait(0.5f);
 		Assert.NotNull(LessonMgr.inst.mCurLesson);
-		// As if the locked slot had been tapped before the highlight showed: the lesson still buys slot 0.
+		// A stale index on the window: the lesson still buys slot 0.
 		UMain.mr.uWinFriStall.mCurIndex = 1;
 		Player.Tap(-325, 70);
 		Player.Wait(2);

@@ -125,6 +125,7 @@ public class UWinAd : UWin
 
 	private void AddAdItem()
 	{
+		mAdItemList.Clear();
 		if (Dt.inst.dPoster.ts == null || Dt.inst.dPoster.ts.Count == 0)
 		{
 			return;

@@ -258,9 +258,6 @@ namespace com.rg.VeldeTor
 				itemClick.onClick += delegate(GameObject go)
 				{
 					
-					// The index is stored on the window first because the request and
-					// UpdateFriStall both read the slot through mCurIndex.
-					UMain.mr.uWinFriStall.mCurIndex = itemIndex;
 					BuyItem();
 				};
 				
@@ -290,6 +287,9 @@ namespace com.rg.VeldeTor
 					if (Dt.inst.dFriStall.ts[itemIndex].c == 0)
 					{
 						Debug.Log("购买!!!");
+						// The index is stored on the window only when a purchase is sent, because the
+						// request and UpdateFriStall both read the bought slot through mCurIndex.
+						UMain.mr.uWinFriStall.mCurIndex = itemIndex;
 						RgNetwork.SendHttp(UMain.mr,"action", "&key=g6&fid=" + Dt.inst.dFriStall.fid + "&a=" + UMain.mr.uWinFriStall.mStallItemList[UMain.mr.uWinFriStall.mCurIndex].itemBid, 0);
 					}
 				}

@@ -452,6 +452,11 @@ namespace com.rg.VeldeTor{
 					}
 				};
 			}
+			else
+			{
+				tChangeNumBg = UtilG.Destory(tChangeNumBg);
+				tChangeCoinBg = UtilG.Destory(tChangeCoinBg);
+			}
 		}
 		public void PriceControl(GameObject _go,bool isPressed)
 		{

@@ -490,7 +490,7 @@ namespace com.rg.VeldeTor
                     this.costIcon.SetScale(0.6f);
                     this.itemAdTime = Dt.inst.dStall.ts[idx].g;
                     // While an advert runs, a smaller price and a paper icon are shown, and a
-                    // per-slot countdown is started. Dispose stops that countdown.
+                    // per-slot countdown is started. DestoryItem or Dispose stops that countdown.
                     if (this.itemAdTime > 0f)
                     {
                         this.costNum.FontSize = 20;
@@ -557,6 +557,11 @@ namespace com.rg.VeldeTor
 
             public void DestoryItem()
             {
+                if (this.itemTimeTask != null)
+                {
+                    TaskManager.inst.StopTask(this.itemTimeTask, null);
+                    this.itemTimeTask = null;
+                }
                 this.itemCont = UtilG.Destory<RgContainer>(this.itemCont);
                 UMain.mr.newBoard.CantInputForUI();
             }
