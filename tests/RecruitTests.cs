@@ -155,4 +155,28 @@ public class RecruitTests : GameRun
 		Player.Wait(41 + 3);
 		Assert.Equal("bgm_map_ground_01", music.clip.name);
 	}
+
+	[Fact]
+	public void AtSixTheNightEffectsGiveWayToTheMorning()
+	{
+		// Local time at 2 am: TZ names the zone whose offset makes it so; restored afterwards.
+		string tz = Environment.GetEnvironmentVariable("TZ");
+		Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + ((DateTime.UtcNow.Hour + 10) % 24 - 12).ToString("+0;-0;+0"));
+		TimeZoneInfo.ClearCachedData();
+		try
+		{
+			WeatherEffect.inst = null; // as in a new process
+			Start("1.0.1");
+			SignIn();
+			Assert.Equal(new[] { "scene_night_firefly", "scene_night_moon" }, WeatherEffect.inst.mEffects.ConvertAll(e => e.Go.name.Replace("(Clone)", "")));
+			WeatherEffect.inst.countDownSecond = 1; // the night's last second
+			Player.Wait(2);
+			Assert.Equal(new[] { "scene_morning_bird", "scene_morning_sun" }, WeatherEffect.inst.mEffects.ConvertAll(e => e.Go.name.Replace("(Clone)", "")));
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("TZ", tz);
+			TimeZoneInfo.ClearCachedData();
+		}
+	}
 }

@@ -59,4 +59,35 @@ public class UpdateTests : GameRun
 		Assert.Contains("label \"5000\"", Screen());
 		Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "ui/login.assetbundle")));
 	}
+
+	[Fact]
+	public void AnUpdateMissingTheDataListOrABundleGoesHomeAndIsTakenAgainNextStart()
+	{
+		// The only ser host refuses the data list: nothing is downloaded, home, no version stored.
+		Start(null);
+		Player.Wait(3);
+		Dt.inst.dlist[0].ser = new string[] { mUrl + "gone/" };
+		Player.Tap(0, 0);
+		UntilHome();
+		Assert.Contains("label \"5000\"", Screen());
+		Assert.Equal("", PlayerPrefs.GetString("VERSION_KEY"));
+		// Every cdn host refuses ui/home.unity3d: home without it, still no version stored.
+		mServer.mState["assets"][1]["off"] = 2;
+		Start(null);
+		Player.Wait(3);
+		Player.Tap(0, 0);
+		UntilHome();
+		Assert.Contains("label \"5000\"", Screen());
+		Assert.Equal("", PlayerPrefs.GetString("VERSION_KEY"));
+		string home = Path.Combine(Application.persistentDataPath, "ui/home.assetbundle");
+		Assert.False(File.Exists(home));
+		// Served again, the next start downloads it and stores the version.
+		mServer.mState["assets"][1]["off"] = 1;
+		Start(null);
+		Player.Wait(3);
+		Player.Tap(0, 0);
+		UntilHome();
+		Assert.Equal("home bundle", File.ReadAllText(home));
+		Assert.Equal("1.0.1", PlayerPrefs.GetString("VERSION_KEY"));
+	}
 }

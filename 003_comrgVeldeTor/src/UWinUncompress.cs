@@ -143,7 +143,10 @@ namespace com.rg.VeldeTor{
 				}
 			}
 			Debug.Log("UnComOver");
-			PlayerPrefs.SetString("VERSION_KEY", Dt.inst.dVersion.v);
+			// 取到资源列表且全部解压完才记下版本，否则下次启动再下载
+			if(mCurUnComNum == mMacUnComNum && assetTxt.Length > 0) {
+				PlayerPrefs.SetString("VERSION_KEY", Dt.inst.dVersion.v);
+			}
 			RgNetwork.SendHttp(mRt,"home");
 		}
 		
@@ -166,7 +169,7 @@ namespace com.rg.VeldeTor{
 				Debug.Log("下载配置文件失败" + txtPath);
 				yield return RgNetwork.instance.StartCoroutine(TryNewTextCDNUrl(txtWWW));
 			}
-			assetTxt = assetTxt.Substring(0,assetTxt.Length-1);
+			assetTxt = assetTxt.TrimEnd('|');
 			string[] assetNames = assetTxt.Split('|');
 			string nowV = PlayerPrefs.GetString("VERSION_KEY", string.Empty);
 			List<string> mNeedUpdateNames = new List<string>();

@@ -72,6 +72,7 @@ namespace com.rg.VeldeTor
 			else
 			{
 				// 18到第二天6点之间
+				nowTimeEffect = mTimeEffectConfig.mTimeEffects.Count - 1;
 				countDownSecond = GetSecondByH(nowHour, nowMin, mTimeEffectConfig.mTimeEffects[0].mTime);
 				TimeEffect datas = mTimeEffectConfig.mTimeEffects[mTimeEffectConfig.mTimeEffects.Count - 1];
 				for (int j = 0; j < datas.mEffectData.Count; j++)
@@ -124,7 +125,7 @@ namespace com.rg.VeldeTor
 			// 先清除其他阶段效果
 			ClearEffect();
 			
-			nowTimeEffect++;
+			nowTimeEffect = (nowTimeEffect + 1) % mTimeEffectConfig.mTimeEffects.Count;
 			
 			for (int j = 0; j < mTimeEffectConfig.mTimeEffects[nowTimeEffect].mEffectData.Count; j++)
 			{
@@ -167,6 +168,7 @@ namespace com.rg.VeldeTor
 					0, 0, 10000, UIWidget.Pivot.Center); 
 			}
 			nowHour = DateTime.Now.Hour;
+			nowMin = DateTime.Now.Minute;
 			float value = GetCurveValue(mTimeEffectConfig.mTimeCurve, nowHour);
 			UMain.mr.newBoard.light.SetColor(0xFF);
 			UMain.mr.newBoard.light.SetStyle(UIBasicSprite.Type.Sliced);
