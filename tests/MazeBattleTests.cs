@@ -1,3 +1,4 @@
+using System.Globalization;
 using com.rg.VeldeTor;
 using LitJson;
 using UnityEngine;
@@ -93,8 +94,19 @@ public class MazeBattleTests : GameRun
 		Assert.DoesNotContain("获得 面包x2\"", Screen());
 	}
 
-	[Fact]
-	public void J16_AnEventBattleIsFoughtThroughSkillsUntilASideIsAtZero()
+	// Also on a device whose numbers take a decimal comma: the skill table's hit times, the team's fly offsets and the
+	// rank factors ("0.1", "-1.1,0", "1.5") read as they are written, so the same hits land within the same 3 s.
+	[Theory]
+	[InlineData("")]
+	[InlineData("de-DE")]
+	public void J16_AnEventBattleIsFoughtThroughSkillsUntilASideIsAtZero(string culture)
+	{
+		CultureInfo was = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo(culture);
+		try { FightTheEventBattle(); } finally { CultureInfo.CurrentCulture = was; }
+	}
+
+	void FightTheEventBattle()
 	{
 		Launch();
 		Player.Tap(80, 0);

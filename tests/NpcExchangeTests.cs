@@ -213,6 +213,32 @@ public class NpcExchangeTests : GameRun
 		Assert.NotNull(Deal("dNpcbuy"));
 	}
 
+	// The NPC's 1-in-15 refusal of a bid (the stand-in's Random, seeded 1, first draws it at the 11th bid: ten before
+	// it the server turns down, holding less silver than the client shows) at patience 20, all hearts faded: it pulses
+	// the last heart and says its line, and the next bid goes through.
+	[Fact]
+	public void RefusedBidBelowThirtyPatienceSaysSoAndTheNextBidGoesThrough()
+	{
+		mServer.mState["npcs"][1]["dNpcsell"]["a"] = 20;
+		Visit(2);
+		mServer.mState["dCub"]["s"] = 50;
+		for (int i = 0; i < 10; i++)
+		{
+			Player.Tap(350, -206);
+			Player.Wait(1);
+		}
+		Assert.Contains("label \"金币不足\"", Screen());
+		Player.Tap(350, -206);
+		Player.Wait(1.5f);
+		Assert.Contains("label \"让我再想想……\"", Screen());
+		mServer.mState["dCub"]["s"] = 5000;
+		Player.Tap(350, -206);
+		Player.Wait(2);
+		Assert.Null(UMain.mr.uWinProductExchange);
+		Assert.Equal(1, Stack(2001));
+		Assert.Equal(4900, (int)mServer.mState["dCub"]["s"]);
+	}
+
 	[Fact]
 	public void BuyingFromTheNpcWithoutTheMoneyOnlyTips()
 	{

@@ -30,6 +30,8 @@ public abstract class GameRun : IDisposable
 	protected void Start(string version)
 	{
 		Player.Reset();
+		// MazeMgr is a static the start does not renew: a new process would have no maze running.
+		MazeMgr.inst.mIsMazeStart = false;
 		if (version != null) PlayerPrefs.SetString("VERSION_KEY", version);
 		new GameObject("VeldeTor").AddComponent<VeldeTor>();
 		RgNetwork.mUrl = mUrl;

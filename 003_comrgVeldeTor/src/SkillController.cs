@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using obdelin;
 
@@ -92,7 +93,7 @@ namespace com.rg.VeldeTor
 
         /// <summary>
         /// Destroys every effect this controller has created, including the ones that are still
-        /// flying.
+        /// flying, and lets go of them, so an InitEffect still moving one ends at its next step.
         /// </summary>
         public void Dispose()
         {
@@ -122,6 +123,9 @@ namespace com.rg.VeldeTor
 
             if(portal!=null)
                 EffectMgr.inst.DestroyEffect(portal);
+            flyEffect = null;
+            bigFlyEffect = null;
+            portal = null;
         }
 
         /// <summary>
@@ -135,7 +139,7 @@ namespace com.rg.VeldeTor
             var times = new float[timesStr.Length];
             for(int i=0;i<times.Length;i++)
             {
-                times[i] = float.Parse(timesStr[i]);
+                times[i] = float.Parse(timesStr[i], CultureInfo.InvariantCulture);
             }
             int index = 0;
 
@@ -450,7 +454,7 @@ namespace com.rg.VeldeTor
                     var data =  GetCoordiNameData(mFighter.mIndex);
                     // The offset is read as "x,y" from the coordinate row for this fighter's
                     // index.
-                    spawnPos = new Vector3(float.Parse(data.offset.Split(',')[0]), float.Parse(data.offset.Split(',')[1]), -1);
+                    spawnPos = new Vector3(float.Parse(data.offset.Split(',')[0], CultureInfo.InvariantCulture), float.Parse(data.offset.Split(',')[1], CultureInfo.InvariantCulture), -1);
                 }
                 if (mFighter.mType == FighterType.Enemy || mFighter.mIndex == 0)
                 {
@@ -603,7 +607,7 @@ namespace com.rg.VeldeTor
                     var speed = 4.5f;
                     if (isEnegySkill)
                     {
-                        speed = float.Parse(mSkillData.speed);
+                        speed = float.Parse(mSkillData.speed, CultureInfo.InvariantCulture);
                     }
 
                     flyEffect.Go.transform.position = Vector3.MoveTowards(flyEffect.Go.transform.position,
@@ -681,7 +685,7 @@ namespace com.rg.VeldeTor
 
                     var speed = 4.5f;
                     if (isEnegySkill)
-                        speed = float.Parse(mSkillData.speed);
+                        speed = float.Parse(mSkillData.speed, CultureInfo.InvariantCulture);
 
                     bigFlyEffect.Go.transform.position = Vector3.MoveTowards(bigFlyEffect.Go.transform.position,
                        targetPos, Time.deltaTime * speed);

@@ -3,6 +3,7 @@ namespace com.rg.VeldeTor
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;
+	using System.Globalization;
 	using UnityEngine;
 	using obdelin;
 
@@ -194,7 +195,7 @@ namespace com.rg.VeldeTor
 
             mNpcSellerData = TableMgr.inst.GetNpcSellerData(npcId);
 
-            mNpcValue = float.Parse(mNpcSellerData.atknum);
+            mNpcValue = float.Parse(mNpcSellerData.atknum, CultureInfo.InvariantCulture);
 
             mBrowStr = mNpcSellerData.brows.Split(',');
 
@@ -220,8 +221,8 @@ namespace com.rg.VeldeTor
                 #region 通用版
 
                 // Patience is shown as three hearts, one per 30 points. Integer division drops the
-                // remainder, so 75 gives 2 full hearts and fades 3 - 2 = 1. A value of 90 or more
-                // gives 3 and fades none. Above 90 the count goes negative and HeartInfo fades
+                // remainder, so 75 gives 2 full hearts and fades 3 - 2 = 1. A value of 90 to 119
+                // gives 3 and fades none. From 120 the count goes negative and HeartInfo fades
                 // nothing.
                 int heartNum = UtilG.ConvertToInt32(mProwerValue) / 30;
                 HeartInfo(3 - heartNum);
@@ -229,7 +230,7 @@ namespace com.rg.VeldeTor
                 #endregion
                 // The first comma field of the talk offset is used as a magnitude. The NPC always
                 // shifts left by its absolute value, whatever its sign.
-                float offsetXNpc = float.Parse(TalkOnUIMgr.inst.mOffsetStr.Split(',')[0]);
+                float offsetXNpc = float.Parse(TalkOnUIMgr.inst.mOffsetStr.Split(',')[0], CultureInfo.InvariantCulture);
                 if (offsetXNpc < 0)
                 {
                     offsetXNpc = offsetXNpc * -1;
@@ -254,7 +255,7 @@ namespace com.rg.VeldeTor
                 mFundPercent = RgCreator.CreateText(itemBg.tf, UtilG.ConvertToInt32(mSelfValue / Dt.inst.dNpcfund.a * 100f) + "%", 0, -20, itemBg.Depth + 1, 35, UIWidget.Pivot.Center);
                 mFundPercent.SetColor(0xEE7844FF);
 
-                float offsetXNpc = float.Parse(TalkOnUIMgr.inst.mOffsetStr.Split(',')[0]);
+                float offsetXNpc = float.Parse(TalkOnUIMgr.inst.mOffsetStr.Split(',')[0], CultureInfo.InvariantCulture);
                 if (offsetXNpc < 0)
                 {
                     offsetXNpc = offsetXNpc * -1;
@@ -529,10 +530,9 @@ namespace com.rg.VeldeTor
                 int[] randomHeart = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15 };
                 if (randomHeart[UnityEngine.Random.Range(0, 15)] == 1)
                 {
-                    // (int)mProwerValue / 30 casts first and then divides. With 3 hearts, the
-                    // index is in range only while patience is between 0 and 89. For 90 and above
-                    // the index is negative, and mHeartList throws.
-                    FalseHeart(3 - (int)mProwerValue / 30);
+                    // The first full heart pulses: HeartInfo faded the 3 - patience / 30 before
+                    // it. Below 30 patience none is full, and the last heart pulses.
+                    FalseHeart(Mathf.Min(3 - (int)mProwerValue / 30, 2));
                     UpdataTalkInfo(4);
                     return;
                 }
@@ -702,10 +702,10 @@ namespace com.rg.VeldeTor
                 if (mCanPress)
                 {
                     Debug.Log("出价----");
-                    // The player can only bid when the value in Dt.inst.dCub.s is strictly greater
-                    // than the current cost. A value equal to the cost shows the shortage prompt
-                    // and leaves mCanPress set, so the player can try again.
-                    if (Dt.inst.dCub.s > mCostNum)
+                    // The player can bid when the value in Dt.inst.dCub.s covers the current cost.
+                    // A value below it shows the shortage prompt and leaves mCanPress set, so the
+                    // player can try again.
+                    if (Dt.inst.dCub.s >= mCostNum)
                     {
                         mCanPress = false;
 
@@ -714,7 +714,7 @@ namespace com.rg.VeldeTor
                         int[] randomHeart = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15 };
                         if (randomHeart[UnityEngine.Random.Range(0, 15)] == 1)
                         {
-                            FalseHeart(3 - (int)mProwerValue / 30);
+                            FalseHeart(Mathf.Min(3 - (int)mProwerValue / 30, 2));
                             UpdataTalkInfo(9);
                             return;
                         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 namespace com.rg.VeldeTor
@@ -27,7 +28,7 @@ namespace com.rg.VeldeTor
 		public static float ConvertToFloat(string _value)
 		{
 			float tResult;
-			float.TryParse(_value, out tResult);
+			float.TryParse(_value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tResult);
 			return tResult;
 		}
 
