@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.RegularExpressions;
 using com.rg.VeldeTor;
 using LitJson;
@@ -121,6 +122,24 @@ public class DormTests : GameRun
 		Assert.Equal(2, UMain.mr.uWinDormitory.currentSwitchID);
 		Assert.Contains("sprite 10006_1/10006_1_stand (-150,-60)", Screen());
 		Assert.Contains("label \"换装\"", Screen());
+	}
+
+	// On a device whose numbers take a decimal comma the clothes' and the girl's speeds ("1.0", "0.2") still read as
+	// written: 1.2 (shown 1,2), not 12.
+	[Fact]
+	public void WardrobeReadsTheSpeedsAsWrittenOnADecimalCommaDevice()
+	{
+		CultureInfo was = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try
+		{
+			OpenWardrobe();
+			Assert.Contains("label \"1,2\" (237,90)", Screen());
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = was;
+		}
 	}
 
 	[Fact]

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace com.rg.VeldeTor
@@ -79,8 +80,8 @@ namespace com.rg.VeldeTor
 		public RgSprite GetFace(RgSprite _actor, string _atlas, string _sprite, string _flip, string _position, bool _front)
 		{
 			string[] tPos = _position.Split(',');
-			float tX = float.Parse(tPos[0]);
-			float tY = float.Parse(tPos[1]);
+			float tX = float.Parse(tPos[0], CultureInfo.InvariantCulture);
+			float tY = float.Parse(tPos[1], CultureInfo.InvariantCulture);
 			foreach (Transform tPart in _actor.tf)
 			{
 				if (!_front && tPart.localPosition.x == tX && tPart.localPosition.y == tY)

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace com.rg.VeldeTor
@@ -203,7 +204,7 @@ namespace com.rg.VeldeTor
 				if (tRow.ID == _clothesId)
 				{
 					string[] tPos = tRow.offset.Split(',');
-					return new Vector3(float.Parse(tPos[0]), float.Parse(tPos[1]), 0);
+					return new Vector3(float.Parse(tPos[0], CultureInfo.InvariantCulture), float.Parse(tPos[1], CultureInfo.InvariantCulture), 0);
 				}
 			}
 			return Vector3.zero;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using obdelin;
 
 namespace com.rg.VeldeTor {
@@ -713,8 +714,8 @@ namespace com.rg.VeldeTor {
 				CONFIG_CLOTHES mData = TableMgr.inst.GetClothesData(Dt.inst.dDorm.ts[i].z);
 				// Attack and health for the entry's level are parsed from strings. float.Parse
 				// throws if the value is not numeric.
-				float tATK = float.Parse(BattleMgr.inst.GetLvBattleData(Dt.inst.dDorm.ts[i].l,mData.atks));
-				float tHP = float.Parse(BattleMgr.inst.GetLvBattleData(Dt.inst.dDorm.ts[i].l,mData.hps));
+				float tATK = float.Parse(BattleMgr.inst.GetLvBattleData(Dt.inst.dDorm.ts[i].l,mData.atks), CultureInfo.InvariantCulture);
+				float tHP = float.Parse(BattleMgr.inst.GetLvBattleData(Dt.inst.dDorm.ts[i].l,mData.hps), CultureInfo.InvariantCulture);
 				
 				mATKDic.Add(Dt.inst.dDorm.ts[i].z,tATK);
 				mHPDic.Add(Dt.inst.dDorm.ts[i].z,tHP);

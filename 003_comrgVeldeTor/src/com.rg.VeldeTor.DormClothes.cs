@@ -7,6 +7,7 @@ namespace com.rg.VeldeTor{
 	
 	
 	using System.Collections.Generic;
+	using System.Globalization;
 	
 	
 	
@@ -729,7 +730,7 @@ namespace com.rg.VeldeTor{
 			});
 			this.mFightValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.atks)) + int.Parse(array3[num])).ToString();
 			this.mHPValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.hps)) + int.Parse(array[num])).ToString();
-			this.mSpeedValue.Text = (float.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.speeds)) + float.Parse(array2[num])).ToString();
+			this.mSpeedValue.Text = (float.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.speeds), CultureInfo.InvariantCulture) + float.Parse(array2[num], CultureInfo.InvariantCulture)).ToString();
 			this.mSkillName.Text = BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.skillnames);
 			this.mStaffName.Text = BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.names);
 			if (this.mStaffIconName != null)
@@ -745,7 +746,7 @@ namespace com.rg.VeldeTor{
 				}
 				this.mNextFightValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.atks)) + int.Parse(array3[num])).ToString();
 				this.mNextHPValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.hps)) + int.Parse(array[num])).ToString();
-				this.mNextSpeedValue.Text = (float.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.speeds)) + float.Parse(array2[num])).ToString();
+				this.mNextSpeedValue.Text = (float.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.speeds), CultureInfo.InvariantCulture) + float.Parse(array2[num], CultureInfo.InvariantCulture)).ToString();
 				this.mNextSkillName.Text = BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.skillnames);
 			}
 			else
