@@ -31,8 +31,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_GROUND();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val = source.ReadInt32();
-                        obj.id = val;
+                        obj.id = source.ReadInt32();
                         continue;
                     }
                     case 2:
@@ -116,8 +115,7 @@ namespace com.rg
                         // type is a varint int here, whereas CONFIG_ITEM stores its type as a
                         // string under field 3. The two records should not be read with each
                         // other's reader.
-                        var val2 = source.ReadInt32();
-                        obj.type = val2;
+                        obj.type = source.ReadInt32();
                         continue;
                     }
                     case 9:
@@ -235,9 +233,9 @@ namespace com.rg
         /// </summary>
         private static void Write(obdelin.CONFIG_GROUND obj, ProtoBuf.ProtoWriter dest)
         {
-            if (((object)obj).GetType() != typeof(obdelin.CONFIG_GROUND))
+            if (obj.GetType() != typeof(obdelin.CONFIG_GROUND))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_GROUND), ((object)obj).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_GROUND), obj.GetType());
             }
             var value1 = obj.id;
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
@@ -344,9 +342,9 @@ namespace com.rg
             // Only the exact type is accepted. A derived instance is rejected because this writer
             // knows only the fields declared on CONFIG_GROUND_ARRAY and would otherwise drop a
             // subtype's data without any error.
-            if (((object)obj).GetType() != typeof(obdelin.CONFIG_GROUND_ARRAY))
+            if (obj.GetType() != typeof(obdelin.CONFIG_GROUND_ARRAY))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_GROUND_ARRAY), ((object)obj).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_GROUND_ARRAY), obj.GetType());
             }
             var items = obj.items;
             // A null list writes nothing for field 1. On reading, this looks the same as an empty
@@ -451,9 +449,9 @@ namespace com.rg
         {
             // Only the exact type is accepted. A subtype would have its extra members silently
             // left out, so it throws instead.
-            if (((object)obj).GetType() != typeof(obdelin.CONFIG_ITEM))
+            if (obj.GetType() != typeof(obdelin.CONFIG_ITEM))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_ITEM), ((object)obj).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(obdelin.CONFIG_ITEM), obj.GetType());
             }
 
             // id is always written, even when it is zero. This differs from the other integer
@@ -761,8 +759,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val = source.ReadInt32();
-                        obj.id = val;
+                        obj.id = source.ReadInt32();
                         continue;
                     }
                     case 2:
@@ -798,8 +795,7 @@ namespace com.rg
                         }
                         // gift is read as Int32 from a varint. A value outside the int range on
                         // the wire is handled by ReadInt32 and not checked here.
-                        var val2 = source.ReadInt32();
-                        obj.gift = val2;
+                        obj.gift = source.ReadInt32();
                         continue;
                     }
                     case 5:
@@ -853,8 +849,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val3 = source.ReadInt32();
-                        obj.cansell = val3;
+                        obj.cansell = source.ReadInt32();
                         continue;
                     }
                     case 10:
@@ -941,8 +936,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val4 = source.ReadInt32();
-                        obj.silver = val4;
+                        obj.silver = source.ReadInt32();
                         continue;
                     }
                     case 18:
@@ -952,8 +946,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val5 = source.ReadInt32();
-                        obj.gold = val5;
+                        obj.gold = source.ReadInt32();
                         continue;
                     }
                     case 19:
@@ -963,8 +956,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val6 = source.ReadInt32();
-                        obj.itemlv = val6;
+                        obj.itemlv = source.ReadInt32();
                         continue;
                     }
                     case 20:
@@ -974,8 +966,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val7 = source.ReadInt32();
-                        obj.hotitem = val7;
+                        obj.hotitem = source.ReadInt32();
                         continue;
                     }
                     case 21:
@@ -985,8 +976,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val8 = source.ReadInt32();
-                        obj.sale = val8;
+                        obj.sale = source.ReadInt32();
                         continue;
                     }
                     case 22:
@@ -996,8 +986,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val9 = source.ReadInt32();
-                        obj.goodst = val9;
+                        obj.goodst = source.ReadInt32();
                         continue;
                     }
                     case 23:
@@ -1007,8 +996,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val10 = source.ReadInt32();
-                        obj.orderexp = val10;
+                        obj.orderexp = source.ReadInt32();
                         continue;
                     }
                     case 24:
@@ -1018,8 +1006,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val11 = source.ReadInt32();
-                        obj.ordergold = val11;
+                        obj.ordergold = source.ReadInt32();
                         continue;
                     }
                     case 25:
@@ -1029,8 +1016,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val12 = source.ReadInt32();
-                        obj.ordernum = val12;
+                        obj.ordernum = source.ReadInt32();
                         continue;
                     }
                     case 26:
@@ -1040,8 +1026,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val13 = source.ReadInt32();
-                        obj.atknum = val13;
+                        obj.atknum = source.ReadInt32();
                         continue;
                     }
                     case 27:
@@ -1051,8 +1036,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val14 = source.ReadInt32();
-                        obj.shoptype = val14;
+                        obj.shoptype = source.ReadInt32();
                         continue;
                     }
                     case 28:
@@ -1062,8 +1046,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val15 = source.ReadInt32();
-                        obj.shopnum = val15;
+                        obj.shopnum = source.ReadInt32();
                         continue;
                     }
                     case 29:
@@ -1073,8 +1056,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val16 = source.ReadInt32();
-                        obj.priceh = val16;
+                        obj.priceh = source.ReadInt32();
                         continue;
                     }
                     case 30:
@@ -1084,8 +1066,7 @@ namespace com.rg
                             obj = new obdelin.CONFIG_ITEM();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
                         }
-                        var val17 = source.ReadInt32();
-                        obj.coefficient = val17;
+                        obj.coefficient = source.ReadInt32();
                         continue;
                     }
                     case 31:

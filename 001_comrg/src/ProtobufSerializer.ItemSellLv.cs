@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using com.rg;
 using ProtoBuf;
 using obdelin;
 
@@ -53,7 +52,7 @@ namespace com.rg
                     // NoteObject registers the new instance with the reader right after
                     // construction, before any field is filled. This is the same pattern used in
                     // every Read here.
-                    if (value == null) { obdelin.CONFIG_ITEM_ARRAY created = new obdelin.CONFIG_ITEM_ARRAY(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                    if (value == null) { value = new obdelin.CONFIG_ITEM_ARRAY(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                     System.Collections.Generic.List<obdelin.CONFIG_ITEM> list = value.items;
                     if (list == null) { list = new System.Collections.Generic.List<obdelin.CONFIG_ITEM>(); }
                     // The field number is remembered so the inner loop can take a run of
@@ -73,7 +72,7 @@ namespace com.rg
                     while (reader.TryReadFieldHeader(fieldNumber));
                 }
                 else
-                { if (value == null) { obdelin.CONFIG_ITEM_ARRAY created = new obdelin.CONFIG_ITEM_ARRAY(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; } reader.AppendExtensionData(value); }
+                { if (value == null) { value = new obdelin.CONFIG_ITEM_ARRAY(); ProtoBuf.ProtoReader.NoteObject(value, reader); } reader.AppendExtensionData(value); }
             // Empty input, with zero bytes or no fields, still returns a new instance and never
             // null.
             if (value == null) { obdelin.CONFIG_ITEM_ARRAY result = new obdelin.CONFIG_ITEM_ARRAY(); ProtoBuf.ProtoReader.NoteObject(result, reader); value = result; }
@@ -271,7 +270,7 @@ namespace com.rg
                 {
                     // Every branch creates the instance lazily, so the first field of any kind
                     // produces it.
-                    if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                    if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                     // ReadInt32 reads the varint back. A value written as negative comes back
                     // negative because the full sign-extended form was stored.
                     number = reader.ReadInt32();
@@ -281,7 +280,7 @@ namespace com.rg
                 {
                     string text; if (field == 2)
                     {
-                        if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                        if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         text = reader.ReadString();
                         // A null string from the reader leaves the current member value unchanged
                         // instead of clearing it.
@@ -291,7 +290,7 @@ namespace com.rg
                     {
                         if (field == 3)
                         {
-                            if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                            if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                             text = reader.ReadString();
                             if (text != null) { value.typesell = text; }
                         }
@@ -299,7 +298,7 @@ namespace com.rg
                         {
                             if (field == 4)
                             {
-                                if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                 number = reader.ReadInt32();
                                 value.silverbase = number;
                             }
@@ -307,7 +306,7 @@ namespace com.rg
                             {
                                 if (field == 5)
                                 {
-                                    if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                    if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                     number = reader.ReadInt32();
                                     value.goldbase = number;
                                 }
@@ -315,7 +314,7 @@ namespace com.rg
                                 {
                                     if (field == 6)
                                     {
-                                        if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                        if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                         number = reader.ReadInt32();
                                         value.expbase = number;
                                     }
@@ -323,7 +322,7 @@ namespace com.rg
                                     {
                                         if (field == 7)
                                         {
-                                            if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                            if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                             text = reader.ReadString();
                                             if (text != null) { value.buylv = text; }
                                         }
@@ -331,7 +330,7 @@ namespace com.rg
                                         {
                                             if (field == 8)
                                             {
-                                                if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                 text = reader.ReadString();
                                                 if (text != null) { value.buynum = text; }
                                             }
@@ -339,7 +338,7 @@ namespace com.rg
                                             {
                                                 if (field == 9)
                                                 {
-                                                    if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                    if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                     text = reader.ReadString();
                                                     if (text != null) { value.goldbuy = text; }
                                                 }
@@ -347,7 +346,7 @@ namespace com.rg
                                                 {
                                                     if (field == 10)
                                                     {
-                                                        if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                        if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                         text = reader.ReadString();
                                                         if (text != null) { value.selllv = text; }
                                                     }
@@ -355,7 +354,7 @@ namespace com.rg
                                                     {
                                                         if (field == 11)
                                                         {
-                                                            if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                            if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                             text = reader.ReadString();
                                                             if (text != null) { value.sellsilver = text; }
                                                         }
@@ -363,7 +362,7 @@ namespace com.rg
                                                         {
                                                             if (field == 12)
                                                             {
-                                                                if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                 text = reader.ReadString();
                                                                 if (text != null) { value.sellgold = text; }
                                                             }
@@ -371,7 +370,7 @@ namespace com.rg
                                                             {
                                                                 if (field == 13)
                                                                 {
-                                                                    if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                    if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                     text = reader.ReadString();
                                                                     if (text != null) { value.orderlv = text; }
                                                                 }
@@ -379,7 +378,7 @@ namespace com.rg
                                                                 {
                                                                     if (field == 14)
                                                                     {
-                                                                        if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                        if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                         text = reader.ReadString();
                                                                         if (text != null) { value.ordersilver = text; }
                                                                     }
@@ -387,7 +386,7 @@ namespace com.rg
                                                                     {
                                                                         if (field == 15)
                                                                         {
-                                                                            if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                            if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                             text = reader.ReadString();
                                                                             if (text != null) { value.orderexp = text; }
                                                                         }
@@ -395,7 +394,7 @@ namespace com.rg
                                                                         {
                                                                             if (field == 16)
                                                                             {
-                                                                                if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                 text = reader.ReadString();
                                                                                 if (text != null) { value.minordernum = text; }
                                                                             }
@@ -403,7 +402,7 @@ namespace com.rg
                                                                             {
                                                                                 if (field == 17)
                                                                                 {
-                                                                                    if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                    if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                     text = reader.ReadString();
                                                                                     if (text != null) { value.maxordernum = text; }
                                                                                 }
@@ -411,7 +410,7 @@ namespace com.rg
                                                                                 {
                                                                                     if (field == 18)
                                                                                     {
-                                                                                        if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                        if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                         text = reader.ReadString();
                                                                                         if (text != null) { value.shiplv = text; }
                                                                                     }
@@ -419,7 +418,7 @@ namespace com.rg
                                                                                     {
                                                                                         if (field == 19)
                                                                                         {
-                                                                                            if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                            if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                             text = reader.ReadString();
                                                                                             if (text != null) { value.shipsilver = text; }
                                                                                         }
@@ -427,7 +426,7 @@ namespace com.rg
                                                                                         {
                                                                                             if (field == 20)
                                                                                             {
-                                                                                                if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                                if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                                 text = reader.ReadString();
                                                                                                 if (text != null) { value.shipexp = text; }
                                                                                             }
@@ -435,7 +434,7 @@ namespace com.rg
                                                                                             {
                                                                                                 if (field == 21)
                                                                                                 {
-                                                                                                    if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                                    if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                                     text = reader.ReadString();
                                                                                                     if (text != null) { value.minshipnum = text; }
                                                                                                 }
@@ -443,7 +442,7 @@ namespace com.rg
                                                                                                 {
                                                                                                     if (field == 22)
                                                                                                     {
-                                                                                                        if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                                        if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                                         text = reader.ReadString();
                                                                                                         if (text != null) { value.maxshipnum = text; }
                                                                                                     }
@@ -451,7 +450,7 @@ namespace com.rg
                                                                                                     {
                                                                                                         if (field == 23)
                                                                                                         {
-                                                                                                            if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                                            if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                                             text = reader.ReadString();
                                                                                                             if (text != null) { value.ordernpclv = text; }
                                                                                                         }
@@ -459,7 +458,7 @@ namespace com.rg
                                                                                                         {
                                                                                                             if (field == 24)
                                                                                                             {
-                                                                                                                if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                                                if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                                                 text = reader.ReadString();
                                                                                                                 if (text != null) { value.ordernpcsilver = text; }
                                                                                                             }
@@ -467,7 +466,7 @@ namespace com.rg
                                                                                                             {
                                                                                                                 if (field == 25)
                                                                                                                 {
-                                                                                                                    if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                                                    if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                                                     text = reader.ReadString();
                                                                                                                     if (text != null) { value.orderpcexp = text; }
                                                                                                                 }
@@ -475,7 +474,7 @@ namespace com.rg
                                                                                                                 {
                                                                                                                     if (field == 26)
                                                                                                                     {
-                                                                                                                        if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                                                        if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                                                         text = reader.ReadString();
                                                                                                                         if (text != null) { value.minnpcordernum = text; }
                                                                                                                     }
@@ -483,7 +482,7 @@ namespace com.rg
                                                                                                                     {
                                                                                                                         if (field == 27)
                                                                                                                         {
-                                                                                                                            if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                                                            if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                                                             text = reader.ReadString();
                                                                                                                             if (text != null) { value.maxnpcordernum = text; }
                                                                                                                         }
@@ -491,12 +490,12 @@ namespace com.rg
                                                                                                                         {
                                                                                                                             if (field == 28)
                                                                                                                             {
-                                                                                                                                if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                                                                                                                                if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                                                                                                                                 text = reader.ReadString();
                                                                                                                                 if (text != null) { value.shoplv = text; }
                                                                                                                             }
                                                                                                                             else
-                                                                                                                            { if (value == null) { obdelin.CONFIG_ITEMSELL created = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; } reader.AppendExtensionData(value); }
+                                                                                                                            { if (value == null) { value = new obdelin.CONFIG_ITEMSELL(); ProtoBuf.ProtoReader.NoteObject(value, reader); } reader.AppendExtensionData(value); }
                                                                                                                         }
                                                                                                                     }
                                                                                                                 }
@@ -562,7 +561,7 @@ namespace com.rg
             while ((field = reader.ReadFieldHeader()) > 0)
                 if (field == 1)
                 {
-                    if (value == null) { obdelin.CONFIG_ITEMSELL_ARRAY created = new obdelin.CONFIG_ITEMSELL_ARRAY(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                    if (value == null) { value = new obdelin.CONFIG_ITEMSELL_ARRAY(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                     System.Collections.Generic.List<obdelin.CONFIG_ITEMSELL> list = value.items;
                     if (list == null) { list = new System.Collections.Generic.List<obdelin.CONFIG_ITEMSELL>(); }
                     // The remembered field number lets TryReadFieldHeader consume the next header
@@ -581,7 +580,7 @@ namespace com.rg
                     while (reader.TryReadFieldHeader(fieldNumber));
                 }
                 else
-                { if (value == null) { obdelin.CONFIG_ITEMSELL_ARRAY created = new obdelin.CONFIG_ITEMSELL_ARRAY(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; } reader.AppendExtensionData(value); }
+                { if (value == null) { value = new obdelin.CONFIG_ITEMSELL_ARRAY(); ProtoBuf.ProtoReader.NoteObject(value, reader); } reader.AppendExtensionData(value); }
             // Empty input returns a new instance, never null.
             if (value == null) { obdelin.CONFIG_ITEMSELL_ARRAY result = new obdelin.CONFIG_ITEMSELL_ARRAY(); ProtoBuf.ProtoReader.NoteObject(result, reader); value = result; }
             return value;
@@ -616,7 +615,7 @@ namespace com.rg
             { int number; while ((field = reader.ReadFieldHeader()) > 0)
             if (field == 1)
                 {
-                    if (value == null) { obdelin.CONFIG_LV created = new obdelin.CONFIG_LV(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                    if (value == null) { value = new obdelin.CONFIG_LV(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                     number = reader.ReadInt32();
                     value.id = number;
                 }
@@ -624,13 +623,13 @@ namespace com.rg
                 {
                     string text; if (field == 2)
                     {
-                        if (value == null) { obdelin.CONFIG_LV created = new obdelin.CONFIG_LV(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                        if (value == null) { value = new obdelin.CONFIG_LV(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         text = reader.ReadString();
                         // A null result leaves num at its current value.
                         if (text != null) { value.num = text; }
                     }
                     else
-                    { if (value == null) { obdelin.CONFIG_LV created = new obdelin.CONFIG_LV(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; } reader.AppendExtensionData(value); }
+                    { if (value == null) { value = new obdelin.CONFIG_LV(); ProtoBuf.ProtoReader.NoteObject(value, reader); } reader.AppendExtensionData(value); }
                 } }
             // An entry with no fields still returns a fresh CONFIG_LV.
             if (value == null) { obdelin.CONFIG_LV result = new obdelin.CONFIG_LV(); ProtoBuf.ProtoReader.NoteObject(result, reader); value = result; }
@@ -668,7 +667,7 @@ namespace com.rg
             while ((field = reader.ReadFieldHeader()) > 0)
                 if (field == 1)
                 {
-                    if (value == null) { obdelin.CONFIG_LV_ARRAY created = new obdelin.CONFIG_LV_ARRAY(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; }
+                    if (value == null) { value = new obdelin.CONFIG_LV_ARRAY(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                     System.Collections.Generic.List<obdelin.CONFIG_LV> list = value.items;
                     if (list == null) { list = new System.Collections.Generic.List<obdelin.CONFIG_LV>(); }
                     // Consecutive field-1 entries are read here without going back through the
@@ -687,7 +686,7 @@ namespace com.rg
                     while (reader.TryReadFieldHeader(fieldNumber));
                 }
                 else
-                { if (value == null) { obdelin.CONFIG_LV_ARRAY created = new obdelin.CONFIG_LV_ARRAY(); ProtoBuf.ProtoReader.NoteObject(created, reader); value = created; } reader.AppendExtensionData(value); }
+                { if (value == null) { value = new obdelin.CONFIG_LV_ARRAY(); ProtoBuf.ProtoReader.NoteObject(value, reader); } reader.AppendExtensionData(value); }
             // Empty input gives a new instance, never null.
             if (value == null) { obdelin.CONFIG_LV_ARRAY result = new obdelin.CONFIG_LV_ARRAY(); ProtoBuf.ProtoReader.NoteObject(result, reader); value = result; }
             return value;

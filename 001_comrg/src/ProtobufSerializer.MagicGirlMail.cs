@@ -10,19 +10,16 @@ namespace com.rg {
             while ((num = source.ReadFieldHeader()) > 0) {
                 switch (num) {
                     case 1:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        int tag = source.ReadInt32();
-                        instance.ID = tag;
+                        instance.ID = source.ReadInt32();
                         break;
                     case 2:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string name = source.ReadString();
                         if ((name != null)) {
@@ -30,19 +27,16 @@ namespace com.rg {
                         }
                         break;
                     case 3:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        int nature = source.ReadInt32();
-                        instance.nature = nature;
+                        instance.nature = source.ReadInt32();
                         break;
                     case 4:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string fette = source.ReadString();
                         if ((fette != null)) {
@@ -50,10 +44,9 @@ namespace com.rg {
                         }
                         break;
                     case 5:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string fettersname = source.ReadString();
                         if ((fettersname != null)) {
@@ -61,10 +54,9 @@ namespace com.rg {
                         }
                         break;
                     case 6:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string material1 = source.ReadString();
                         if ((material1 != null)) {
@@ -72,10 +64,9 @@ namespace com.rg {
                         }
                         break;
                     case 7:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string material2 = source.ReadString();
                         if ((material2 != null)) {
@@ -83,10 +74,9 @@ namespace com.rg {
                         }
                         break;
                     case 8:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string material3 = source.ReadString();
                         if ((material3 != null)) {
@@ -94,10 +84,9 @@ namespace com.rg {
                         }
                         break;
                     case 9:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string material4 = source.ReadString();
                         if ((material4 != null)) {
@@ -105,10 +94,9 @@ namespace com.rg {
                         }
                         break;
                     case 10:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string shop = source.ReadString();
                         if ((shop != null)) {
@@ -116,10 +104,9 @@ namespace com.rg {
                         }
                         break;
                     case 11:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string point = source.ReadString();
                         if ((point != null)) {
@@ -127,10 +114,9 @@ namespace com.rg {
                         }
                         break;
                     case 12:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string makeitem = source.ReadString();
                         if ((makeitem != null)) {
@@ -138,10 +124,9 @@ namespace com.rg {
                         }
                         break;
                     case 13:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string likeitem = source.ReadString();
                         if ((likeitem != null)) {
@@ -149,28 +134,23 @@ namespace com.rg {
                         }
                         break;
                     case 14:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        int buildis = source.ReadInt32();
-                        instance.buildis = buildis;
+                        instance.buildis = source.ReadInt32();
                         break;
                     case 15:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        int info = source.ReadInt32();
-                        instance.info = info;
+                        instance.info = source.ReadInt32();
                         break;
                     case 16:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string hp = source.ReadString();
                         if ((hp != null)) {
@@ -178,10 +158,9 @@ namespace com.rg {
                         }
                         break;
                     case 17:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string speed = source.ReadString();
                         if ((speed != null)) {
@@ -189,10 +168,9 @@ namespace com.rg {
                         }
                         break;
                     case 18:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string atk = source.ReadString();
                         if ((atk != null)) {
@@ -200,10 +178,9 @@ namespace com.rg {
                         }
                         break;
                     case 19:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string nameicon = source.ReadString();
                         if ((nameicon != null)) {
@@ -211,10 +188,9 @@ namespace com.rg {
                         }
                         break;
                     case 20:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string worktype = source.ReadString();
                         if ((worktype != null)) {
@@ -222,10 +198,9 @@ namespace com.rg {
                         }
                         break;
                     case 21:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string workbuff = source.ReadString();
                         if ((workbuff != null)) {
@@ -233,10 +208,9 @@ namespace com.rg {
                         }
                         break;
                     case 22:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string otherbuff = source.ReadString();
                         if ((otherbuff != null)) {
@@ -244,10 +218,9 @@ namespace com.rg {
                         }
                         break;
                     case 23:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string seiyuu = source.ReadString();
                         if ((seiyuu != null)) {
@@ -255,19 +228,17 @@ namespace com.rg {
                         }
                         break;
                     default:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         source.AppendExtensionData(instance);
                         break;
                 }
             }
-            if (((object)(instance)) == null) {
-                obdelin.CONFIG_MAGICGIRL tmp = new obdelin.CONFIG_MAGICGIRL();
-                ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                instance = tmp;
+            if (instance == null) {
+                instance = new obdelin.CONFIG_MAGICGIRL();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
         }
@@ -428,10 +399,9 @@ namespace com.rg {
             while ((num = source.ReadFieldHeader()) > 0) {
                 switch (num) {
                     case 1:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL_ARRAY tmp = new obdelin.CONFIG_MAGICGIRL_ARRAY();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL_ARRAY();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         List<obdelin.CONFIG_MAGICGIRL> items = instance.items;
                         if ((items == null)) {
@@ -441,27 +411,24 @@ namespace com.rg {
                         do {
                             List<obdelin.CONFIG_MAGICGIRL> list = items;
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            obdelin.CONFIG_MAGICGIRL instance_i_1 = null;
-                            obdelin.CONFIG_MAGICGIRL value = Read(instance_i_1, source);
+                            obdelin.CONFIG_MAGICGIRL value = Read((obdelin.CONFIG_MAGICGIRL)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
                             list.Add(value);
                         }
                         while (source.TryReadFieldHeader(fnum));
                         break;
                     default:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAGICGIRL_ARRAY tmp = new obdelin.CONFIG_MAGICGIRL_ARRAY();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAGICGIRL_ARRAY();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         source.AppendExtensionData(instance);
                         break;
                 }
             }
-            if (((object)(instance)) == null) {
-                obdelin.CONFIG_MAGICGIRL_ARRAY tmp = new obdelin.CONFIG_MAGICGIRL_ARRAY();
-                ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                instance = tmp;
+            if (instance == null) {
+                instance = new obdelin.CONFIG_MAGICGIRL_ARRAY();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
         }
@@ -541,19 +508,16 @@ namespace com.rg {
             while ((num = source.ReadFieldHeader()) > 0) {
                 switch (num) {
                     case 1:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        int id = source.ReadInt32();
-                        instance.id = id;
+                        instance.id = source.ReadInt32();
                         break;
                     case 2:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string title = source.ReadString();
                         if ((title != null)) {
@@ -561,10 +525,9 @@ namespace com.rg {
                         }
                         break;
                     case 3:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string from = source.ReadString();
                         if ((from != null)) {
@@ -572,10 +535,9 @@ namespace com.rg {
                         }
                         break;
                     case 4:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string ask = source.ReadString();
                         if ((ask != null)) {
@@ -583,10 +545,9 @@ namespace com.rg {
                         }
                         break;
                     case 5:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string desc = source.ReadString();
                         if ((desc != null)) {
@@ -594,10 +555,9 @@ namespace com.rg {
                         }
                         break;
                     case 6:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string bornnum = source.ReadString();
                         if ((bornnum != null)) {
@@ -605,10 +565,9 @@ namespace com.rg {
                         }
                         break;
                     case 7:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string money = source.ReadString();
                         if ((money != null)) {
@@ -616,10 +575,9 @@ namespace com.rg {
                         }
                         break;
                     case 8:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string gem = source.ReadString();
                         if ((gem != null)) {
@@ -627,10 +585,9 @@ namespace com.rg {
                         }
                         break;
                     case 9:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string item = source.ReadString();
                         if ((item != null)) {
@@ -638,10 +595,9 @@ namespace com.rg {
                         }
                         break;
                     case 10:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string manual = source.ReadString();
                         if ((manual != null)) {
@@ -649,10 +605,9 @@ namespace com.rg {
                         }
                         break;
                     case 11:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         string exp = source.ReadString();
                         if ((exp != null)) {
@@ -660,19 +615,17 @@ namespace com.rg {
                         }
                         break;
                     default:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         source.AppendExtensionData(instance);
                         break;
                 }
             }
-            if (((object)(instance)) == null) {
-                obdelin.CONFIG_MAIL tmp = new obdelin.CONFIG_MAIL();
-                ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                instance = tmp;
+            if (instance == null) {
+                instance = new obdelin.CONFIG_MAIL();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
         }
@@ -700,10 +653,9 @@ namespace com.rg {
             while ((num = source.ReadFieldHeader()) > 0) {
                 switch (num) {
                     case 1:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL_ARRAY tmp = new obdelin.CONFIG_MAIL_ARRAY();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL_ARRAY();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         List<obdelin.CONFIG_MAIL> items = instance.items;
                         if ((items == null)) {
@@ -713,27 +665,24 @@ namespace com.rg {
                         do {
                             List<obdelin.CONFIG_MAIL> list = items;
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            obdelin.CONFIG_MAIL instance_i_1 = null;
-                            obdelin.CONFIG_MAIL value = Read(instance_i_1, source);
+                            obdelin.CONFIG_MAIL value = Read((obdelin.CONFIG_MAIL)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
                             list.Add(value);
                         }
                         while (source.TryReadFieldHeader(fnum));
                         break;
                     default:
-                        if (((object)(instance)) == null) {
-                            obdelin.CONFIG_MAIL_ARRAY tmp = new obdelin.CONFIG_MAIL_ARRAY();
-                            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                            instance = tmp;
+                        if (instance == null) {
+                            instance = new obdelin.CONFIG_MAIL_ARRAY();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         source.AppendExtensionData(instance);
                         break;
                 }
             }
-            if (((object)(instance)) == null) {
-                obdelin.CONFIG_MAIL_ARRAY tmp = new obdelin.CONFIG_MAIL_ARRAY();
-                ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                instance = tmp;
+            if (instance == null) {
+                instance = new obdelin.CONFIG_MAIL_ARRAY();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
         }

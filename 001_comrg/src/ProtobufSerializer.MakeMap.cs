@@ -1,5 +1,4 @@
 namespace com.rg {
-    using Serializer = ProtoBuf.Serializer;
     using obdelin;
 
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
@@ -14,26 +13,21 @@ namespace com.rg {
                     // The instance is created lazily on the first field. A caller that passes an
                     // existing object has that object filled in place, so fields missing from the
                     // input keep their previous values.
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make;
-                        conf_make = new obdelin.CONFIG_MAKE();
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
                         // NoteObject registers the new object with the reader as soon as it
                         // exists. This must happen before any field is read into it so that
                         // reference tracking in the reader can resolve it.
-                        ProtoBuf.ProtoReader.NoteObject(conf_make, source);
-                        instance = conf_make;
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    int num_0 = source.ReadInt32();
-                    instance.id = num_0;
+                    instance.id = source.ReadInt32();
                     continue;
                 }
                 string str;
                 if (num == 2) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_0;
-                        conf_make_0 = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_0, source);
-                        instance = conf_make_0;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     // When ReadString yields null, the field keeps its current value and nothing
@@ -47,11 +41,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 3) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_1;
-                        conf_make_1 = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_1, source);
-                        instance = conf_make_1;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -62,11 +54,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 4) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_2;
-                        conf_make_2 = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_2, source);
-                        instance = conf_make_2;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -77,11 +67,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 5) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_3;
-                        conf_make_3 = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_3, source);
-                        instance = conf_make_3;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -92,11 +80,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 6) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_4;
-                        conf_make_4 = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_4, source);
-                        instance = conf_make_4;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -107,11 +93,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 7) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_5;
-                        conf_make_5 = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_5, source);
-                        instance = conf_make_5;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -122,11 +106,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 8) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_6;
-                        conf_make_6 = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_6, source);
-                        instance = conf_make_6;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -137,11 +119,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 9) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_7;
-                        conf_make_7 = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_7, source);
-                        instance = conf_make_7;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -152,11 +132,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 10) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_8;
-                        conf_make_8 = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_8, source);
-                        instance = conf_make_8;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -167,11 +145,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 11) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_9;
-                        conf_make_9 = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_9, source);
-                        instance = conf_make_9;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -182,11 +158,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 12) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_a;
-                        conf_make_a = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_a, source);
-                        instance = conf_make_a;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -197,11 +171,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 13) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_b;
-                        conf_make_b = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_b, source);
-                        instance = conf_make_b;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -211,11 +183,9 @@ namespace com.rg {
                     }
                     continue;
                 } else {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE conf_make_c;
-                        conf_make_c = new obdelin.CONFIG_MAKE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_c, source);
-                        instance = conf_make_c;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     // Field numbers this reader does not know are kept on the instance as
                     // extension data rather than discarded. A Write that calls AppendExtensionData
@@ -228,11 +198,9 @@ namespace com.rg {
             // Input with no fields at all, or input that is empty, never enters the loop. The
             // object is created here so the caller always gets a non-null instance back, with
             // every field at its default.
-            if (((object) instance) == null) {
-                obdelin.CONFIG_MAKE conf_make_d;
-                conf_make_d = new obdelin.CONFIG_MAKE();
-                ProtoBuf.ProtoReader.NoteObject(conf_make_d, source);
-                instance = conf_make_d;
+            if (instance == null) {
+                instance = new obdelin.CONFIG_MAKE();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
         }
@@ -259,7 +227,7 @@ namespace com.rg {
                     // StartSubItem and EndSubItem frame the element with its length prefix. Every
                     // element is written as its own field 1 entry, one after another, which is the
                     // layout the Read loop expects.
-                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(((object) conf_make), sink);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(conf_make, sink);
                     Write(conf_make, sink);
                     ProtoBuf.ProtoWriter.EndSubItem(token, sink);
                 }
@@ -273,11 +241,9 @@ namespace com.rg {
             int num;
             while ((num = source.ReadFieldHeader()) > 0) {
                 if (num == 1) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE_ARRAY conf_make_array;
-                        conf_make_array = new obdelin.CONFIG_MAKE_ARRAY();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_array, source);
-                        instance = conf_make_array;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE_ARRAY();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     // The items are read into this list. When instance.items is null, a new list
                     // is created here for them.
@@ -309,11 +275,9 @@ namespace com.rg {
                     continue;
                 } else {
                     // Any field other than 1 is kept on the instance as extension data.
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAKE_ARRAY conf_make_array_0;
-                        conf_make_array_0 = new obdelin.CONFIG_MAKE_ARRAY();
-                        ProtoBuf.ProtoReader.NoteObject(conf_make_array_0, source);
-                        instance = conf_make_array_0;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAKE_ARRAY();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     source.AppendExtensionData(((ProtoBuf.IExtensible) instance));
                     continue;
@@ -321,11 +285,9 @@ namespace com.rg {
             }
             // When the input contains no entries, an empty instance is still returned instead of
             // null.
-            if (((object) instance) == null) {
-                obdelin.CONFIG_MAKE_ARRAY conf_make_array_1;
-                conf_make_array_1 = new obdelin.CONFIG_MAKE_ARRAY();
-                ProtoBuf.ProtoReader.NoteObject(conf_make_array_1, source);
-                instance = conf_make_array_1;
+            if (instance == null) {
+                instance = new obdelin.CONFIG_MAKE_ARRAY();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
         }
@@ -377,23 +339,18 @@ namespace com.rg {
                 // Field 1 is the id, read as a varint Int32. This matches the Variant wire type
                 // that Write uses.
                 if (num == 1) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPINFO conf_mapinfo;
-                        conf_mapinfo = new obdelin.CONFIG_MAPINFO();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapinfo, source);
-                        instance = conf_mapinfo;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPINFO();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    int num_0 = source.ReadInt32();
-                    instance.id = num_0;
+                    instance.id = source.ReadInt32();
                     continue;
                 }
                 string str;
                 if (num == 2) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPINFO conf_mapinfo_0;
-                        conf_mapinfo_0 = new obdelin.CONFIG_MAPINFO();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapinfo_0, source);
-                        instance = conf_mapinfo_0;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPINFO();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -404,11 +361,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 3) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPINFO conf_mapinfo_1;
-                        conf_mapinfo_1 = new obdelin.CONFIG_MAPINFO();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapinfo_1, source);
-                        instance = conf_mapinfo_1;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPINFO();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -419,11 +374,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 4) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPINFO conf_mapinfo_2;
-                        conf_mapinfo_2 = new obdelin.CONFIG_MAPINFO();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapinfo_2, source);
-                        instance = conf_mapinfo_2;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPINFO();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -434,11 +387,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 5) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPINFO conf_mapinfo_3;
-                        conf_mapinfo_3 = new obdelin.CONFIG_MAPINFO();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapinfo_3, source);
-                        instance = conf_mapinfo_3;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPINFO();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -448,11 +399,9 @@ namespace com.rg {
                     }
                     continue;
                 } else {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPINFO conf_mapinfo_4;
-                        conf_mapinfo_4 = new obdelin.CONFIG_MAPINFO();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapinfo_4, source);
-                        instance = conf_mapinfo_4;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPINFO();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     // Fields other than 1 to 5 are kept as extension data so that they survive a
                     // rewrite.
@@ -462,11 +411,9 @@ namespace com.rg {
             }
             // A message with no fields still produces an instance whose fields all hold their
             // defaults.
-            if (((object) instance) == null) {
-                obdelin.CONFIG_MAPINFO conf_mapinfo_5;
-                conf_mapinfo_5 = new obdelin.CONFIG_MAPINFO();
-                ProtoBuf.ProtoReader.NoteObject(conf_mapinfo_5, source);
-                instance = conf_mapinfo_5;
+            if (instance == null) {
+                instance = new obdelin.CONFIG_MAPINFO();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
         }
@@ -486,7 +433,7 @@ namespace com.rg {
                 while (enumerator.MoveNext()) {
                     obdelin.CONFIG_MAPINFO conf_mapinfo = enumerator.Current;
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, sink);
-                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(((object) conf_mapinfo), sink);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(conf_mapinfo, sink);
                     Write(conf_mapinfo, sink);
                     ProtoBuf.ProtoWriter.EndSubItem(token, sink);
                 }
@@ -497,11 +444,9 @@ namespace com.rg {
             int num;
             while ((num = source.ReadFieldHeader()) > 0) {
                 if (num == 1) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPINFO_ARRAY conf_mapinfo_array;
-                        conf_mapinfo_array = new obdelin.CONFIG_MAPINFO_ARRAY();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapinfo_array, source);
-                        instance = conf_mapinfo_array;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPINFO_ARRAY();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     System.Collections.Generic.List<obdelin.CONFIG_MAPINFO> list = instance.items;
                     if (list == null) {
@@ -523,11 +468,9 @@ namespace com.rg {
                     while (source.TryReadFieldHeader(num_0));
                     continue;
                 } else {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPINFO_ARRAY conf_mapinfo_array_0;
-                        conf_mapinfo_array_0 = new obdelin.CONFIG_MAPINFO_ARRAY();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapinfo_array_0, source);
-                        instance = conf_mapinfo_array_0;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPINFO_ARRAY();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     // Unknown field numbers are kept on the array object itself, not on its items.
                     source.AppendExtensionData(((ProtoBuf.IExtensible) instance));
@@ -535,11 +478,9 @@ namespace com.rg {
                 }
             }
             // Empty input still returns an instance rather than null.
-            if (((object) instance) == null) {
-                obdelin.CONFIG_MAPINFO_ARRAY conf_mapinfo_array_1;
-                conf_mapinfo_array_1 = new obdelin.CONFIG_MAPINFO_ARRAY();
-                ProtoBuf.ProtoReader.NoteObject(conf_mapinfo_array_1, source);
-                instance = conf_mapinfo_array_1;
+            if (instance == null) {
+                instance = new obdelin.CONFIG_MAPINFO_ARRAY();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
         }
@@ -626,23 +567,18 @@ namespace com.rg {
                 // The ID goes into the member named ID. Reading it as a varint Int32 matches the
                 // Variant wire type used by Write.
                 if (num == 1) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine;
-                        conf_mapmine = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine, source);
-                        instance = conf_mapmine;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    int num_0 = source.ReadInt32();
-                    instance.ID = num_0;
+                    instance.ID = source.ReadInt32();
                     continue;
                 }
                 string str;
                 if (num == 2) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_0;
-                        conf_mapmine_0 = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_0, source);
-                        instance = conf_mapmine_0;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -653,11 +589,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 3) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_1;
-                        conf_mapmine_1 = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_1, source);
-                        instance = conf_mapmine_1;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -668,11 +602,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 4) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_2;
-                        conf_mapmine_2 = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_2, source);
-                        instance = conf_mapmine_2;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -683,11 +615,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 5) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_3;
-                        conf_mapmine_3 = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_3, source);
-                        instance = conf_mapmine_3;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -698,11 +628,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 6) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_4;
-                        conf_mapmine_4 = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_4, source);
-                        instance = conf_mapmine_4;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -713,11 +641,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 7) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_5;
-                        conf_mapmine_5 = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_5, source);
-                        instance = conf_mapmine_5;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -728,11 +654,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 8) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_6;
-                        conf_mapmine_6 = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_6, source);
-                        instance = conf_mapmine_6;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -743,11 +667,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 9) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_7;
-                        conf_mapmine_7 = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_7, source);
-                        instance = conf_mapmine_7;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -758,11 +680,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 10) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_8;
-                        conf_mapmine_8 = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_8, source);
-                        instance = conf_mapmine_8;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -773,11 +693,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 11) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_9;
-                        conf_mapmine_9 = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_9, source);
-                        instance = conf_mapmine_9;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -788,11 +706,9 @@ namespace com.rg {
                     continue;
                 }
                 if (num == 12) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_a;
-                        conf_mapmine_a = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_a, source);
-                        instance = conf_mapmine_a;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     str = source.ReadString();
                     if (str != null)
@@ -802,11 +718,9 @@ namespace com.rg {
                     }
                     continue;
                 } else {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE conf_mapmine_b;
-                        conf_mapmine_b = new obdelin.CONFIG_MAPMINE();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_b, source);
-                        instance = conf_mapmine_b;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     // Field numbers above 12, and any other field number not listed, are kept as
                     // extension data.
@@ -815,11 +729,9 @@ namespace com.rg {
                 }
             }
             // Input with no fields yields a default CONFIG_MAPMINE rather than null.
-            if (((object) instance) == null) {
-                obdelin.CONFIG_MAPMINE conf_mapmine_c;
-                conf_mapmine_c = new obdelin.CONFIG_MAPMINE();
-                ProtoBuf.ProtoReader.NoteObject(conf_mapmine_c, source);
-                instance = conf_mapmine_c;
+            if (instance == null) {
+                instance = new obdelin.CONFIG_MAPMINE();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
         }
@@ -839,7 +751,7 @@ namespace com.rg {
                 while (enumerator.MoveNext()) {
                     obdelin.CONFIG_MAPMINE conf_mapmine = enumerator.Current;
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, sink);
-                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(((object) conf_mapmine), sink);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(conf_mapmine, sink);
                     Write(conf_mapmine, sink);
                     ProtoBuf.ProtoWriter.EndSubItem(token, sink);
                 }
@@ -850,11 +762,9 @@ namespace com.rg {
             int num;
             while ((num = source.ReadFieldHeader()) > 0) {
                 if (num == 1) {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE_ARRAY conf_mapmine_array;
-                        conf_mapmine_array = new obdelin.CONFIG_MAPMINE_ARRAY();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_array, source);
-                        instance = conf_mapmine_array;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE_ARRAY();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     System.Collections.Generic.List<obdelin.CONFIG_MAPMINE> list = instance.items;
                     if (list == null) {
@@ -874,11 +784,9 @@ namespace com.rg {
                     while (source.TryReadFieldHeader(num_0));
                     continue;
                 } else {
-                    if (((object) instance) == null) {
-                        obdelin.CONFIG_MAPMINE_ARRAY conf_mapmine_array_0;
-                        conf_mapmine_array_0 = new obdelin.CONFIG_MAPMINE_ARRAY();
-                        ProtoBuf.ProtoReader.NoteObject(conf_mapmine_array_0, source);
-                        instance = conf_mapmine_array_0;
+                    if (instance == null) {
+                        instance = new obdelin.CONFIG_MAPMINE_ARRAY();
+                        ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     // Unknown fields on the array message are kept here for a later write.
                     source.AppendExtensionData(((ProtoBuf.IExtensible) instance));
@@ -886,11 +794,9 @@ namespace com.rg {
                 }
             }
             // Empty input still returns a non-null instance.
-            if (((object) instance) == null) {
-                obdelin.CONFIG_MAPMINE_ARRAY conf_mapmine_array_1;
-                conf_mapmine_array_1 = new obdelin.CONFIG_MAPMINE_ARRAY();
-                ProtoBuf.ProtoReader.NoteObject(conf_mapmine_array_1, source);
-                instance = conf_mapmine_array_1;
+            if (instance == null) {
+                instance = new obdelin.CONFIG_MAPMINE_ARRAY();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
             return instance;
         }

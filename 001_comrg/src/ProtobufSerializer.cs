@@ -10,7 +10,7 @@ namespace com.rg
 		{
 			// Only the exact type is accepted. A derived instance throws instead of being written
 			// with the base layout and silently losing its extra members.
-			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BUFF_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUFF_ARRAY), obj.GetType());
+			if (obj.GetType() != typeof(global::obdelin.CONFIG_BUFF_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUFF_ARRAY), obj.GetType());
 			System.Collections.Generic.List<global::obdelin.CONFIG_BUFF> items1 = obj.items;
 			// A null list writes nothing, so it reads back the same as an empty list.
 			if (items1 != null) { 
@@ -43,7 +43,7 @@ namespace com.rg
 			{
 				// The instance is created before the list is touched, because obj may still be
 				// null on the first field.
-				if ((object)obj == null) { global::obdelin.CONFIG_BUFF_ARRAY z = new global::obdelin.CONFIG_BUFF_ARRAY(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUFF_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				System.Collections.Generic.List<global::obdelin.CONFIG_BUFF> items2 = obj.items;
 				if (items2 == null) items2 = new System.Collections.Generic.List<global::obdelin.CONFIG_BUFF>();
 				int read;
@@ -68,16 +68,16 @@ namespace com.rg
 			}
 			// Reached only for a field number the switch does not handle. The raw field is stored
 			// as extension data rather than dropped.
-			if ((object)obj == null) { global::obdelin.CONFIG_BUFF_ARRAY w = new global::obdelin.CONFIG_BUFF_ARRAY(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BUFF_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			reader.AppendExtensionData(obj);
 			}
 			// An empty message still returns a new, registered instance, never null.
-			if ((object)obj == null) { global::obdelin.CONFIG_BUFF_ARRAY v = new global::obdelin.CONFIG_BUFF_ARRAY(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BUFF_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			return obj;
 		}
 		private static void Write(global::obdelin.CONFIG_BROW_ARRAY obj, ProtoBuf.ProtoWriter writer)
 		{
-			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BROW_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BROW_ARRAY), obj.GetType());
+			if (obj.GetType() != typeof(global::obdelin.CONFIG_BROW_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BROW_ARRAY), obj.GetType());
 			System.Collections.Generic.List<global::obdelin.CONFIG_BROW> items3 = obj.items;
 			if (items3 != null) { 
 			foreach (global::obdelin.CONFIG_BROW i in items3)
@@ -97,7 +97,7 @@ namespace com.rg
 			{
 			case 1:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BROW_ARRAY z = new global::obdelin.CONFIG_BROW_ARRAY(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BROW_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				System.Collections.Generic.List<global::obdelin.CONFIG_BROW> items4 = obj.items;
 				if (items4 == null) items4 = new System.Collections.Generic.List<global::obdelin.CONFIG_BROW>();
 				int read;
@@ -114,15 +114,15 @@ namespace com.rg
 				continue;
 			}
 			}
-			if ((object)obj == null) { global::obdelin.CONFIG_BROW_ARRAY w = new global::obdelin.CONFIG_BROW_ARRAY(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BROW_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			reader.AppendExtensionData(obj);
 			}
-			if ((object)obj == null) { global::obdelin.CONFIG_BROW_ARRAY v = new global::obdelin.CONFIG_BROW_ARRAY(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BROW_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			return obj;
 		}
 		private static void Write(global::obdelin.CONFIG_BUBBLE_ARRAY obj, ProtoBuf.ProtoWriter writer)
 		{
-			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BUBBLE_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUBBLE_ARRAY), obj.GetType());
+			if (obj.GetType() != typeof(global::obdelin.CONFIG_BUBBLE_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUBBLE_ARRAY), obj.GetType());
 			System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE> items5 = obj.items;
 			if (items5 != null) { 
 			foreach (global::obdelin.CONFIG_BUBBLE i in items5)
@@ -142,7 +142,7 @@ namespace com.rg
 			{
 			case 1:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE_ARRAY z = new global::obdelin.CONFIG_BUBBLE_ARRAY(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE> items6 = obj.items;
 				if (items6 == null) items6 = new System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE>();
 				int read;
@@ -159,15 +159,15 @@ namespace com.rg
 				continue;
 			}
 			}
-			if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE_ARRAY w = new global::obdelin.CONFIG_BUBBLE_ARRAY(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			reader.AppendExtensionData(obj);
 			}
-			if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE_ARRAY v = new global::obdelin.CONFIG_BUBBLE_ARRAY(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			return obj;
 		}
 		private static void Write(global::obdelin.CONFIG_BUFF obj, ProtoBuf.ProtoWriter writer)
 		{
-			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BUFF)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUFF), obj.GetType());
+			if (obj.GetType() != typeof(global::obdelin.CONFIG_BUFF)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUFF), obj.GetType());
 			// id is written even when 0, unlike time. A reader therefore always sees field 1 and
 			// field 3 for every record.
 			int value1 = obj.id;
@@ -225,15 +225,13 @@ namespace com.rg
 			{
 			case 1:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
-				int read;
-				read = reader.ReadInt32();
-				obj.id = read;
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+				obj.id = reader.ReadInt32();
 				continue;
 			}
 			case 2:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				// A null string from the reader leaves the member unchanged instead of clearing
@@ -243,23 +241,19 @@ namespace com.rg
 			}
 			case 3:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
-				int read;
-				read = reader.ReadInt32();
-				obj.type = read;
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+				obj.type = reader.ReadInt32();
 				continue;
 			}
 			case 4:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
-				int read;
-				read = reader.ReadInt32();
-				obj.time = read;
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+				obj.time = reader.ReadInt32();
 				continue;
 			}
 			case 5:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.icon = read;
@@ -267,7 +261,7 @@ namespace com.rg
 			}
 			case 6:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.effect = read;
@@ -275,23 +269,23 @@ namespace com.rg
 			}
 			case 7:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUFF z = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.target = read;
 				continue;
 			}
 			}
-			if ((object)obj == null) { global::obdelin.CONFIG_BUFF w = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			reader.AppendExtensionData(obj);
 			}
-			if ((object)obj == null) { global::obdelin.CONFIG_BUFF v = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BUFF(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			return obj;
 		}
 		private static void Write(global::obdelin.CONFIG_BUBBLE obj, ProtoBuf.ProtoWriter writer)
 		{
 			// Same exact-type rule as the other writers.
-			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BUBBLE)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUBBLE), obj.GetType());
+			if (obj.GetType() != typeof(global::obdelin.CONFIG_BUBBLE)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUBBLE), obj.GetType());
 			// Fields are written in ascending number order, 1 to 10. Readers do not depend on the
 			// order, but keeping it makes the output byte-stable.
 			int value1 = obj.id;
@@ -364,15 +358,13 @@ namespace com.rg
 			{
 			case 1:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
-				int read;
-				read = reader.ReadInt32();
-				obj.id = read;
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+				obj.id = reader.ReadInt32();
 				continue;
 			}
 			case 2:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.kuang = read;
@@ -380,15 +372,13 @@ namespace com.rg
 			}
 			case 3:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
-				int read;
-				read = reader.ReadInt32();
-				obj.chai = read;
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+				obj.chai = reader.ReadInt32();
 				continue;
 			}
 			case 4:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.name1 = read;
@@ -396,7 +386,7 @@ namespace com.rg
 			}
 			case 5:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.name2 = read;
@@ -404,23 +394,19 @@ namespace com.rg
 			}
 			case 6:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
-				int read;
-				read = reader.ReadInt32();
-				obj.time = read;
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+				obj.time = reader.ReadInt32();
 				continue;
 			}
 			case 7:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
-				int read;
-				read = reader.ReadInt32();
-				obj.speed = read;
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+				obj.speed = reader.ReadInt32();
 				continue;
 			}
 			case 8:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.offset1 = read;
@@ -428,7 +414,7 @@ namespace com.rg
 			}
 			case 9:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.offset2 = read;
@@ -436,7 +422,7 @@ namespace com.rg
 			}
 			case 10:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE z = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.info = read;
@@ -445,16 +431,16 @@ namespace com.rg
 			}
 			// Unknown field numbers, for example ones added by a newer table layout, are preserved
 			// here and re-emitted by Write.
-			if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE w = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			reader.AppendExtensionData(obj);
 			}
 			// Covers a zero-length sub-item, where the loop body never runs.
-			if ((object)obj == null) { global::obdelin.CONFIG_BUBBLE v = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			return obj;
 		}
 		private static void Write(global::obdelin.CONFIG_BROW obj, ProtoBuf.ProtoWriter writer)
 		{
-			if ((object)obj.GetType() != typeof(global::obdelin.CONFIG_BROW)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BROW), obj.GetType());
+			if (obj.GetType() != typeof(global::obdelin.CONFIG_BROW)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BROW), obj.GetType());
 			// id is written even when 0; the face strings are left out when null or "".
 			int value1 = obj.id;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -504,15 +490,13 @@ namespace com.rg
 			{
 			case 1:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
-				int read;
-				read = reader.ReadInt32();
-				obj.id = read;
+				if (obj == null) { obj = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+				obj.id = reader.ReadInt32();
 				continue;
 			}
 			case 2:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.mouth = read;
@@ -520,7 +504,7 @@ namespace com.rg
 			}
 			case 3:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.flipm = read;
@@ -528,7 +512,7 @@ namespace com.rg
 			}
 			case 4:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.positionm = read;
@@ -536,7 +520,7 @@ namespace com.rg
 			}
 			case 5:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.eye = read;
@@ -544,7 +528,7 @@ namespace com.rg
 			}
 			case 6:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.flipe = read;
@@ -552,17 +536,17 @@ namespace com.rg
 			}
 			case 7:
 			{
-				if ((object)obj == null) { global::obdelin.CONFIG_BROW z = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(z, reader); obj = z; }
+				if (obj == null) { obj = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 				string read;
 				read = reader.ReadString();
 				if (read != null) obj.positione = read;
 				continue;
 			}
 			}
-			if ((object)obj == null) { global::obdelin.CONFIG_BROW w = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(w, reader); obj = w; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			reader.AppendExtensionData(obj);
 			}
-			if ((object)obj == null) { global::obdelin.CONFIG_BROW v = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(v, reader); obj = v; }
+			if (obj == null) { obj = new global::obdelin.CONFIG_BROW(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
 			return obj;
 		}
 		/// <summary>
