@@ -34,10 +34,10 @@ namespace com.rg.VeldeTor
             /// Data-only entry built from one server bag record. The item config is looked up from
             /// the record's id and the count is taken from it.
             /// </summary>
-            public BagItems(RDBag.Ts mNetdata)
+            public BagItems(RDBag.Ts netData)
             {
-                GetItemDataByID(mNetdata.i);
-                mnum = mNetdata.n;
+                GetItemDataByID(netData.i);
+                mnum = netData.n;
             }
 
             /// <summary>
@@ -179,10 +179,9 @@ namespace com.rg.VeldeTor
             this.mRdatas.Clear();
             for (int i = 0; i < Dt.inst.dBag.ts.Count; i++)
             {
-                int ii;
-                for (ii = 0; ii < TableMgr.inst.ItemArray.items.Count; ii++)
+                for (int j = 0; j < TableMgr.inst.ItemArray.items.Count; j++)
                 {
-                    obdelin.CONFIG_ITEM v = TableMgr.inst.ItemArray.items[ii];
+                    obdelin.CONFIG_ITEM v = TableMgr.inst.ItemArray.items[j];
                     if (v.id == Dt.inst.dBag.ts[i].i)
                     {
                         if (Dt.inst.dBag.ts[i].t == 1)
@@ -394,7 +393,7 @@ namespace com.rg.VeldeTor
                 UIWidget.Pivot.Center
                            );
 
-            if ((int)this.mBagItemType == 0)
+            if (this.mBagItemType == BagItemType.Item)
             {
                 this.ShowItem();
             }
@@ -679,13 +678,13 @@ namespace com.rg.VeldeTor
                 UIWidget.Pivot.Center
                                 );
 
-            UIEventListener lis1 = putMinus.GetEventLis();
+            UIEventListener minusLis = putMinus.GetEventLis();
 
             // The listener parameter carries the step, -1 for minus and +1 for plus. PutItem reads
             // it back.
-            lis1.parameter = -1;
+            minusLis.parameter = -1;
 
-            lis1.onPress += (GameObject _go, bool isPressed) => {
+            minusLis.onPress += (GameObject _go, bool isPressed) => {
                 this.PutItem(_go, isPressed);
             };
             RgSprite putPlus = RgCreator.CreateSprite(
@@ -698,11 +697,11 @@ namespace com.rg.VeldeTor
                 UIWidget.Pivot.Center
                                );
 
-            UIEventListener lis2 = putPlus.GetEventLis();
+            UIEventListener plusLis = putPlus.GetEventLis();
 
-            lis2.parameter = 1;
+            plusLis.parameter = 1;
 
-            lis2.onPress += (GameObject _go, bool isPressed) => {
+            plusLis.onPress += (GameObject _go, bool isPressed) => {
                 this.PutItem(_go, isPressed);
             };
             RgSprite itemTxtBg = RgCreator.CreateSprite(
@@ -718,7 +717,7 @@ namespace com.rg.VeldeTor
             itemTxtBg.SetStyle(UIBasicSprite.Type.Sliced);
 
             itemTxtBg.SetWH(330, 227);
-            RgLabel naBotTxt = RgCreator.CreateText(
+            RgLabel descTxt = RgCreator.CreateText(
                                    itemTxtBg.tf,
                                    MultiLanguage.inst.Format(item.mdata.desc),
                                    -140,
@@ -728,10 +727,10 @@ namespace com.rg.VeldeTor
                                    UIWidget.Pivot.TopLeft
                                );
 
-            naBotTxt.SetColor(0xA16B49FF);
-            naBotTxt.SetMaxWidth(300);
-            naBotTxt.SpacingY = 10;
-            RgLabel naBotTxt2 = RgCreator.CreateText(
+            descTxt.SetColor(0xA16B49FF);
+            descTxt.SetMaxWidth(300);
+            descTxt.SpacingY = 10;
+            RgLabel dropTxt = RgCreator.CreateText(
                                     itemTxtBg.tf,
                                     item.mdata.drop,
                                     -155f,
@@ -741,7 +740,7 @@ namespace com.rg.VeldeTor
                                     UIWidget.Pivot.Left
                                 );
 
-            naBotTxt2.SetColor(0x75573BFF);
+            dropTxt.SetColor(0x75573BFF);
             RgSprite tCaptureBtn = RgCreator.CreateSprite(
                                        bg.tf,
                                        "internalNGUI/Atlas/Base/Base",
@@ -819,13 +818,13 @@ namespace com.rg.VeldeTor
         {
             this.mLessIdatas.Clear();
             this.mCanExpend = true;
-            string[] ss = null;
+            string[] needs = null;
             // Tab 1 (resources) reads u1. Any other tab reads u2.
             if (this.mCurShowtype == 1)
             {
                 if (!string.IsNullOrEmpty(Dt.inst.dBag.u1))
                 {
-                    ss = Dt.inst.dBag.u1.Split(new char[] { ';' });
+                    needs = Dt.inst.dBag.u1.Split(new char[] { ';' });
                 }
                 else
                 {
@@ -835,7 +834,7 @@ namespace com.rg.VeldeTor
             }
             else if (!string.IsNullOrEmpty(Dt.inst.dBag.u2))
             {
-                ss = Dt.inst.dBag.u2.Split(new char[] { ';' });
+                needs = Dt.inst.dBag.u2.Split(new char[] { ';' });
             }
             else
             {
@@ -845,11 +844,11 @@ namespace com.rg.VeldeTor
 
             // For each requirement, the owned amount is summed over every bag record with that id,
             // so split stacks count together. A single shortfall disables a plain enlarge.
-            for (int i = 0; i < ss.Length; i++)
+            for (int i = 0; i < needs.Length; i++)
             {
-                string[] ss2 = ss[i].Split(new char[] { ',' });
-                int id = UtilG.ConvertToInt32(ss2[0]);
-                int num = UtilG.ConvertToInt32(ss2[1]);
+                string[] idAndNum = needs[i].Split(new char[] { ',' });
+                int id = UtilG.ConvertToInt32(idAndNum[0]);
+                int num = UtilG.ConvertToInt32(idAndNum[1]);
 
                 int had = 0;
                 for (int j = 0; j < Dt.inst.dBag.ts.Count; j++)
@@ -945,7 +944,7 @@ namespace com.rg.VeldeTor
                                   );
 
                 topText.SetColor(0x1A78C0FF);
-                for (int j = 0; j < ss.Length; j++)
+                for (int j = 0; j < needs.Length; j++)
                 {
 
                     // Icons are centred around x = 0 with a spacing of 160. With 3 requirements, x
@@ -954,7 +953,7 @@ namespace com.rg.VeldeTor
                                                  this.mBuyCont,
                                                  "internalNGUI/Atlas/Base2/Base2",
                                                  "jxl_d",
-                                                 (ss.Length - 1) * -80 + j * 160,
+                                                 (needs.Length - 1) * -80 + j * 160,
                                                  -10, bg.Depth + 2,
                         UIWidget.Pivot.Center
                                              );
@@ -1181,18 +1180,18 @@ namespace com.rg.VeldeTor
                 // The total is rounded up. A gold value of 0.5 with a shortfall of 3 gives 1.5,
                 // which becomes 2 gems.
                 needGem = Mathf.CeilToInt(needGem);
-                var homehas = false;
+                var hasMarket = false;
                 // When a placed building has mId 300011, a market button is added. The confirm
                 // button then moves right to make room for it.
                 foreach (var v in UMain.mr.newBoard.mDicHadBuild)
                 {
                     if (v.Value.mId == 300011)
                     {
-                        homehas = true;
+                        hasMarket = true;
                     }
                 }
                 RgSprite tCaptureBtn;
-                if (homehas)
+                if (hasMarket)
                 {
                     tCaptureBtn = RgCreator.CreateSprite(
                                       this.mBuyCont,
@@ -1265,7 +1264,7 @@ namespace com.rg.VeldeTor
                     }
                 };
 
-                if (homehas)
+                if (hasMarket)
                 {
                     RgSprite jumpCaptureBtn = RgCreator.CreateSprite(
                                                   this.mBuyCont,
