@@ -286,9 +286,9 @@ namespace com.rg.VeldeTor
 			mLeftTexture = RgCreator.CreateTexture(mLeftCont, "externalNGUI/Textures/" + mTextureName, mTextureName, -140, -40,
 			                                       tDoorBg.Depth + 2, UIWidget.Pivot.Center, false);
 
-			RgSprite b = RgCreator.CreateSprite(mLeftTexture.tf, "internalNGUI/Atlas/Base/Base", "btn_05", 323, -212, mLeftTexture.Depth + 1, UIWidget.Pivot.Center);
-			RgLabel tusername = RgCreator.CreateText(b.tf, "详细信息", 0, 0, b.Depth + 1, 22, UIWidget.Pivot.Center);
-			b.GetEventLis(true, true, true).onClick += (go) => {
+			RgSprite tDetailBtn = RgCreator.CreateSprite(mLeftTexture.tf, "internalNGUI/Atlas/Base/Base", "btn_05", 323, -212, mLeftTexture.Depth + 1, UIWidget.Pivot.Center);
+			RgLabel tDetailTxt = RgCreator.CreateText(tDetailBtn.tf, "详细信息", 0, 0, tDetailBtn.Depth + 1, 22, UIWidget.Pivot.Center);
+			tDetailBtn.GetEventLis(true, true, true).onClick += (go) => {
 				Debug.Log("点击详细=============");
 				int info = tInfoIndex;
 				// Modes 3 and 4 (both gem draws) send 2; modes 1 and 2 send their own value.
@@ -415,8 +415,8 @@ namespace com.rg.VeldeTor
 				EventDelegate.Add(tween.onFinished, () =>
 				{
 					CreatLeftTexture();
-					TweenPosition tweenTemp = mLeftCont.SetTweenTowardPos(0, 0, 0.3f, UITweener.Style.Once, UITweener.Method.EaseOut);
-					EventDelegate.Add(tweenTemp.onFinished, () =>
+					TweenPosition tweenIn = mLeftCont.SetTweenTowardPos(0, 0, 0.3f, UITweener.Style.Once, UITweener.Method.EaseOut);
+					EventDelegate.Add(tweenIn.onFinished, () =>
 					{
 						mIsMoveOver = true;
 					}, true);
@@ -1088,8 +1088,8 @@ namespace com.rg.VeldeTor
 					else if (Dt.inst.dCallresult.ts[tNumIndex].oid != 0)
 					{
 						CONFIG_ITEM itemData = TableMgr.inst.GetItemData(Dt.inst.dCallresult.ts[tNumIndex].id);
-						CONFIG_CLOTHES mClotheData = TableMgr.inst.GetClothesData(Dt.inst.dCallresult.ts[tNumIndex].oid);
-						tCardIcon = RgCreator.CreateTexture(tTenCardCont, "externalNGUI/Textures/Clothes/" + mClotheData.cloth, mClotheData.cloth, 0, 0, tTenCardCont.Depth + 2, UIWidget.Pivot.Center, false);
+						CONFIG_CLOTHES tClothesData = TableMgr.inst.GetClothesData(Dt.inst.dCallresult.ts[tNumIndex].oid);
+						tCardIcon = RgCreator.CreateTexture(tTenCardCont, "externalNGUI/Textures/Clothes/" + tClothesData.cloth, tClothesData.cloth, 0, 0, tTenCardCont.Depth + 2, UIWidget.Pivot.Center, false);
 						tCardIcon.SetScale(0.1f);
 						tCardIcon.SetTweenScale(10, 0.3f, UITweener.Style.Once, UITweener.Method.EaseOut);
 						RgSprite tGotSign = RgCreator.CreateSprite(tCardIcon.tf, "internalNGUI/Atlas/Base/Base", "choose_card09", 200, -50, tCardIcon.Depth + 1, UIWidget.Pivot.Center);
@@ -1430,8 +1430,8 @@ namespace com.rg.VeldeTor
 			// girlid is parsed as an integer. fette needs at least two comma fields, and the
 			// second is shown as a percent.
 			CONFIG_MAGICGIRL magicData = GetMagicGirlData(int.Parse(tCardData.girlid));
-			string[] temp = magicData.fette.Split(',');
-			string sValue = temp[1] + "%";
+			string[] tFetter = magicData.fette.Split(',');
+			string sValue = tFetter[1] + "%";
 
 			RgLabel tCardContentInfo = RgCreator.CreateText(tConnectionDesc.tf, MultiLanguage.inst.Format("1097", magicData.name, sValue), 40, 9, tConnectionDesc.Depth + 1, 20, UIWidget.Pivot.TopLeft);
 			tCardContentInfo.SetMaxWidth(260);
