@@ -468,7 +468,7 @@ namespace com.rg.VeldeTor
             tCVLab.SetOutline(Color.white, 1, 1);
             // The tap counter is captured by the click closure, so it restarts at 0 every time the
             // room opens.
-            int time = 0;
+            int tTapCount = 0;
             RgContainer mActorCont = RgCreator.CreateContainer(mAtlasRoomCont, "mActorCont", 0f, 0f, 0);
             mActorCont.SetTweenTowardPos(0, -5f, 2, UITweener.Style.PingPong, UITweener.Method.EaseOut);
             mNpc = UWinTool.CreatDefaultNpc(mActorCont, -800f, -110f, 1, UMain.mr.uWinDormitory.currentClothesID, mEyeTask, true, 0.6f);
@@ -484,17 +484,17 @@ namespace com.rg.VeldeTor
                     mNpc, FaceID, mEyeTask,
                     ref UMain.mr.uWinDormitory.tFaceMouth, ref UMain.mr.uWinDormitory.tFaceEye, -1);
 
-                time++;
+                tTapCount++;
                 // Every tap changes the expression, but only every third tap plays a voice line.
                 // Any line still playing is stopped first so voices don't overlap.
-                if (time >= 3)
+                if (tTapCount >= 3)
                 {
                     if (mPeiYinTask != null)
                     {
                         TaskManager.inst.StopTask(mPeiYinTask);
                     }
                     mPeiYinTask = TaskManager.inst.RunSimpleTask(UMain.mr.uWinDormitory.SoundIEnumerator(tActorData, UMain.mr.uWinDormitory.mCurFaceIndex));
-                    time = 0;
+                    tTapCount = 0;
                 }
             };
 
