@@ -451,7 +451,7 @@ namespace com.rg.VeldeTor
                 }
                 else
                 {
-                    var data =  GetCoordiNameData(mFighter.mIndex);
+                    var data =  GetCoordinateData(mFighter.mIndex);
                     // The offset is read as "x,y" from the coordinate row for this fighter's
                     // index.
                     spawnPos = new Vector3(float.Parse(data.offset.Split(',')[0], CultureInfo.InvariantCulture), float.Parse(data.offset.Split(',')[1], CultureInfo.InvariantCulture), -1);
@@ -812,9 +812,9 @@ namespace com.rg.VeldeTor
             }
         }
 
-        CONFIG_COORDINATE GetCoordiNameData(int id)
+        CONFIG_COORDINATE GetCoordinateData(int id)
         {
-            foreach (var data in TableMgr.inst.AddCoordiNameArray.items)
+            foreach (var data in TableMgr.inst.CoordinateArray.items)
             {
                 if (id == data.ID)
                 {

@@ -1659,14 +1659,14 @@ namespace com.rg.VeldeTor
         /// <summary>
         /// 得到CONFIG_COORDINATE
         /// </summary>
-        public obdelin.CONFIG_COORDINATE_ARRAY AddCoordiNameArray
+        public obdelin.CONFIG_COORDINATE_ARRAY CoordinateArray
         {
 
             get
             {
-                if (m_CoordiNameArray != null)
+                if (m_CoordinateArray != null)
                 {
-                    return m_CoordiNameArray;
+                    return m_CoordinateArray;
                 }
                 RgAsset.Ref tempAssetRef = RgAsset.instance.GetRef("externalProto/config_coordinate.data", typeof(TextAsset));
                 tempAssetRef.RegisterListener(RgAsset.ListenerType.End, () =>
@@ -1675,17 +1675,17 @@ namespace com.rg.VeldeTor
 
                     DataTable<obdelin.CONFIG_COORDINATE_ARRAY> dataTable = new DataTable<obdelin.CONFIG_COORDINATE_ARRAY>();
 
-                    m_CoordiNameArray = dataTable.Load(asset.bytes);
+                    m_CoordinateArray = dataTable.Load(asset.bytes);
 
 
                 });
 
                 tempAssetRef.BeginLoad();
-                return m_CoordiNameArray;
+                return m_CoordinateArray;
 
             }
         }
-        private obdelin.CONFIG_COORDINATE_ARRAY m_CoordiNameArray;
+        private obdelin.CONFIG_COORDINATE_ARRAY m_CoordinateArray;
 
         /// <summary>
         /// This is the shared instance the lookup methods read through. The setter may replace it

@@ -199,7 +199,7 @@ namespace com.rg.VeldeTor
 		/// </summary>
 		public Vector3 SetNpcFacePos(int _clothesId)
 		{
-			foreach (obdelin.CONFIG_COORDINATE tRow in TableMgr.inst.AddCoordiNameArray.items)
+			foreach (obdelin.CONFIG_COORDINATE tRow in TableMgr.inst.CoordinateArray.items)
 			{
 				if (tRow.ID == _clothesId)
 				{
