@@ -148,76 +148,76 @@ namespace com.rg.VeldeTor{
 			this.mClothesBtnCont = RgCreator.CreateContainer(UMain.mr.uWinDormitory.mMainCont, "mClothesBtnCont", 0f, 0f, 0, 0f);
 			this.mClothesRightCont = RgCreator.CreateContainer(this.mClothesBtnCont, "mGiftRightCont", 440f, 0f, 5000, 0f);
 			this.mClothesRightCont.SetTweenTowardPos(0f, 0f, 0.5f, UITweener.Style.Once, UITweener.Method.EaseOut);
-			RgSprite rgSprite = RgCreator.CreateSprite(this.mClothesRightCont, "internalNGUI/Atlas/Base4/Base4", "dorm_28", 320f, 0f, 1, UIWidget.Pivot.Center);
-			rgSprite.SetStyle(UIBasicSprite.Type.Sliced);
-			rgSprite.SetWH(390f, 530f);
-			this.mBg2 = RgCreator.CreateTexture(rgSprite.tf, "externalNGUI/Textures/dorm_26", "dorm_26", 0f, 30f, rgSprite.Depth + 1, UIWidget.Pivot.Center, false);
+			RgSprite rightBg = RgCreator.CreateSprite(this.mClothesRightCont, "internalNGUI/Atlas/Base4/Base4", "dorm_28", 320f, 0f, 1, UIWidget.Pivot.Center);
+			rightBg.SetStyle(UIBasicSprite.Type.Sliced);
+			rightBg.SetWH(390f, 530f);
+			this.mBg2 = RgCreator.CreateTexture(rightBg.tf, "externalNGUI/Textures/dorm_26", "dorm_26", 0f, 30f, rightBg.Depth + 1, UIWidget.Pivot.Center, false);
 			for (int i = 0; i < 6; i++)
 			{
-				RgSprite rgSprite2 = RgCreator.CreateSprite(this.mBg2.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_45", -87.5f + (float)i * 35f, 186f, this.mBg2.Depth + 1, UIWidget.Pivot.Center);
-				RgSprite rgSprite3 = RgCreator.CreateSprite(rgSprite2.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_44", 0f, 0f, rgSprite2.Depth + 1, UIWidget.Pivot.Center);
-				rgSprite3.active = false;
-				this.mStarList.Add(rgSprite3);
+				RgSprite starBg = RgCreator.CreateSprite(this.mBg2.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_45", -87.5f + i * 35f, 186f, this.mBg2.Depth + 1, UIWidget.Pivot.Center);
+				RgSprite star = RgCreator.CreateSprite(starBg.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_44", 0f, 0f, starBg.Depth + 1, UIWidget.Pivot.Center);
+				star.active = false;
+				this.mStarList.Add(star);
 			}
 			RgSprite rgSprite4 = RgCreator.CreateSprite(this.mBg2.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_39", 0f, 12f, this.mBg2.Depth + 1, UIWidget.Pivot.Center);
 			rgSprite4.SetScale(new Vector3(0.77f, 1f, 1f));
 			this.mStaffIconName = BattleMgr.inst.CreateProSprite(this.mBg2.tf, this.mClothesID, -138f, 115f, this.mBg2.Depth + 1);
 			this.mStaffName = RgCreator.CreateText(this.mBg2.tf, string.Empty, 0f, 114f, this.mBg2.Depth + 1, 25, UIWidget.Pivot.Center);
 			this.mStaffName.SetColor(4016476927u);
-			RgLabel rgLabel = RgCreator.CreateText(this.mBg2.tf, "战斗力:", -123f, 30f, this.mBg2.Depth + 1, 20, UIWidget.Pivot.Center);
-			this.mFightValue = RgCreator.CreateText(rgLabel.tf, string.Empty, 62f, 0f, rgLabel.Depth + 1, 20, UIWidget.Pivot.Center);
-			rgLabel.SetColor(3429003007u);
+			RgLabel fightLabel = RgCreator.CreateText(this.mBg2.tf, "战斗力:", -123f, 30f, this.mBg2.Depth + 1, 20, UIWidget.Pivot.Center);
+			this.mFightValue = RgCreator.CreateText(fightLabel.tf, string.Empty, 62f, 0f, fightLabel.Depth + 1, 20, UIWidget.Pivot.Center);
+			fightLabel.SetColor(3429003007u);
 			this.mFightValue.SetColor(3429003007u);
-			RgSprite rgSprite5 = RgCreator.CreateSprite(rgLabel.tf, "internalNGUI/Atlas/Base2/Base2", "binfo_08", 100f, 0f, rgLabel.Depth + 1, UIWidget.Pivot.Center);
-			this.mNextFightValue = RgCreator.CreateText(rgLabel.tf, string.Empty, 136f, 0f, rgLabel.Depth + 1, 20, UIWidget.Pivot.Center);
+			RgSprite fightArrow = RgCreator.CreateSprite(fightLabel.tf, "internalNGUI/Atlas/Base2/Base2", "binfo_08", 100f, 0f, fightLabel.Depth + 1, UIWidget.Pivot.Center);
+			this.mNextFightValue = RgCreator.CreateText(fightLabel.tf, string.Empty, 136f, 0f, fightLabel.Depth + 1, 20, UIWidget.Pivot.Center);
 			this.mNextFightValue.SetColor(3429003007u);
-			RgLabel rgLabel2 = RgCreator.CreateText(this.mBg2.tf, "血量:", 30f, 60f, this.mBg2.Depth + 1, 20, UIWidget.Pivot.Center);
-			this.mHPValue = RgCreator.CreateText(rgLabel2.tf, string.Empty, 50f, 0f, rgLabel2.Depth + 1, 20, UIWidget.Pivot.Center);
-			rgLabel2.SetColor(1117777919u);
+			RgLabel hpLabel = RgCreator.CreateText(this.mBg2.tf, "血量:", 30f, 60f, this.mBg2.Depth + 1, 20, UIWidget.Pivot.Center);
+			this.mHPValue = RgCreator.CreateText(hpLabel.tf, string.Empty, 50f, 0f, hpLabel.Depth + 1, 20, UIWidget.Pivot.Center);
+			hpLabel.SetColor(1117777919u);
 			this.mHPValue.SetColor(1117777919u);
-			RgSprite rgSprite6 = RgCreator.CreateSprite(rgLabel2.tf, "internalNGUI/Atlas/Base2/Base2", "binfo_08", 80f, 0f, rgLabel2.Depth + 1, UIWidget.Pivot.Center);
-			this.mNextHPValue = RgCreator.CreateText(rgLabel2.tf, string.Empty, 110f, 0f, rgLabel2.Depth + 1, 20, UIWidget.Pivot.Center);
+			RgSprite hpArrow = RgCreator.CreateSprite(hpLabel.tf, "internalNGUI/Atlas/Base2/Base2", "binfo_08", 80f, 0f, hpLabel.Depth + 1, UIWidget.Pivot.Center);
+			this.mNextHPValue = RgCreator.CreateText(hpLabel.tf, string.Empty, 110f, 0f, hpLabel.Depth + 1, 20, UIWidget.Pivot.Center);
 			this.mNextHPValue.SetColor(1117777919u);
-			RgLabel rgLabel3 = RgCreator.CreateText(this.mBg2.tf, "速度:", -133f, 60f, this.mBg2.Depth + 1, 20, UIWidget.Pivot.Center);
-			this.mSpeedValue = RgCreator.CreateText(rgLabel3.tf, string.Empty, 50f, 0f, rgLabel3.Depth + 1, 20, UIWidget.Pivot.Center);
-			rgLabel3.SetColor(1738351103u);
+			RgLabel speedLabel = RgCreator.CreateText(this.mBg2.tf, "速度:", -133f, 60f, this.mBg2.Depth + 1, 20, UIWidget.Pivot.Center);
+			this.mSpeedValue = RgCreator.CreateText(speedLabel.tf, string.Empty, 50f, 0f, speedLabel.Depth + 1, 20, UIWidget.Pivot.Center);
+			speedLabel.SetColor(1738351103u);
 			this.mSpeedValue.SetColor(1738351103u);
-			RgSprite rgSprite7 = RgCreator.CreateSprite(rgLabel3.tf, "internalNGUI/Atlas/Base2/Base2", "binfo_08", 80f, 0f, rgLabel3.Depth + 1, UIWidget.Pivot.Center);
-			this.mNextSpeedValue = RgCreator.CreateText(rgLabel3.tf, string.Empty, 110f, 0f, rgLabel3.Depth + 1, 20, UIWidget.Pivot.Center);
+			RgSprite speedArrow = RgCreator.CreateSprite(speedLabel.tf, "internalNGUI/Atlas/Base2/Base2", "binfo_08", 80f, 0f, speedLabel.Depth + 1, UIWidget.Pivot.Center);
+			this.mNextSpeedValue = RgCreator.CreateText(speedLabel.tf, string.Empty, 110f, 0f, speedLabel.Depth + 1, 20, UIWidget.Pivot.Center);
 			this.mNextSpeedValue.SetColor(1738351103u);
-			RgLabel rgLabel4 = RgCreator.CreateText(this.mBg2.tf, "技能:", -130f, -8f, this.mBg2.Depth + 1, 23, UIWidget.Pivot.Center);
-			this.mSkillName = RgCreator.CreateText(rgLabel4.tf, string.Empty, 90f, 0f, rgLabel4.Depth + 1, 20, UIWidget.Pivot.Center);
-			rgLabel4.SetColor(2623689983u);
+			RgLabel skillLabel = RgCreator.CreateText(this.mBg2.tf, "技能:", -130f, -8f, this.mBg2.Depth + 1, 23, UIWidget.Pivot.Center);
+			this.mSkillName = RgCreator.CreateText(skillLabel.tf, string.Empty, 90f, 0f, skillLabel.Depth + 1, 20, UIWidget.Pivot.Center);
+			skillLabel.SetColor(2623689983u);
 			this.mSkillName.SetColor(2623689983u);
-			RgSprite rgSprite8 = RgCreator.CreateSprite(rgLabel4.tf, "internalNGUI/Atlas/Base2/Base2", "binfo_08", 160f, 0f, rgLabel3.Depth + 1, UIWidget.Pivot.Center);
-			this.mNextSkillName = RgCreator.CreateText(rgLabel4.tf, string.Empty, 230f, 0f, rgLabel4.Depth + 1, 20, UIWidget.Pivot.Center);
+			RgSprite skillArrow = RgCreator.CreateSprite(skillLabel.tf, "internalNGUI/Atlas/Base2/Base2", "binfo_08", 160f, 0f, speedLabel.Depth + 1, UIWidget.Pivot.Center);
+			this.mNextSkillName = RgCreator.CreateText(skillLabel.tf, string.Empty, 230f, 0f, skillLabel.Depth + 1, 20, UIWidget.Pivot.Center);
 			this.mNextSkillName.SetColor(2623689983u);
-			this.mAdvanceArrowList.Add(rgSprite5);
-			this.mAdvanceArrowList.Add(rgSprite6);
-			this.mAdvanceArrowList.Add(rgSprite7);
-			this.mAdvanceArrowList.Add(rgSprite8);
-			RgLabel rgLabel5 = RgCreator.CreateText(this.mBg2.tf, "羁绊:", -130f, -38f, this.mBg2.Depth + 1, 23, UIWidget.Pivot.Center);
-			rgLabel5.SetColor(2623689983u);
-			string[] array = UMain.mr.uWinDormitory.magicGirlList[UMain.mr.uWinDormitory.mSwitchIndex].magicGirlFetter.Split(new char[]
+			this.mAdvanceArrowList.Add(fightArrow);
+			this.mAdvanceArrowList.Add(hpArrow);
+			this.mAdvanceArrowList.Add(speedArrow);
+			this.mAdvanceArrowList.Add(skillArrow);
+			RgLabel fetterLabel = RgCreator.CreateText(this.mBg2.tf, "羁绊:", -130f, -38f, this.mBg2.Depth + 1, 23, UIWidget.Pivot.Center);
+			fetterLabel.SetColor(2623689983u);
+			string[] fetter = UMain.mr.uWinDormitory.magicGirlList[UMain.mr.uWinDormitory.mSwitchIndex].magicGirlFetter.Split(new char[]
 			{
 				','
 			});
-			obdelin.CONFIG_MAGICGIRL magicGirlData = UMain.mr.uWinDormitory.GetMagicGirlData(int.Parse(array[0]));
-			string text = array[1] + "%";
-			RgLabel rgLabel6 = RgCreator.CreateText(rgLabel5.tf, MultiLanguage.inst.Format("1097", new string[]
+			obdelin.CONFIG_MAGICGIRL magicGirlData = UMain.mr.uWinDormitory.GetMagicGirlData(int.Parse(fetter[0]));
+			string fetterPercent = fetter[1] + "%";
+			RgLabel fetterText = RgCreator.CreateText(fetterLabel.tf, MultiLanguage.inst.Format("1097", new string[]
 			{
 				magicGirlData.name,
-				text
-			}), 40f, -11f, rgLabel5.Depth + 1, 20, UIWidget.Pivot.Left);
-			rgLabel6.SetMaxWidth(260);
-			rgLabel6.SetColor(2623689983u);
+				fetterPercent
+			}), 40f, -11f, fetterLabel.Depth + 1, 20, UIWidget.Pivot.Left);
+			fetterText.SetMaxWidth(260);
+			fetterText.SetColor(2623689983u);
 			this.tAdvanceBtn = RgCreator.CreateSprite(this.mBg2.tf, "internalNGUI/Atlas/Base/Base", "redBtn_bg", 0f, -255f, this.mBg2.Depth + 1, UIWidget.Pivot.Center);
-			RgLabel rgLabel7 = RgCreator.CreateText(this.tAdvanceBtn.tf, "进阶", 0f, 0f, this.tAdvanceBtn.Depth + 1, 25, UIWidget.Pivot.Center);
+			RgLabel advanceLabel = RgCreator.CreateText(this.tAdvanceBtn.tf, "进阶", 0f, 0f, this.tAdvanceBtn.Depth + 1, 25, UIWidget.Pivot.Center);
 			this.tAdvanceBtn.GetEventLis(true, false, true).onClick += new UIEventListener.VoidDelegate(this.OnClickAdvance);
 			this.mClothesLeftCont = RgCreator.CreateContainer(this.mClothesBtnCont, "mClothesLeftCont", -230f, 0f, 5000, 0f);
 			this.mClothesLeftCont.SetTweenTowardPos(0f, 0f, 0.5f, UITweener.Style.Once, UITweener.Method.EaseOut);
 			this.mClothesNum = Dt.inst.dDormClothes.ts.Count;
-			Dictionary<int, string> dictionary = new Dictionary<int, string>();
+			Dictionary<int, string> shownActers = new Dictionary<int, string>();
 			this.mClothItemList.Clear();
 			for (int j = 0; j < Dt.inst.dDormClothes.ts.Count; j++)
 			{
@@ -227,22 +227,22 @@ namespace com.rg.VeldeTor{
 				// Outfits are grouped by their acter value, so only the first owned outfit of each
 				// acter gets a button. Later outfits of the same acter are skipped here but are
 				// still collected into that first item's mCardList by the inner loop below.
-				if (dictionary.ContainsValue(clothItem.clothesData.acter))
+				if (shownActers.ContainsValue(clothItem.clothesData.acter))
 				{
 					continue;
 				}
 				else
 				{
-					dictionary.Add(clothItem.clothesData.id, clothItem.clothesData.acter);
+					shownActers.Add(clothItem.clothesData.id, clothItem.clothesData.acter);
 					// The button's Y position counts the buttons made, so skipped outfits leave no
 					// gap: the buttons sit 80 apart from 180 down.
-					RgContainer rgContainer = RgCreator.CreateContainer(this.mClothesLeftCont, "tCont", -430f, (float)(180 - (dictionary.Count - 1) * 80), 0, 0f);
-					clothItem.mBtn = RgCreator.CreateSprite(rgContainer, "internalNGUI/Atlas/Base4/Base4", "dorm_33", 0f, 0f, 3, UIWidget.Pivot.Center);
+					RgContainer btnCont = RgCreator.CreateContainer(this.mClothesLeftCont, "tCont", -430f, 180 - (shownActers.Count - 1) * 80, 0, 0f);
+					clothItem.mBtn = RgCreator.CreateSprite(btnCont, "internalNGUI/Atlas/Base4/Base4", "dorm_33", 0f, 0f, 3, UIWidget.Pivot.Center);
 					clothItem.mBtn.SetStyle(UIBasicSprite.Type.Sliced);
 					clothItem.mBtn.SetWH(280f, 77f);
 					clothItem.mSR = UMain.mr.uWinDormitory.GetClothBadge(clothItem.mBtn.tf, clothItem.clothesData.id, 0f, 19f, clothItem.mBtn.Depth + 1, true);
-					RgLabel rgLabel8 = RgCreator.CreateText(clothItem.mBtn.tf, MultiLanguage.inst.Format(clothItem.clothesData.clothname, null), 0f, -19f, clothItem.mBtn.Depth + 1, 22, UIWidget.Pivot.Center);
-					rgLabel8.SetOutline(913678591u, 1.8f, 1.8f);
+					RgLabel nameLabel = RgCreator.CreateText(clothItem.mBtn.tf, MultiLanguage.inst.Format(clothItem.clothesData.clothname, null), 0f, -19f, clothItem.mBtn.Depth + 1, 22, UIWidget.Pivot.Center);
+					nameLabel.SetOutline(913678591u, 1.8f, 1.8f);
 					for (int k = 0; k < Dt.inst.dDormClothes.ts.Count; k++)
 					{
 						obdelin.CONFIG_CLOTHES clothesData = TableMgr.inst.GetClothesData(Dt.inst.dDormClothes.ts[k].i);
@@ -262,22 +262,22 @@ namespace com.rg.VeldeTor{
 			// This finds which group (mClothesIndex, read by the upgrade and the card handlers) and
 			// which card hold the currently worn outfit. mClothesNum also takes the group index and
 			// overwrites the count set above.
-			for (int l = 0; l < this.mClothItemList.Count; l++)
+			for (int group = 0; group < this.mClothItemList.Count; group++)
 			{
-				for (int m = 0; m < this.mClothItemList[l].mCardList.Count; m++)
+				for (int card = 0; card < this.mClothItemList[group].mCardList.Count; card++)
 				{
-					if (this.mClothesID == this.mClothItemList[l].mCardList[m].i)
+					if (this.mClothesID == this.mClothItemList[group].mCardList[card].i)
 					{
-						this.mCardIndex = m;
-						this.mClothesNum = l;
-						this.mClothesIndex = l;
+						this.mCardIndex = card;
+						this.mClothesNum = group;
+						this.mClothesIndex = group;
 						this.mCurCloth = this.mClothItemList[this.mClothesNum].mCardList[this.mCardIndex];
 						this.UpdateItem(this.mCurCloth);
 						this.tNowSelect = UtilG.Destory<RgSprite>(this.tNowSelect);
-						this.tNowSelect = RgCreator.CreateSprite(this.mClothItemList[l].mBtn.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_68", 95f, 40f, this.mClothItemList[l].mBtn.Depth + 1, UIWidget.Pivot.Center);
+						this.tNowSelect = RgCreator.CreateSprite(this.mClothItemList[group].mBtn.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_68", 95f, 40f, this.mClothItemList[group].mBtn.Depth + 1, UIWidget.Pivot.Center);
 						// The badge sprite name is built as "clothbadge0" plus lvl, so only
 						// single-digit levels match a name with that prefix.
-						this.mClothItemList[l].mSR.mUISprite.spriteName = "clothbadge0" + this.mClothesData.lvl;
+						this.mClothItemList[group].mSR.mUISprite.spriteName = "clothbadge0" + this.mClothesData.lvl;
 						break;
 					}
 				}
@@ -304,24 +304,24 @@ namespace com.rg.VeldeTor{
 			for (int i = 0; i < this.mClothItemList[this.mClothesIndex].mCardList.Count; i++)
 			{
 				CardItem cardItem = new CardItem();
-				RgSprite rgSprite = RgCreator.CreateSprite(this.mCardBg.tf, "internalNGUI/Atlas/Base3/Base3", "fight_16", (float)(60 + 120 * i), 0f, this.mCardBg.Depth + 1, UIWidget.Pivot.Center);
+				RgSprite cardFrame = RgCreator.CreateSprite(this.mCardBg.tf, "internalNGUI/Atlas/Base3/Base3", "fight_16", 60 + 120 * i, 0f, this.mCardBg.Depth + 1, UIWidget.Pivot.Center);
 				cardItem.clothesData = TableMgr.inst.GetClothesData(this.mClothItemList[this.mClothesIndex].mCardList[i].i);
-				RgSprite rgSprite2 = RgCreator.CreateSprite(rgSprite.tf, "externalNGUI/Atlas/Head/Head", cardItem.clothesData.smallhead, 0f, 0f, rgSprite.Depth + 1, UIWidget.Pivot.Center);
-				rgSprite2.SetScale(0.8f);
-				RgSprite rgSprite3 = RgCreator.CreateSprite(rgSprite2.tf, "internalNGUI/Atlas/Base/Base", "choose_card08", 0f, 0f, rgSprite2.Depth + 1, UIWidget.Pivot.Center);
-				rgSprite3.SetStyle(UIBasicSprite.Type.Sliced);
-				rgSprite3.SetWH(138f, 138f);
-				rgSprite3.active = false;
-				RgSprite rgSprite4 = RgCreator.CreateSprite(rgSprite3.tf, "internalNGUI/Atlas/Base4/Base4", "order_08", 50f, 50f, rgSprite3.Depth + 5, UIWidget.Pivot.Center);
-				this.mSelectSignList.Add(rgSprite3);
-				RgSprite badgeSR = UMain.mr.uWinDormitory.GetClothBadge(rgSprite2.tf, cardItem.clothesData.id, 20f, -52f, rgSprite2.Depth + 1, false);
-				UIEventListener eventLis = rgSprite2.GetEventLis(true, false, true);
+				RgSprite head = RgCreator.CreateSprite(cardFrame.tf, "externalNGUI/Atlas/Head/Head", cardItem.clothesData.smallhead, 0f, 0f, cardFrame.Depth + 1, UIWidget.Pivot.Center);
+				head.SetScale(0.8f);
+				RgSprite selectSign = RgCreator.CreateSprite(head.tf, "internalNGUI/Atlas/Base/Base", "choose_card08", 0f, 0f, head.Depth + 1, UIWidget.Pivot.Center);
+				selectSign.SetStyle(UIBasicSprite.Type.Sliced);
+				selectSign.SetWH(138f, 138f);
+				selectSign.active = false;
+				RgSprite tick = RgCreator.CreateSprite(selectSign.tf, "internalNGUI/Atlas/Base4/Base4", "order_08", 50f, 50f, selectSign.Depth + 5, UIWidget.Pivot.Center);
+				this.mSelectSignList.Add(selectSign);
+				RgSprite badgeSR = UMain.mr.uWinDormitory.GetClothBadge(head.tf, cardItem.clothesData.id, 20f, -52f, head.Depth + 1, false);
+				UIEventListener eventLis = head.GetEventLis(true, false, true);
 				eventLis.parameter = i;
 				eventLis.onClick += new UIEventListener.VoidDelegate(this.OnClickCard);
 			}
 			// The closing cap sits past the right edge of the strip. With 3 cards, that is 180 +
 			// 180 = 360.
-			RgSprite rgSprite5 = RgCreator.CreateSprite(this.mCardBg.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_70", this.mCardBg.Width / 2f + (float)(60 * this.mPreCardNum), 0.5f, this.mCardBg.Depth + 1, UIWidget.Pivot.Left);
+			RgSprite stripEnd = RgCreator.CreateSprite(this.mCardBg.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_70", this.mCardBg.Width / 2f + 60 * this.mPreCardNum, 0.5f, this.mCardBg.Depth + 1, UIWidget.Pivot.Left);
 			this.mCardBg.SetTweenTowardPos(-570f, -245f, 0.5f, UITweener.Style.Once, UITweener.Method.EaseOut);
 		}
 		
@@ -363,7 +363,7 @@ namespace com.rg.VeldeTor{
 				// string holds one ',' entry per slot in the same order, and a value of 1 or more
 				// means the slot is filled.
 				string lvBattleData = BattleMgr.inst.GetLvBattleData(dormClothes.s, lvups);
-				string[] array = lvBattleData.Split(new char[]
+				string[] materials = lvBattleData.Split(new char[]
 				{
 					';'
 				});
@@ -371,57 +371,53 @@ namespace com.rg.VeldeTor{
 				{
 					','
 				});
-				for (int j = 0; j < array.Length; j++)
+				for (int j = 0; j < materials.Length; j++)
 				{
-					string[] array2 = array[j].Split(new char[]
+					string[] material = materials[j].Split(new char[]
 					{
 						','
 					});
-					int num = int.Parse(array2[0]);
-					int num2 = int.Parse(array2[1]);
+					int itemId = int.Parse(material[0]);
+					int needNum = int.Parse(material[1]);
 					// The slots are centred on the panel 120 apart. For example, 3 slots sit at
 					// -120, 0 and 120.
-					RgContainer rgContainer = RgCreator.CreateContainer(this.mBg2.tf, "itemCont", (float)(-60 * (array.Length - 1) + 120 * j), -145f, 0);
-					RgSprite rgSprite = RgCreator.CreateSprite(rgContainer, "internalNGUI/Atlas/Base/Base", "atk_head", 0f, -8f, this.mBg2.Depth + 1, UIWidget.Pivot.Center);
-					obdelin.CONFIG_ITEM itemData = TableMgr.inst.GetItemData(num);
-					RgSprite rgSprite2 = RgCreator.CreateSprite(rgSprite.tf, "externalNGUI/Atlas/Item/Item", itemData.icon, 0f, 0f, rgSprite.Depth + 1, UIWidget.Pivot.Center);
-					rgSprite2.SetScale(0.8f);
-					this.mItemBgList.Add(rgSprite);
-					this.mItemList.Add(rgSprite2);
+					RgContainer slotCont = RgCreator.CreateContainer(this.mBg2.tf, "itemCont", -60 * (materials.Length - 1) + 120 * j, -145f, 0);
+					RgSprite slotBg = RgCreator.CreateSprite(slotCont, "internalNGUI/Atlas/Base/Base", "atk_head", 0f, -8f, this.mBg2.Depth + 1, UIWidget.Pivot.Center);
+					obdelin.CONFIG_ITEM itemData = TableMgr.inst.GetItemData(itemId);
+					RgSprite itemIcon = RgCreator.CreateSprite(slotBg.tf, "externalNGUI/Atlas/Item/Item", itemData.icon, 0f, 0f, slotBg.Depth + 1, UIWidget.Pivot.Center);
+					itemIcon.SetScale(0.8f);
+					this.mItemBgList.Add(slotBg);
+					this.mItemList.Add(itemIcon);
 					// The count label only appears for counts above 1.
-					if (num2 > 1)
+					if (needNum > 1)
 					{
-						RgLabel rgLabel = RgCreator.CreateText(rgSprite.tf, string.Concat(new object[]
-						{
-							num2,
-							string.Empty
-						}), 40f, -35f, rgSprite.Depth + 2, 20, UIWidget.Pivot.Right);
-						rgLabel.SetColor(Color.blue);
+						RgLabel needLabel = RgCreator.CreateText(slotBg.tf, needNum + string.Empty, 40f, -35f, slotBg.Depth + 2, 20, UIWidget.Pivot.Right);
+						needLabel.SetColor(Color.blue);
 					}
-					RgSprite rgSprite3 = RgCreator.CreateSprite(rgContainer, "internalNGUI/Atlas/Base/Base", "binfo_msgbg", -52f, 0f, rgSprite.Depth + 3, UIWidget.Pivot.Right);
-					rgSprite3.SetStyle(UIBasicSprite.Type.Sliced);
-					rgSprite3.SetWH(150f, 100f);
-					int num3 = int.Parse(itemData.star);
-					for (int k = 0; k < num3; k++)
+					RgSprite tipBg = RgCreator.CreateSprite(slotCont, "internalNGUI/Atlas/Base/Base", "binfo_msgbg", -52f, 0f, slotBg.Depth + 3, UIWidget.Pivot.Right);
+					tipBg.SetStyle(UIBasicSprite.Type.Sliced);
+					tipBg.SetWH(150f, 100f);
+					int starNum = int.Parse(itemData.star);
+					for (int k = 0; k < starNum; k++)
 					{
-						RgSprite rgSprite4 = RgCreator.CreateSprite(rgSprite.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_44", (float)(-8 * (num3 - 1) + k * 16), 58f, rgSprite.Depth + 2, UIWidget.Pivot.Center);
-						rgSprite4.SetScale(0.4f);
+						RgSprite star = RgCreator.CreateSprite(slotBg.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_44", -8 * (starNum - 1) + k * 16, 58f, slotBg.Depth + 2, UIWidget.Pivot.Center);
+						star.SetScale(0.4f);
 					}
-					RgLabel rgLabel2 = RgCreator.CreateText(rgSprite3.tf, MultiLanguage.inst.Format(itemData.name, null), -145f, 30f, rgSprite3.Depth + 1, 18, UIWidget.Pivot.TopLeft);
-					RgLabel rgLabel3 = RgCreator.CreateText(rgSprite3.tf, itemData.maketext, -145f, 0f, rgSprite3.Depth + 1, 15, UIWidget.Pivot.TopLeft);
-					rgLabel2.SetColor(1313688575u);
-					rgLabel3.SetColor(1313688575u);
-					rgLabel2.SetMaxWidth(140);
-					rgLabel3.SetMaxWidth(120);
-					RgSprite rgSprite5 = RgCreator.CreateSprite(rgSprite3.tf, "internalNGUI/Atlas/Base/Base", "binfo_sanjiao", 7f, 0f, rgSprite3.Depth + 1, UIWidget.Pivot.Center);
-					rgSprite3.active = false;
-					UIEventListener eventLis = rgSprite.GetEventLis(false, false, true);
+					RgLabel nameLabel = RgCreator.CreateText(tipBg.tf, MultiLanguage.inst.Format(itemData.name, null), -145f, 30f, tipBg.Depth + 1, 18, UIWidget.Pivot.TopLeft);
+					RgLabel descLabel = RgCreator.CreateText(tipBg.tf, itemData.maketext, -145f, 0f, tipBg.Depth + 1, 15, UIWidget.Pivot.TopLeft);
+					nameLabel.SetColor(1313688575u);
+					descLabel.SetColor(1313688575u);
+					nameLabel.SetMaxWidth(140);
+					descLabel.SetMaxWidth(120);
+					RgSprite tipArrow = RgCreator.CreateSprite(tipBg.tf, "internalNGUI/Atlas/Base/Base", "binfo_sanjiao", 7f, 0f, tipBg.Depth + 1, UIWidget.Pivot.Center);
+					tipBg.active = false;
+					UIEventListener eventLis = slotBg.GetEventLis(false, false, true);
 					eventLis.parameter = j;
 					eventLis.onClick += delegate(GameObject _go)
 					{
 						// The mguide fields are read as game progress. Inside this range, tapping
-						// a slot offers a jump to another screen instead of item info. num4 is the
-						// progress shown as "x/3".
+						// a slot offers a jump to another screen instead of item info. progress is
+						// shown as "x/3".
 						if (int.Parse(Dt.inst.mguide.Split(new char[]
 						{
 							','
@@ -430,31 +426,31 @@ namespace com.rg.VeldeTor{
 							','
 						})[2]) < 28)
 						{
-							int num4 = 0;
+							int progress = 0;
 							if (int.Parse(Dt.inst.mguide.Split(new char[]
 							{
 								','
 							})[1]) < 15)
 							{
-								num4 = 0;
+								progress = 0;
 							}
 							else if (int.Parse(Dt.inst.mguide.Split(new char[]
 							{
 								','
 							})[2]) < 23)
 							{
-								num4 = 1;
+								progress = 1;
 							}
 							else if (int.Parse(Dt.inst.mguide.Split(new char[]
 							{
 								','
 							})[2]) < 26)
 							{
-								num4 = 2;
+								progress = 2;
 							}
 							else
 							{
-								num4 = 3;
+								progress = 3;
 							}
 							UWinTool.ConfirmWinNew(UMain.mr, "快捷合成", MultiLanguage.inst.Format("15861", null), delegate
 							{
@@ -468,7 +464,7 @@ namespace com.rg.VeldeTor{
 									return;
 								}
 								RgNetwork.SendHttp(UMain.mr, "field", string.Empty, 0);
-							}, false, "前往传送门", string.Empty, string.Empty, "确定", 0, "磨练进度：" + num4 + "/3");
+							}, false, "前往传送门", string.Empty, string.Empty, "确定", 0, "磨练进度：" + progress + "/3");
 						}
 						else
 						{
@@ -497,10 +493,10 @@ namespace com.rg.VeldeTor{
 					}
 					else
 					{
-						rgSprite.SetAlpha(0.5f);
+						slotBg.SetAlpha(0.5f);
 					}
 				}
-				if (this.mCanAdvance == array.Length)
+				if (this.mCanAdvance == materials.Length)
 				{
 					this.tAdvanceBtn.SetColor(Color.white);
 				}
@@ -550,109 +546,109 @@ namespace com.rg.VeldeTor{
 			this.mBlentWinCont = RgCreator.CreateContainer(this.mClothesBtnCont, "mBlentWinCont", 0f, 0f, 0, 0f);
 			this.mBlentWinCont.SetPanel().depth = 25;
 			UtilUI.CreateCoverLayer(this.mBlentWinCont, 255u, 0.2f, -1);
-			RgTexture rgTexture = RgCreator.CreateTexture(this.mBlentWinCont, "externalNGUI/Textures/battlebot_small", "battlebot_small", 0f, 0f, this.mBlentWinCont.Depth + 1, UIWidget.Pivot.Center, false);
-			RgLabel rgLabel = RgCreator.CreateText(rgTexture.tf, MultiLanguage.inst.Format(makeData.name, null), 0f, 140f, rgTexture.Depth + 1, 30, UIWidget.Pivot.Center);
-			rgLabel.SetColor(Color.yellow);
-			RgSprite rgSprite = RgCreator.CreateSprite(rgTexture.tf, "internalNGUI/Atlas/Base/Base", "bg19", 0f, 20f, rgTexture.Depth + 1, UIWidget.Pivot.Center);
-			rgSprite.SetStyle(UIBasicSprite.Type.Sliced);
-			rgSprite.SetWH(620f, 200f);
-			RgSprite rgSprite2 = RgCreator.CreateSprite(rgSprite.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_58", 0f, 0f, rgSprite.Depth + 1, UIWidget.Pivot.Center);
-			rgSprite2.SetStyle(UIBasicSprite.Type.Sliced);
-			rgSprite2.SetWH(600f, 180f);
-			int num = 0;
-			string[] array = makeData.material.Split(new char[]
+			RgTexture winBg = RgCreator.CreateTexture(this.mBlentWinCont, "externalNGUI/Textures/battlebot_small", "battlebot_small", 0f, 0f, this.mBlentWinCont.Depth + 1, UIWidget.Pivot.Center, false);
+			RgLabel titleLabel = RgCreator.CreateText(winBg.tf, MultiLanguage.inst.Format(makeData.name, null), 0f, 140f, winBg.Depth + 1, 30, UIWidget.Pivot.Center);
+			titleLabel.SetColor(Color.yellow);
+			RgSprite listBg = RgCreator.CreateSprite(winBg.tf, "internalNGUI/Atlas/Base/Base", "bg19", 0f, 20f, winBg.Depth + 1, UIWidget.Pivot.Center);
+			listBg.SetStyle(UIBasicSprite.Type.Sliced);
+			listBg.SetWH(620f, 200f);
+			RgSprite listFrame = RgCreator.CreateSprite(listBg.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_58", 0f, 0f, listBg.Depth + 1, UIWidget.Pivot.Center);
+			listFrame.SetStyle(UIBasicSprite.Type.Sliced);
+			listFrame.SetWH(600f, 180f);
+			int metNum = 0;
+			string[] materials = makeData.material.Split(new char[]
 			{
 				';'
 			});
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < materials.Length; i++)
 			{
 				// Material boxes are centred 160 apart. For example, 2 boxes sit at -80 and 80.
-				RgSprite rgSprite3 = RgCreator.CreateSprite(rgSprite2.tf, "internalNGUI/Atlas/Base3/Base3", "maze_bag02", (float)(-80 * (array.Length - 1) + i * 160), 15f, rgSprite2.Depth + 1, UIWidget.Pivot.Center);
-				if (array[i].Split(new char[]
+				RgSprite materialBox = RgCreator.CreateSprite(listFrame.tf, "internalNGUI/Atlas/Base3/Base3", "maze_bag02", -80 * (materials.Length - 1) + i * 160, 15f, listFrame.Depth + 1, UIWidget.Pivot.Center);
+				if (materials[i].Split(new char[]
 				{
 					','
 				})[1] == "1")
 				{
-					obdelin.CONFIG_RESOURCE resDataById = TableMgr.inst.GetResDataById(int.Parse(array[i].Split(new char[]
+					obdelin.CONFIG_RESOURCE resDataById = TableMgr.inst.GetResDataById(int.Parse(materials[i].Split(new char[]
 					{
 						','
 					})[0]));
 					for (int j = 0; j < 6; j++)
 					{
-						RgSprite rgSprite4 = RgCreator.CreateSprite(rgSprite3.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_45", (float)(-50 + j * 20), 50f, rgSprite3.Depth + 1, UIWidget.Pivot.Center);
-						rgSprite4.SetScale(0.5f);
+						RgSprite starBg = RgCreator.CreateSprite(materialBox.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_45", -50 + j * 20, 50f, materialBox.Depth + 1, UIWidget.Pivot.Center);
+						starBg.SetScale(0.5f);
 						if (j < int.Parse(resDataById.star))
 						{
-							RgSprite rgSprite5 = RgCreator.CreateSprite(rgSprite4.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_44", 0f, 0f, rgSprite4.Depth + 1, UIWidget.Pivot.Center);
+							RgSprite star = RgCreator.CreateSprite(starBg.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_44", 0f, 0f, starBg.Depth + 1, UIWidget.Pivot.Center);
 						}
 					}
-					RgSprite rgSprite6 = RgCreator.CreateSprite(rgSprite3.tf, "externalNGUI/Atlas/Item/Item", resDataById.icon, 0f, 0f, rgSprite3.Depth + 1, UIWidget.Pivot.Center);
-					RgSprite rgSprite7 = RgCreator.CreateSprite(rgSprite3.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_47", 0f, -74f, rgSprite3.Depth + 1, UIWidget.Pivot.Center);
-					rgSprite7.SetStyle(UIBasicSprite.Type.Sliced);
-					rgSprite7.SetWH(130f, 29f);
-					RgLabel rgLabel2 = RgCreator.CreateText(rgSprite7.tf, Dt.inst.dCub.s + "/" + array[i].Split(new char[]
+					RgSprite resIcon = RgCreator.CreateSprite(materialBox.tf, "externalNGUI/Atlas/Item/Item", resDataById.icon, 0f, 0f, materialBox.Depth + 1, UIWidget.Pivot.Center);
+					RgSprite numBg = RgCreator.CreateSprite(materialBox.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_47", 0f, -74f, materialBox.Depth + 1, UIWidget.Pivot.Center);
+					numBg.SetStyle(UIBasicSprite.Type.Sliced);
+					numBg.SetWH(130f, 29f);
+					RgLabel numLabel = RgCreator.CreateText(numBg.tf, Dt.inst.dCub.s + "/" + materials[i].Split(new char[]
 					{
 						','
-					})[2], 0f, 0f, rgSprite7.Depth + 1, 18, UIWidget.Pivot.Center);
-					if (Dt.inst.dCub.s >= int.Parse(array[i].Split(new char[]
+					})[2], 0f, 0f, numBg.Depth + 1, 18, UIWidget.Pivot.Center);
+					if (Dt.inst.dCub.s >= int.Parse(materials[i].Split(new char[]
 					{
 						','
 					})[2]))
 					{
-						num++;
+						metNum++;
 					}
-					rgSprite3.GetEventLis(true, false, true).onClick += delegate(GameObject a)
+					materialBox.GetEventLis(true, false, true).onClick += delegate(GameObject a)
 					{
 						UWinTool.ConfirmWinNew(this.mBlentWinCont, MultiLanguage.inst.Format(resDataById.name, null), MultiLanguage.inst.Format(resDataById.desc, null), null, false, "确定", string.Empty, string.Empty, string.Empty, 0, string.Empty);
 					};
 				}
-				else if (array[i].Split(new char[]
+				else if (materials[i].Split(new char[]
 				{
 					','
 				})[1] == "2")
 				{
-					obdelin.CONFIG_ITEM itemData = TableMgr.inst.GetItemData(int.Parse(array[i].Split(new char[]
+					obdelin.CONFIG_ITEM itemData = TableMgr.inst.GetItemData(int.Parse(materials[i].Split(new char[]
 					{
 						','
 					})[0]));
 					for (int k = 0; k < 6; k++)
 					{
-						RgSprite rgSprite8 = RgCreator.CreateSprite(rgSprite3.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_45", (float)(-50 + k * 20), 50f, rgSprite3.Depth + 1, UIWidget.Pivot.Center);
-						rgSprite8.SetScale(0.5f);
+						RgSprite starBg = RgCreator.CreateSprite(materialBox.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_45", -50 + k * 20, 50f, materialBox.Depth + 1, UIWidget.Pivot.Center);
+						starBg.SetScale(0.5f);
 						if (k < int.Parse(itemData.star))
 						{
-							RgSprite rgSprite9 = RgCreator.CreateSprite(rgSprite8.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_44", 0f, 0f, rgSprite8.Depth + 1, UIWidget.Pivot.Center);
+							RgSprite star = RgCreator.CreateSprite(starBg.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_44", 0f, 0f, starBg.Depth + 1, UIWidget.Pivot.Center);
 						}
 					}
-					RgSprite rgSprite10 = RgCreator.CreateSprite(rgSprite3.tf, "externalNGUI/Atlas/Item/Item", itemData.icon, 0f, 0f, rgSprite3.Depth + 1, UIWidget.Pivot.Center);
-					rgSprite10.SetScale(0.7f);
-					RgSprite rgSprite11 = RgCreator.CreateSprite(rgSprite3.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_47", 0f, -74f, rgSprite3.Depth + 1, UIWidget.Pivot.Center);
-					rgSprite11.SetStyle(UIBasicSprite.Type.Sliced);
-					rgSprite11.SetWH(130f, 29f);
-					RgLabel rgLabel3 = RgCreator.CreateText(rgSprite11.tf, this.GetResNum(itemData.id) + "/" + array[i].Split(new char[]
+					RgSprite itemIcon = RgCreator.CreateSprite(materialBox.tf, "externalNGUI/Atlas/Item/Item", itemData.icon, 0f, 0f, materialBox.Depth + 1, UIWidget.Pivot.Center);
+					itemIcon.SetScale(0.7f);
+					RgSprite numBg = RgCreator.CreateSprite(materialBox.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_47", 0f, -74f, materialBox.Depth + 1, UIWidget.Pivot.Center);
+					numBg.SetStyle(UIBasicSprite.Type.Sliced);
+					numBg.SetWH(130f, 29f);
+					RgLabel numLabel = RgCreator.CreateText(numBg.tf, this.GetResNum(itemData.id) + "/" + materials[i].Split(new char[]
 					{
 						','
-					})[2], 0f, 0f, rgSprite11.Depth + 1, 24, UIWidget.Pivot.Center);
-					if (this.GetResNum(itemData.id) >= int.Parse(array[i].Split(new char[]
+					})[2], 0f, 0f, numBg.Depth + 1, 24, UIWidget.Pivot.Center);
+					if (this.GetResNum(itemData.id) >= int.Parse(materials[i].Split(new char[]
 					{
 						','
 					})[2]))
 					{
-						num++;
+						metNum++;
 					}
-					rgSprite3.GetEventLis(true, false, true).onClick += delegate(GameObject a)
+					materialBox.GetEventLis(true, false, true).onClick += delegate(GameObject a)
 					{
 						UWinTool.ConfirmWinNew(this.mBlentWinCont, MultiLanguage.inst.Format(itemData.name, null), itemData.drop, null, false, "确定", string.Empty, string.Empty, string.Empty, 0, string.Empty);
 					};
 				}
 			}
-			RgSprite rgSprite12 = RgCreator.CreateSprite(rgTexture.tf, "internalNGUI/Atlas/Base/Base", "btn_04", 0f, -120f, rgTexture.Depth + 1, UIWidget.Pivot.Center);
-			RgLabel rgLabel4 = RgCreator.CreateText(rgSprite12.tf, "合 成", 0f, 0f, rgSprite12.Depth + 1, 30, UIWidget.Pivot.Center);
+			RgSprite blendBtn = RgCreator.CreateSprite(winBg.tf, "internalNGUI/Atlas/Base/Base", "btn_04", 0f, -120f, winBg.Depth + 1, UIWidget.Pivot.Center);
+			RgLabel blendLabel = RgCreator.CreateText(blendBtn.tf, "合 成", 0f, 0f, blendBtn.Depth + 1, 30, UIWidget.Pivot.Center);
 			// The craft button only gets a click handler when every material is met. Otherwise it
 			// is just greyed out.
-			if (num == array.Length)
+			if (metNum == materials.Length)
 			{
-				rgSprite12.GetEventLis(true, false, true).onClick += delegate(GameObject a)
+				blendBtn.GetEventLis(true, false, true).onClick += delegate(GameObject a)
 				{
 					Debug.Log("合成！！！");
 					RgNetwork.SendHttp(UMain.mr, "action", "&key=c12&a=" + id + "&c=1", 6);
@@ -660,10 +656,10 @@ namespace com.rg.VeldeTor{
 			}
 			else
 			{
-				rgSprite12.SetColor(Color.gray);
+				blendBtn.SetColor(Color.gray);
 			}
-			RgSprite rgSprite13 = RgCreator.CreateSprite(rgTexture.tf, "internalNGUI/Atlas/Base2/Base2", "beibao_05", 310f, 170f, rgTexture.Depth + 1, UIWidget.Pivot.Center);
-			rgSprite13.GetEventLis(true, false, true).onClick += delegate(GameObject a)
+			RgSprite closeBtn = RgCreator.CreateSprite(winBg.tf, "internalNGUI/Atlas/Base2/Base2", "beibao_05", 310f, 170f, winBg.Depth + 1, UIWidget.Pivot.Center);
+			closeBtn.GetEventLis(true, false, true).onClick += delegate(GameObject a)
 			{
 				this.mBlentWinCont = UtilG.Destory<RgContainer>(this.mBlentWinCont);
 			};
@@ -675,20 +671,20 @@ namespace com.rg.VeldeTor{
 		/// </summary>
 		private int GetResNum(int itemID)
 		{
-			int num = 0;
+			int count = 0;
 			for (int i = 0; i < Dt.inst.dDormClothes.cs.Count; i++)
 			{
 				if (itemID == Dt.inst.dDormClothes.cs[i].i)
 				{
-					num = Dt.inst.dDormClothes.cs[i].n;
+					count = Dt.inst.dDormClothes.cs[i].n;
 					break;
 				}
 			}
-			if (num <= 0)
+			if (count <= 0)
 			{
-				num = 0;
+				count = 0;
 			}
-			return num;
+			return count;
 		}
 		
 		/// <summary>
@@ -714,23 +710,23 @@ namespace com.rg.VeldeTor{
 		public void UpdateClothesInfo(RDDormClothes.Ts dormClothes)
 		{
 			int heartLevel = UMain.mr.uWinDormitory.magicGirlList[UMain.mr.uWinDormitory.mSwitchIndex].heartLevel;
-			int num = Mathf.Min(heartLevel, 29);
+			int baseIndex = Mathf.Min(heartLevel, 29);
 			obdelin.CONFIG_MAGICGIRL magicGirlDataByID = TableMgr.inst.GetMagicGirlDataByID(UMain.mr.uWinDormitory.currentSwitchID);
-			string[] array = magicGirlDataByID.hp.Split(new char[]
+			string[] baseHps = magicGirlDataByID.hp.Split(new char[]
 			{
 				','
 			});
-			string[] array2 = magicGirlDataByID.speed.Split(new char[]
+			string[] baseSpeeds = magicGirlDataByID.speed.Split(new char[]
 			{
 				','
 			});
-			string[] array3 = magicGirlDataByID.atk.Split(new char[]
+			string[] baseAtks = magicGirlDataByID.atk.Split(new char[]
 			{
 				','
 			});
-			this.mFightValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.atks)) + int.Parse(array3[num])).ToString();
-			this.mHPValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.hps)) + int.Parse(array[num])).ToString();
-			this.mSpeedValue.Text = (float.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.speeds), CultureInfo.InvariantCulture) + float.Parse(array2[num], CultureInfo.InvariantCulture)).ToString();
+			this.mFightValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.atks)) + int.Parse(baseAtks[baseIndex])).ToString();
+			this.mHPValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.hps)) + int.Parse(baseHps[baseIndex])).ToString();
+			this.mSpeedValue.Text = (float.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.speeds), CultureInfo.InvariantCulture) + float.Parse(baseSpeeds[baseIndex], CultureInfo.InvariantCulture)).ToString();
 			this.mSkillName.Text = BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.skillnames);
 			this.mStaffName.Text = BattleMgr.inst.GetLvBattleData(dormClothes.s, this.mClothesData.names);
 			if (this.mStaffIconName != null)
@@ -744,9 +740,9 @@ namespace com.rg.VeldeTor{
 				{
 					this.mMostLevelMsg = UtilG.Destory<RgLabel>(this.mMostLevelMsg);
 				}
-				this.mNextFightValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.atks)) + int.Parse(array3[num])).ToString();
-				this.mNextHPValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.hps)) + int.Parse(array[num])).ToString();
-				this.mNextSpeedValue.Text = (float.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.speeds), CultureInfo.InvariantCulture) + float.Parse(array2[num], CultureInfo.InvariantCulture)).ToString();
+				this.mNextFightValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.atks)) + int.Parse(baseAtks[baseIndex])).ToString();
+				this.mNextHPValue.Text = (int.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.hps)) + int.Parse(baseHps[baseIndex])).ToString();
+				this.mNextSpeedValue.Text = (float.Parse(BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.speeds), CultureInfo.InvariantCulture) + float.Parse(baseSpeeds[baseIndex], CultureInfo.InvariantCulture)).ToString();
 				this.mNextSkillName.Text = BattleMgr.inst.GetLvBattleData(dormClothes.s + 1, this.mClothesData.skillnames);
 			}
 			else
@@ -803,37 +799,37 @@ namespace com.rg.VeldeTor{
 		
 		private void ShowAdvanceLater()
 		{
-			RgSprite rgSprite = UMain.mr.uWinDormitory.ShowDormConfirm(UMain.mr, "进阶成功", string.Empty);
-			RgLabel rgLabel = RgCreator.CreateText(rgSprite.tf, "职业进阶为：", -70f, 90f, rgSprite.Depth + 1, 30, UIWidget.Pivot.Center);
-			rgLabel.SetColor(1951808767u);
-			RgLabel rgLabel2 = RgCreator.CreateText(rgLabel.tf, BattleMgr.inst.GetLvBattleData(this.mCurCloth.s, this.mClothesData.names), 100f, 0f, rgLabel.Depth + 1, 34, UIWidget.Pivot.Left);
-			rgLabel2.SetColor(4016476927u);
-			rgLabel2.SetOutline(uint.MaxValue, 2f, 2f);
-			RgSprite rgSprite2 = RgCreator.CreateSprite(rgSprite.tf, "internalNGUI/Atlas/Base5/Base5", "dorm_65", 0f, -42f, rgSprite.Depth + 1, UIWidget.Pivot.Center);
-			rgSprite2.SetStyle(UIBasicSprite.Type.Sliced);
-			rgSprite2.SetWH(580f, 180f);
+			RgSprite confirmBg = UMain.mr.uWinDormitory.ShowDormConfirm(UMain.mr, "进阶成功", string.Empty);
+			RgLabel jobLabel = RgCreator.CreateText(confirmBg.tf, "职业进阶为：", -70f, 90f, confirmBg.Depth + 1, 30, UIWidget.Pivot.Center);
+			jobLabel.SetColor(1951808767u);
+			RgLabel jobName = RgCreator.CreateText(jobLabel.tf, BattleMgr.inst.GetLvBattleData(this.mCurCloth.s, this.mClothesData.names), 100f, 0f, jobLabel.Depth + 1, 34, UIWidget.Pivot.Left);
+			jobName.SetColor(4016476927u);
+			jobName.SetOutline(uint.MaxValue, 2f, 2f);
+			RgSprite statsBg = RgCreator.CreateSprite(confirmBg.tf, "internalNGUI/Atlas/Base5/Base5", "dorm_65", 0f, -42f, confirmBg.Depth + 1, UIWidget.Pivot.Center);
+			statsBg.SetStyle(UIBasicSprite.Type.Sliced);
+			statsBg.SetWH(580f, 180f);
 			for (int i = 0; i < 4; i++)
 			{
-				RgSprite rgSprite3 = RgCreator.CreateSprite(rgSprite2.tf, "internalNGUI/Atlas/Base5/Base5", "dorm_64", (float)(-145 + i % 2 * 285), (float)(40 - i / 2 * 80), rgSprite2.Depth + 1, UIWidget.Pivot.Center);
+				RgSprite statBg = RgCreator.CreateSprite(statsBg.tf, "internalNGUI/Atlas/Base5/Base5", "dorm_64", -145 + i % 2 * 285, 40 - i / 2 * 80, statsBg.Depth + 1, UIWidget.Pivot.Center);
 				if (i == 0)
 				{
-					RgLabel rgLabel3 = RgCreator.CreateText(rgSprite3.tf, "HP: " + this.mHPValue.Text, 0f, 0f, rgSprite3.Depth + 1, 25, UIWidget.Pivot.Center);
-					rgLabel3.SetColor(1117777919u);
+					RgLabel statLabel = RgCreator.CreateText(statBg.tf, "HP: " + this.mHPValue.Text, 0f, 0f, statBg.Depth + 1, 25, UIWidget.Pivot.Center);
+					statLabel.SetColor(1117777919u);
 				}
 				else if (i == 1)
 				{
-					RgLabel rgLabel4 = RgCreator.CreateText(rgSprite3.tf, "ATK: " + this.mFightValue.Text, 0f, 0f, rgSprite3.Depth + 1, 25, UIWidget.Pivot.Center);
-					rgLabel4.SetColor(3429003007u);
+					RgLabel statLabel = RgCreator.CreateText(statBg.tf, "ATK: " + this.mFightValue.Text, 0f, 0f, statBg.Depth + 1, 25, UIWidget.Pivot.Center);
+					statLabel.SetColor(3429003007u);
 				}
 				else if (i == 2)
 				{
-					RgLabel rgLabel5 = RgCreator.CreateText(rgSprite3.tf, "SPD: " + this.mSpeedValue.Text, 0f, 0f, rgSprite3.Depth + 1, 25, UIWidget.Pivot.Center);
-					rgLabel5.SetColor(1738351103u);
+					RgLabel statLabel = RgCreator.CreateText(statBg.tf, "SPD: " + this.mSpeedValue.Text, 0f, 0f, statBg.Depth + 1, 25, UIWidget.Pivot.Center);
+					statLabel.SetColor(1738351103u);
 				}
 				else if (i == 3)
 				{
-					RgLabel rgLabel6 = RgCreator.CreateText(rgSprite3.tf, "技能: " + BattleMgr.inst.GetLvBattleData(this.mCurCloth.s, this.mClothesData.skillnames), 0f, 0f, rgSprite3.Depth + 1, 25, UIWidget.Pivot.Center);
-					rgLabel6.SetColor(2422597887u);
+					RgLabel statLabel = RgCreator.CreateText(statBg.tf, "技能: " + BattleMgr.inst.GetLvBattleData(this.mCurCloth.s, this.mClothesData.skillnames), 0f, 0f, statBg.Depth + 1, 25, UIWidget.Pivot.Center);
+					statLabel.SetColor(2422597887u);
 				}
 			}
 		}
@@ -957,15 +953,13 @@ namespace com.rg.VeldeTor{
 				UMain.mr.uWinDormitory.tFaceMouth = UtilG.Destory<RgSprite>(UMain.mr.uWinDormitory.tFaceMouth);
 				// The mouth is only replaced when a mouth sprite already exists, but the eye is
 				// always recreated.
-				RgSprite rgSprite = TalkMgr.inst.GetFace(UMain.mr.uWinDormitory.tNpcActor, path, browData.mouth, browData.flipm, browData.positionm, false);
-				UMain.mr.uWinDormitory.tFaceMouth = rgSprite;
+				UMain.mr.uWinDormitory.tFaceMouth = TalkMgr.inst.GetFace(UMain.mr.uWinDormitory.tNpcActor, path, browData.mouth, browData.flipm, browData.positionm, false);
 			}
 			if (UMain.mr.uWinDormitory.tFaceEye != null)
 			{
 				UMain.mr.uWinDormitory.tFaceEye = UtilG.Destory<RgSprite>(UMain.mr.uWinDormitory.tFaceEye);
 			}
-			RgSprite rgSprite2 = TalkMgr.inst.GetFace(UMain.mr.uWinDormitory.tNpcActor, path, browData.eye, browData.flipe, browData.positione, false);
-			UMain.mr.uWinDormitory.tFaceEye = rgSprite2;
+			UMain.mr.uWinDormitory.tFaceEye = TalkMgr.inst.GetFace(UMain.mr.uWinDormitory.tNpcActor, path, browData.eye, browData.flipe, browData.positione, false);
 			if (TalkMgr.inst.mWinkEyes.ContainsKey(UMain.mr.uWinDormitory.mActorId))
 			{
 				TalkMgr.inst.mWinkEyes[UMain.mr.uWinDormitory.mActorId].RemoveEyeSprite();
@@ -984,7 +978,7 @@ namespace com.rg.VeldeTor{
 		/// </summary>
 		private IEnumerator RemveMaskCont(int time)
 		{
-			yield return new _Wait((float)time);
+			yield return new _Wait(time);
 			if (this.mAdvanceTask != null)
 			{
 				TaskManager.inst.StopTask(this.mAdvanceTask, null);
@@ -1048,25 +1042,25 @@ namespace com.rg.VeldeTor{
 		/// </summary>
 		private void OnClickClothes(GameObject go)
 		{
-			int num = (int)RgView.GetListener(go).parameter;
-			if (this.mClothItemList[num].mCardList.Count < 2)
+			int groupIndex = (int)RgView.GetListener(go).parameter;
+			if (this.mClothItemList[groupIndex].mCardList.Count < 2)
 			{
-				if (this.mClothesID == this.mClothItemList[num].clothesData.id)
+				if (this.mClothesID == this.mClothItemList[groupIndex].clothesData.id)
 				{
 					UWinTool.ShowTextPrompt(UMain.mr, "当前服装", 10, 0f);
 					return;
 				}
-				this.mClothesIndex = num;
+				this.mClothesIndex = groupIndex;
 				this.mCardIndex = 0;
 				UWinTool.ConfirmWinNew(this.mClothesBtnCont, "换装", MultiLanguage.inst.Format("15878", null), new MDele.MCallback(this.ChangeClothes), false, "确定", string.Empty, string.Empty, "取消", 0, MultiLanguage.inst.Format("15879", null));
 			}
 			else
 			{
-				if (this.mClothesIndex == num && this.mCardBg != null)
+				if (this.mClothesIndex == groupIndex && this.mCardBg != null)
 				{
 					return;
 				}
-				this.mClothesIndex = num;
+				this.mClothesIndex = groupIndex;
 				if (this.mCardBg != null)
 				{
 					TweenPosition tweenPosition = this.mCardBg.SetTweenTowardPos((float)(-740 - 160 * (this.mPreCardNum - 1)), -245f, 0.5f, UITweener.Style.Once, UITweener.Method.EaseOut);
@@ -1131,13 +1125,7 @@ namespace com.rg.VeldeTor{
 				this.CreateMaskForEffecr();
 			}
 			this.mClothesID = this.mClothItemList[this.mClothesIndex].mCardList[this.mCardIndex].i;
-			RgNetwork.SendHttp(UMain.mr, "action", string.Concat(new object[]
-			{
-				"&key=f2&a=",
-				UMain.mr.uWinDormitory.currentSwitchID,
-				"&c=",
-				this.mClothesID
-			}), 1);
+			RgNetwork.SendHttp(UMain.mr, "action", "&key=f2&a=" + UMain.mr.uWinDormitory.currentSwitchID + "&c=" + this.mClothesID, 1);
 		}
 		
 		public void UpdateNpcClothes()
@@ -1178,7 +1166,7 @@ namespace com.rg.VeldeTor{
 					UMain.mr.uWinDormitory.mCurActorData = TableMgr.inst.GetActorData(UMain.mr.uWinDormitory.mActorId);
 					UMain.mr.uWinDormitory.tNpcActor = UWinTool.CreatDefaultNpc(UMain.mr.uWinDormitory.mNpcCont, -1000f, -60f, 0, UMain.mr.uWinDormitory.currentClothesID, this.mEyeTask, true, 0.6f);
 					UMain.mr.uWinDormitory.tNpcActor.SetAlpha(0.1f);
-					TweenColor tweenColor = UMain.mr.uWinDormitory.tNpcActor.SetTweenTowardAlpha(1f, 2f, UITweener.Style.Once);
+					UMain.mr.uWinDormitory.tNpcActor.SetTweenTowardAlpha(1f, 2f, UITweener.Style.Once);
 				}, true);
 			}
 			if (!string.IsNullOrEmpty(UMain.mr.uWinDormitory.mCurActorData.vhappy) && this.mAdvanceTime <= 0f)
