@@ -43,26 +43,26 @@ namespace com.rg.VeldeTor
                 }
             }
             this.mStallItemList.Clear();
-            int num = 0;
-            // num is the column count, the count divided by two and rounded up. An odd count such
+            int columns = 0;
+            // The column count is the count divided by two and rounded up. An odd count such
             // as 5 gives 3 columns, which leaves the bottom row one slot short.
             if ((Dt.inst.dStall.ts.Count % 2) == 0)
             {
-                num = Dt.inst.dStall.ts.Count / 2;
+                columns = Dt.inst.dStall.ts.Count / 2;
             }
             else
             {
-                num = (Dt.inst.dStall.ts.Count / 2) + 1;
+                columns = (Dt.inst.dStall.ts.Count / 2) + 1;
             }
-            int num2 = 0;
-            while (num2 < Dt.inst.dStall.ts.Count)
+            int i = 0;
+            while (i < Dt.inst.dStall.ts.Count)
             {
-                // Slots fill two rows of num columns, 162 apart horizontally and 205 apart
-                // vertically. For example, 6 slots give num = 3, and slot 4 sits at column 1, row
+                // Slots fill two rows of that many columns, 162 apart horizontally and 205 apart
+                // vertically. For example, 6 slots give columns = 3, and slot 4 sits at column 1, row
                 // 1, so x = -162 and y = -120.
-                StallItem item = new StallItem(this.mItemMask.tf, num2, (float) (-324 + ((num2 % num) * 0xa2)), (float) (0x55 - ((num2 / num) * 0xcd)));
+                StallItem item = new StallItem(this.mItemMask.tf, i, -324 + ((i % columns) * 0xa2), 0x55 - ((i / columns) * 0xcd));
                 this.mStallItemList.Add(item);
-                num2++;
+                i++;
             }
             // The two unlock slots are rebuilt on every call because their x positions depend on
             // the current slot count.
@@ -77,9 +77,9 @@ namespace com.rg.VeldeTor
                 this.mGemItem = null;
             }
             // The friend-unlock slot sits one column to the right of the last slot in the top row
-            // (index num - 1). This needs at least one stall entry: with an empty list, num is 0
-            // and the index is -1.
-            this.mFriItem = new StallItem(false, this.mItemMask.tf, this.mStallItemList[num - 1].itemCont.X + 162f, 85f);
+            // (index columns - 1). This needs at least one stall entry: with an empty list, columns
+            // is 0 and the index is -1.
+            this.mFriItem = new StallItem(false, this.mItemMask.tf, this.mStallItemList[columns - 1].itemCont.X + 162f, 85f);
             // The gem-unlock slot sits one column past the last slot overall, at the bottom-row
             // height of -120.
             this.mGemItem = new StallItem(true, this.mItemMask.tf, this.mStallItemList[this.mStallItemList.Count - 1].itemCont.X + 162f, -120f);
@@ -320,12 +320,12 @@ namespace com.rg.VeldeTor
             // The label and icon fly to (0, 190) over 1.5 s, while the buyer head spins twice (720
             // degrees) and shrinks to 0.1.
             this.mStallItemList[this.mCurIndex].costNum.SetTweenTowardPos(0f, 190f, 1.5f, global::UITweener.Style.Once, global::UITweener.Method.EaseOut);
-            TweenPosition o = this.mStallItemList[this.mCurIndex].costIcon.SetTweenTowardPos(0f, 190f, 1.5f, global::UITweener.Style.Once, global::UITweener.Method.EaseOut);
+            TweenPosition iconTween = this.mStallItemList[this.mCurIndex].costIcon.SetTweenTowardPos(0f, 190f, 1.5f, global::UITweener.Style.Once, global::UITweener.Method.EaseOut);
             this.mStallItemList[this.mCurIndex].itemHeadBg.SetTweenTowardRot(0f, 0f, 720f, 1.5f, global::UITweener.Style.Once);
             this.mStallItemList[this.mCurIndex].itemHeadBg.SetTweenTowardScale(0.1f, 1.5f, global::UITweener.Style.Once, global::UITweener.Method.EaseOut);
             // When the icon tween ends, the moved label and icon are destroyed and the slots are
             // rebuilt. The final true registers the callback as one-shot.
-            EventDelegate.Add(o.onFinished, new EventDelegate.Callback(delegate {
+            EventDelegate.Add(iconTween.onFinished, new EventDelegate.Callback(delegate {
                 this.mStallItemList[this.mCurIndex].costNum = UtilG.Destory<RgLabel>(this.mStallItemList[this.mCurIndex].costNum);
                 this.mStallItemList[this.mCurIndex].costIcon = UtilG.Destory<RgSprite>(this.mStallItemList[this.mCurIndex].costIcon);
                 this.AddItem();
