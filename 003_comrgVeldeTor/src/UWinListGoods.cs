@@ -63,20 +63,20 @@ namespace com.rg.VeldeTor{
 			//大背景框
 			mCaseBg = RgCreator.CreateTexture(mListCont, "externalNGUI/Textures/maintip_bg", "maintip_bg", 75, 0, 10, UIWidget.Pivot.Center);
 			//副本产出
-			RgSprite aa = RgCreator.CreateSprite(mCaseBg.tf,"internalNGUI/Atlas/Base4/Base4","binfo_12",-13,272,mCaseBg.Depth + 1);
-			RgLabel bb = RgCreator.CreateText(aa.tf,"副本产出",0,0,aa.Depth + 1,28);
-			bb.SetColor(0x15739bff);
+			RgSprite titleBg = RgCreator.CreateSprite(mCaseBg.tf,"internalNGUI/Atlas/Base4/Base4","binfo_12",-13,272,mCaseBg.Depth + 1);
+			RgLabel titleText = RgCreator.CreateText(titleBg.tf,"副本产出",0,0,titleBg.Depth + 1,28);
+			titleText.SetColor(0x15739bff);
 			//粮仓文字
-			RgLabel cc = RgCreator.CreateText(mCaseBg.tf,"粮仓存储：55/100",-248,238,mCaseBg.Depth + 1,25);
-			cc.SetOutline(0x15739bff);
+			RgLabel storageText = RgCreator.CreateText(mCaseBg.tf,"粮仓存储：55/100",-248,238,mCaseBg.Depth + 1,25);
+			storageText.SetOutline(0x15739bff);
 			mMask = UtilUI.CreateMask(mListCont,new Vector3(-85,-30,0f),new Vector4(0,0,440,480),30);
 			scrollView = mMask.parent.SetDragScrollView
 				(UIScrollView.Movement.Vertical,UIWidget.Pivot.Top,5f,true, UIScrollView.DragEffect.MomentumAndSpring);
 			//滑动背景
-			RgSprite dd = RgCreator.CreateSprite(mListCont, "internalNGUI/Atlas/Base/Base", "white_bg", -85, -30, 16);
-			dd.SetWH(430, 480);
-			dd.SetAlpha(0.01f);
-			dd.SetDrag(scrollView);
+			RgSprite dragBg = RgCreator.CreateSprite(mListCont, "internalNGUI/Atlas/Base/Base", "white_bg", -85, -30, 16);
+			dragBg.SetWH(430, 480);
+			dragBg.SetAlpha(0.01f);
+			dragBg.SetDrag(scrollView);
 
 			tBg2 = RgCreator.CreateTexture(mCaseBg.tf, "externalNGUI/Textures/maintip_listbot", "maintip_listbot", -14, -30, mCaseBg.Depth + 1, UIWidget.Pivot.Center);
 			
@@ -275,8 +275,8 @@ namespace com.rg.VeldeTor{
 				mCurNumLable.SetColor(0x7b9effff);
 				
 				//调整数量按钮
-				RgSprite l = RgCreator.CreateSprite(tChangeNumBg.tf, "internalNGUI/Atlas/Base5/Base5", "stall_22", 35, 0,tChangeNumBg.Depth+1);
-				RgSprite tBtn = RgCreator.CreateSprite(l.tf, "internalNGUI/Atlas/Base5/Base5", "stall_21", -100, 0,l.Depth + 1,UIWidget.Pivot.Left);
+				RgSprite numBar = RgCreator.CreateSprite(tChangeNumBg.tf, "internalNGUI/Atlas/Base5/Base5", "stall_22", 35, 0,tChangeNumBg.Depth+1);
+				RgSprite tBtn = RgCreator.CreateSprite(numBar.tf, "internalNGUI/Atlas/Base5/Base5", "stall_21", -100, 0,numBar.Depth + 1,UIWidget.Pivot.Left);
 				
 				// The quantity slider allows at most ten and never more than the stack count.
 				int limitNum = Mathf.Min(mGoodsList[idx].itemNum,10);
@@ -287,9 +287,9 @@ namespace com.rg.VeldeTor{
 					tBtn.X = 50;
 				}
 				
-				UIEventListener k = tBtn.GetEventLis();
-				k.parameter = tBtn;
-				k.onDrag += (go,vec2)=>{
+				UIEventListener btnLis = tBtn.GetEventLis();
+				btnLis.parameter = tBtn;
+				btnLis.onDrag += (go,vec2)=>{
 					RgSprite currBtn = (RgSprite)RgView.GetListener(go).parameter;
 					//判断是否已经滑到顶头
 					if (tBtn.X < -100 && vec2.x < 0)
