@@ -311,11 +311,11 @@ namespace com.rg.VeldeTor {
 
 			// At most four page buttons exist. Larger page counts reuse them as a sliding window
 			// that CheckPageBgPos relabels.
-			int mpageIndex = Mathf.Min(mItemPage,4);
-			for(int i = 0; i < mpageIndex; i++) {
+			int pageBtnCount = Mathf.Min(mItemPage,4);
+			for(int i = 0; i < pageBtnCount; i++) {
 				// Centres the buttons 75 apart around x = 0. With 4 buttons the offsets are
 				// -112.5, -37.5, 37.5 and 112.5; with 2 they are -37.5 and 37.5.
-				RgSprite tPageBg = RgCreator.CreateSprite(tLayBottom.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_16", -37.5f*(mpageIndex-1)+i*75, -5, tLayBottom.Depth+1);
+				RgSprite tPageBg = RgCreator.CreateSprite(tLayBottom.tf, "internalNGUI/Atlas/Base4/Base4", "dorm_16", -37.5f*(pageBtnCount-1)+i*75, -5, tLayBottom.Depth+1);
 				RgLabel tPageNum = RgCreator.CreateText(tPageBg.tf, (i+1)+"",-2,0,tPageBg.Depth+1,25,UIWidget.Pivot.Center);
 
 				if(i==0){
@@ -786,13 +786,13 @@ namespace com.rg.VeldeTor {
 				for(int i = 0; i < mPageTxtList.Count; i++){
 					// Window start is the index rounded down to a multiple of 4. Index 5 gives
 					// labels 5, 6, 7 and 8; any label above mItemPage has its button hidden.
-					int tt = (i+1+(mCurrentPageIndex / 4 *4));
-					if(tt > mItemPage){
+					int pageNum = (i+1+(mCurrentPageIndex / 4 *4));
+					if(pageNum > mItemPage){
 						mPageBgList[i].active = false;
 					}else{
 						mPageBgList[i].active = true;
 					}
-					mPageTxtList[i].Text = tt+"";
+					mPageTxtList[i].Text = pageNum+"";
 				}
 			}
 			else if(mPageType == PageType.LAST_PAGE){
@@ -811,13 +811,13 @@ namespace com.rg.VeldeTor {
 				mCurrentPageTxt.SetColor(0x8ed9ffu);
 
 				for(int i = 0; i < mPageTxtList.Count; i++){
-					int tt = (i+1+(mCurrentPageIndex / 4 *4));
-					if(tt > mItemPage){
+					int pageNum = (i+1+(mCurrentPageIndex / 4 *4));
+					if(pageNum > mItemPage){
 						mPageBgList[i].active = false;
 					}else{
 						mPageBgList[i].active = true;
 					}
-					mPageTxtList[i].Text = tt+"";
+					mPageTxtList[i].Text = pageNum+"";
 				}
 			}
 		}
