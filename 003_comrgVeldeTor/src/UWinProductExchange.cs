@@ -386,10 +386,10 @@ namespace com.rg.VeldeTor
             }
             tCostIcon = RgCreator.CreateSprite(tBuyTxt.tf, "internalNGUI/Atlas/Base2/Base2", iconStr, tBuyTxt.Width + 30, 0, tBuyTxt.Depth + 1, UIWidget.Pivot.Center);
 
-            RgSprite itemBg23 = RgCreator.CreateSprite(itemBg2.tf, "internalNGUI/Atlas/Base4/Base4", "pro_16", 0, -23, itemBg2.Depth + 1, UIWidget.Pivot.Center);
-            itemBg23.SetStyle(UIBasicSprite.Type.Sliced);
-            itemBg23.SetWH(200, 55);
-            tPercent = RgCreator.CreateText(itemBg23.tf, (mCostPercent) + "%", 0, 0, itemBg23.Depth + 1, 24, UIWidget.Pivot.Center);
+            RgSprite percentBg = RgCreator.CreateSprite(itemBg2.tf, "internalNGUI/Atlas/Base4/Base4", "pro_16", 0, -23, itemBg2.Depth + 1, UIWidget.Pivot.Center);
+            percentBg.SetStyle(UIBasicSprite.Type.Sliced);
+            percentBg.SetWH(200, 55);
+            tPercent = RgCreator.CreateText(percentBg.tf, (mCostPercent) + "%", 0, 0, percentBg.Depth + 1, 24, UIWidget.Pivot.Center);
             RgSprite decSp = RgCreator.CreateSprite(itemBg2.tf, "internalNGUI/Atlas/Base/Base", "num_dec", -150, -20, itemBg2.Depth + 1, UIWidget.Pivot.Center);
             RgSprite addSp = RgCreator.CreateSprite(itemBg2.tf, "internalNGUI/Atlas/Base/Base", "num_add", 150, -20, itemBg2.Depth + 1, UIWidget.Pivot.Center);
             decSp.GetEventLis(true, false, true).onClick += (go) =>
@@ -610,10 +610,10 @@ namespace com.rg.VeldeTor
                 tCostIcon = RgCreator.CreateSprite(tBuyTxt.tf, "internalNGUI/Atlas/Base2/Base2", "choose_gem", tBuyTxt.Width + 30, 0, tBuyTxt.Depth + 1, UIWidget.Pivot.Center);
             }
 
-            RgSprite itemBg23 = RgCreator.CreateSprite(itemBg2.tf, "internalNGUI/Atlas/Base4/Base4", "pro_16", 0, -23, itemBg2.Depth + 1, UIWidget.Pivot.Center);
-            itemBg23.SetStyle(UIBasicSprite.Type.Sliced);
-            itemBg23.SetWH(200, 55);
-            RgLabel tPercent = RgCreator.CreateText(itemBg23.tf, (mCostPercent) + "%", 0, 0, itemBg23.Depth + 1, 24, UIWidget.Pivot.Center);
+            RgSprite percentBg = RgCreator.CreateSprite(itemBg2.tf, "internalNGUI/Atlas/Base4/Base4", "pro_16", 0, -23, itemBg2.Depth + 1, UIWidget.Pivot.Center);
+            percentBg.SetStyle(UIBasicSprite.Type.Sliced);
+            percentBg.SetWH(200, 55);
+            RgLabel tPercent = RgCreator.CreateText(percentBg.tf, (mCostPercent) + "%", 0, 0, percentBg.Depth + 1, 24, UIWidget.Pivot.Center);
             RgSprite decSp = RgCreator.CreateSprite(itemBg2.tf, "internalNGUI/Atlas/Base/Base", "num_dec", -150, -20, itemBg2.Depth + 1, UIWidget.Pivot.Center);
             RgSprite addSp = RgCreator.CreateSprite(itemBg2.tf, "internalNGUI/Atlas/Base/Base", "num_add", 150, -20, itemBg2.Depth + 1, UIWidget.Pivot.Center);
             decSp.GetEventLis(true, false, true).onClick += (go) =>
