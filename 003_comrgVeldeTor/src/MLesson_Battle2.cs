@@ -1,7 +1,5 @@
 using UnityEngine;
-/// <summary>
-/// Class: MLesson_Battle2
-/// </summary>
+
 namespace com.rg.VeldeTor
 {
     /// <summary>

@@ -1,7 +1,4 @@
 using UnityEngine;
-/// <summary>
-/// Class: MLesson_BuildLab
-/// </summary>
 
 namespace com.rg.VeldeTor
 {

@@ -1,7 +1,5 @@
 using UnityEngine;
-/// <summary>
-/// Class: MLesson_BuildXC
-/// </summary>
+
 namespace com.rg.VeldeTor
 {
     /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
-/// <summary>
-/// Class: MLesson_Buy
-/// </summary>
+
 namespace com.rg.VeldeTor
 {
     /// <summary>

@@ -1,6 +1,3 @@
-/// <summary>
-/// Class: MLesson_BuyJZ
-/// </summary>
 using System.Collections.Generic;
 using UnityEngine;
 

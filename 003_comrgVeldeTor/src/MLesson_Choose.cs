@@ -1,7 +1,5 @@
 using UnityEngine;
-/// <summary>
-/// Class: MLesson_Choose
-/// </summary>
+
 namespace com.rg.VeldeTor
 {
     /// <summary>
