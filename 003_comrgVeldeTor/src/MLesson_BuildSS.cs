@@ -1,7 +1,5 @@
 using UnityEngine;
-/// <summary>
-/// Class: MLesson_BuildSS
-/// </summary>
+
 namespace com.rg.VeldeTor
 {
     /// <summary>
@@ -67,7 +65,6 @@ namespace com.rg.VeldeTor
                 if (UMain.mr.newBoard != null && UMain.mr.newBoard.mCurMoveBuild != null)
                 {
                     UMain.mr.newBoard.mSetToolsCont.active = true;
-                    Build build = UMain.mr.newBoard.mCurMoveBuild;
                     // Records the tool container's world position for GetPosition, which
                     // presumably uses it to place the confirm highlight.
                     ToolV2 = (Vector2)UMain.mr.newBoard.mSetToolsCont.tf.position;

@@ -1,7 +1,5 @@
 using UnityEngine;
-/// <summary>
-/// Class: MLesson_Choose2
-/// </summary>
+
 namespace com.rg.VeldeTor
 {
     /// <summary>
@@ -20,8 +18,7 @@ namespace com.rg.VeldeTor
         {
             base.Init();
            
-            Vector2 up;
-            Step step = new Step((MDele.MCallback)null);
+            Step step = new Step(null);
             step.IsFree();
             mSteps.Add(step);
 

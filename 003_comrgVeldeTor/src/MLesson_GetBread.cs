@@ -37,7 +37,7 @@ namespace com.rg.VeldeTor {
 			RunLesson();
 		}
 		public void Close(){
-			UMain.mr.uWinBuildFunction.CloseWin((GameObject)null);
+			UMain.mr.uWinBuildFunction.CloseWin(null);
 		}
 		public void GetBread(){
 			// Collects only when the building is found and ready; otherwise the tap does nothing.

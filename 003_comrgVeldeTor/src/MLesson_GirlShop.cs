@@ -31,13 +31,13 @@ namespace com.rg.VeldeTor {
             step.ShouldWait();
 			mSteps.Add(step);
 			//抽小女孩
-			step = new Step((MDele.MCallback)null,1860,-1);
+			step = new Step(null,1860,-1);
 			step.ShouldWait();
 			mSteps.Add(step);
 			RunLesson();
 		}
 		public void Close(){
-			UMain.mr.uWinChooseCard.CloseWin((GameObject)null);
+			UMain.mr.uWinChooseCard.CloseWin(null);
 		}
 		public void OpenMenu(){
 			if(UMain.mr.menu != null){

@@ -9,7 +9,7 @@ namespace com.rg.VeldeTor {
 		public override void Init(){
 			base.Init();
 			// An empty step with no hint and no action, so the lesson finishes at once.
-			Step step = new Step((MDele.MCallback)null,-1,-1);
+			Step step = new Step(null,-1,-1);
 			mSteps.Add(step);
 			RunLesson();
 		}
