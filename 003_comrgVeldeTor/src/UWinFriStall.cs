@@ -89,17 +89,17 @@ namespace com.rg.VeldeTor
 			
 			mStallItemList.Clear();
 			
-			int row;
+			int columns;
 			if (Dt.inst.dFriStall.ts.Count % 2 == 0)
 			{
-				row = Dt.inst.dFriStall.ts.Count / 2;
+				columns = Dt.inst.dFriStall.ts.Count / 2;
 			}
 			else
 			{
 				// Odd counts round up so the extra item gets a column; e.g. 7 items give 4
 				// columns, placing index 3 at the end of the top row and index 4 at the start of
 				// the second.
-				row = (int)(Dt.inst.dFriStall.ts.Count / 2) + 1;
+				columns = Dt.inst.dFriStall.ts.Count / 2 + 1;
 			}
 			
 			for (int i = 0; i < Dt.inst.dFriStall.ts.Count; i ++)
@@ -109,14 +109,14 @@ namespace com.rg.VeldeTor
 					Dt.inst.switchForLesson36 = false;
 					// The tutorial switch is consumed on the first pass, so only the first build
 					// after it is set shows slot 0 as sold out, whatever its server flag says.
-					StallItem item = new StallItem(mItemMask.tf,i,-162*2+i%row*162,85-i/row*205,2);
+					StallItem item = new StallItem(mItemMask.tf,i,-162*2+i%columns*162,85-i/columns*205,2);
 					mStallItemList.Add(item);
 				}
 				else
 				{
-					// Column i%row steps 162 to the right from -324, and row i/row drops 205 from
+					// Column i%columns steps 162 to the right from -324, and row i/columns drops 205 from
 					// 85; with 7 items index 5 sits at x -162, y -120.
-					StallItem item = new StallItem(mItemMask.tf,i,-162*2+i%row*162,85-i/row*205,Dt.inst.dFriStall.ts[i].f);
+					StallItem item = new StallItem(mItemMask.tf,i,-162*2+i%columns*162,85-i/columns*205,Dt.inst.dFriStall.ts[i].f);
 					mStallItemList.Add(item);
 				}
 			}
