@@ -62,19 +62,19 @@ public class UWinAd : UWin
 		scrollView = mMask.parent.SetDragScrollView (UIScrollView.Movement.Vertical, UIWidget.Pivot.Top);
 		// This is a nearly invisible sliced sprite with a collider that gives empty parts of the
 		// clip area something to drag, so the list scrolls from anywhere inside it.
-		RgSprite bag = RgCreator.CreateSprite (mCaseBg.tf, Atlas.Base, "bg_white", 0, -55, mMask.Depth + 1, UIWidget.Pivot.Center);
-		bag.SetStyle (UIBasicSprite.Type.Sliced);
-		bag.SetWH (660, 470);
-		bag.GetCollider ();
-		bag.SetAlpha (0.01f);
-		bag.SetDrag (scrollView);
+		RgSprite dragBg = RgCreator.CreateSprite (mCaseBg.tf, Atlas.Base, "bg_white", 0, -55, mMask.Depth + 1, UIWidget.Pivot.Center);
+		dragBg.SetStyle (UIBasicSprite.Type.Sliced);
+		dragBg.SetWH (660, 470);
+		dragBg.GetCollider ();
+		dragBg.SetAlpha (0.01f);
+		dragBg.SetDrag (scrollView);
 
-		RgTexture ccCemuseka = RgCreator.CreateTexture (mMask, "externalNGUI/Textures/ad_02", "ad_02", -4, 100, mCaseBg.Depth + 1);
-		ccCemuseka.GetEventLis (false).onClick += delegate(GameObject a) 
+		RgTexture gachaAd = RgCreator.CreateTexture (mMask, "externalNGUI/Textures/ad_02", "ad_02", -4, 100, mCaseBg.Depth + 1);
+		gachaAd.GetEventLis (false).onClick += delegate(GameObject a) 
 		{
 			Debug.Log("抽卡!!!");
 		};
-		ccCemuseka.SetDrag(scrollView);
+		gachaAd.SetDrag(scrollView);
 
 
 		// A null list and an empty list both show the empty-board message.
@@ -93,7 +93,7 @@ public class UWinAd : UWin
 			{
 				
 				RgSprite gobtn = RgCreator.CreateSprite (mMask, Atlas.Base,"btn_05",0,-180, mCaseBg.Depth + 1);
-				RgLabel palyprombtn = RgCreator.CreateText (gobtn.tf, "上架货品",0,0,gobtn.Depth + 1,25,UIWidget.Pivot.Center);
+				RgLabel goLabel = RgCreator.CreateText (gobtn.tf, "上架货品",0,0,gobtn.Depth + 1,25,UIWidget.Pivot.Center);
 				gobtn.GetEventLis(true).onClick += delegate(GameObject a) 
 				{
 					// The stall check runs at click time, so a stall built after the window opened
@@ -130,12 +130,12 @@ public class UWinAd : UWin
 		{
 			return;
 		}
-		AdItem adItemCont = null;
+		AdItem adItem = null;
 		for (int i = 0; i < Dt.inst.dPoster.ts.Count; i++)
 		{
 			// Two columns 300 apart and rows 200 apart; for example index 3 sits at (150, -330).
-			adItemCont = new AdItem(mMask, i, -150+(i%2) * 300, -130-(i/2)*200, mCaseBg.Depth + 1);
-			mAdItemList.Add(adItemCont);
+			adItem = new AdItem(mMask, i, -150+(i%2) * 300, -130-(i/2)*200, mCaseBg.Depth + 1);
+			mAdItemList.Add(adItem);
 		}
 	}
 
