@@ -284,8 +284,8 @@ namespace com.rg.VeldeTor
         {
             yield return new _Wait(mDelay);
             int index = 1;
-            string temp = sprite.spriteName;
-            string prefix = temp.Substring(0, temp.Length - 2);
+            string firstFrameName = sprite.spriteName;
+            string prefix = firstFrameName.Substring(0, firstFrameName.Length - 2);
             // Seconds per frame. For example, m_time 15 shows each frame for about 0.067 s.
             float frameTime = 1F / m_time;
             while (true)
@@ -308,11 +308,11 @@ namespace com.rg.VeldeTor
                                 // After a one-shot animation, the first built building whose id
                                 // appears in the effect name and whose isgirl is 1 gets its
                                 // building effect.
-                                foreach (KeyValuePair<int, Build> temp1 in UMain.mr.newBoard.mDicHadBuild)
+                                foreach (KeyValuePair<int, Build> pair in UMain.mr.newBoard.mDicHadBuild)
                                 {
-                                    if (mName.Contains(temp1.Value.mData.id.ToString()) && temp1.Value.mData.isgirl == 1)
+                                    if (mName.Contains(pair.Value.mData.id.ToString()) && pair.Value.mData.isgirl == 1)
                                     {
-                                        temp1.Value.CreateBuildEff();
+                                        pair.Value.CreateBuildEff();
                                         break;
                                     }
                                 }

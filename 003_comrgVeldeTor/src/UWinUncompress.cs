@@ -284,23 +284,23 @@ namespace com.rg.VeldeTor{
 		}	
 		
 		private void WWWLoadAssetBundle(WWW www, string name) {
-			string tempv = Path.ChangeExtension(name, ".assetbundle");
-			int lastIndex = tempv.LastIndexOf('/');
-			string catalogPath = tempv.Substring(0, lastIndex);
-			string n = Application.persistentDataPath + "/" + tempv;
+			string bundlePath = Path.ChangeExtension(name, ".assetbundle");
+			int lastIndex = bundlePath.LastIndexOf('/');
+			string catalogPath = bundlePath.Substring(0, lastIndex);
+			string localPath = Application.persistentDataPath + "/" + bundlePath;
 			string catalog = Application.persistentDataPath + "/" + catalogPath;
-			if(!IsInsideFolder(Application.persistentDataPath, n) || !IsInsideFolder(Application.persistentDataPath, catalog)) {
+			if(!IsInsideFolder(Application.persistentDataPath, localPath) || !IsInsideFolder(Application.persistentDataPath, catalog)) {
 				Debug.Log("资源路径无效" + name);
 				return;
 			}
 			if(!Directory.Exists(catalog)) {
 				Directory.CreateDirectory(catalog);
 			}
-			if(File.Exists(n)) {
-				File.Delete(n);
+			if(File.Exists(localPath)) {
+				File.Delete(localPath);
 			}
 			mBs.Add(www.bytes);
-			mDs.Add(n);
+			mDs.Add(localPath);
 		}	
 		
 		private static bool IsInsideFolder(string baseFolder, string path) {

@@ -43,8 +43,8 @@ namespace com.rg.VeldeTor{
 			mWaitEffect = new Effect(new Vector3(0, 0, 0), EffectType.FrameEffect, "WaitAnime", 5, true, 15);
 			if(mWaitEffect.Go != null) {
 				mWaitEffect.Go.transform.parent = mWinCont.tf;
-				UISprite temp = mWaitEffect.Go.GetComponent<UISprite>();
-				temp.depth = mWaitImg.Depth + 1;
+				UISprite waitSprite = mWaitEffect.Go.GetComponent<UISprite>();
+				waitSprite.depth = mWaitImg.Depth + 1;
 				mWaitEffect.Go.transform.localPosition = new Vector3(0, 30, 0);
 				mWaitEffect.Go.transform.localScale = new Vector3(1, 1, 1);
 			}

@@ -27,8 +27,8 @@ namespace com.rg.VeldeTor{
 			mBg.SetTweenTowardScale(1, 0.3f, UITweener.Style.Once, UITweener.Method.EaseOut);
 		}
 		public void RemoveExpand(MDele.MCallback callback) {
-			TweenScale temp = mBg.SetTweenTowardScale(0, 0.3f, UITweener.Style.Once, UITweener.Method.EaseOut);
-			EventDelegate.Add(temp.onFinished, delegate() {
+			TweenScale scaleTween = mBg.SetTweenTowardScale(0, 0.3f, UITweener.Style.Once, UITweener.Method.EaseOut);
+			EventDelegate.Add(scaleTween.onFinished, delegate() {
 				if(callback != null) {
 					callback();
 				}
