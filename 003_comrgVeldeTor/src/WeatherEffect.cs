@@ -18,7 +18,7 @@ namespace com.rg.VeldeTor
 
 		ITask mTask;
 		public int countDownSecond = 0;
-		public int countDownSecond2 = 0;
+		public int countDownToHour = 0;
 
 		public ITask mSoundTask;
 		
@@ -41,7 +41,7 @@ namespace com.rg.VeldeTor
 			nowMin = DateTime.Now.Minute;
 			nowSec = DateTime.Now.Second;
 			// 下一整点的秒数
-			countDownSecond2 = 3600 - (nowMin * 60) - nowSec;
+			countDownToHour = 3600 - (nowMin * 60) - nowSec;
 			if(nowHour >= 6 && nowHour < 18)
 			{
 				for (int i = 0; i < mTimeEffectConfig.mTimeEffects.Count; i++)
@@ -139,19 +139,18 @@ namespace com.rg.VeldeTor
 		{
 			while(true) {
 				countDownSecond--;
-				countDownSecond2--;
+				countDownToHour--;
 				if(countDownSecond == 0) {
 					ChangeLight();
 					ChangeWeather();
-					List<TimeEffect> temp = mTimeEffectConfig.mTimeEffects;
 					if(nowHour >= 6 && nowHour < 18 && nowTimeEffect < mTimeEffectConfig.mTimeEffects.Count - 1) {
 						countDownSecond = GetSecondByH(nowHour, nowMin, mTimeEffectConfig.mTimeEffects[nowTimeEffect + 1].mTime);
 					}else {
 						countDownSecond = GetSecondByH(nowHour, nowMin, mTimeEffectConfig.mTimeEffects[0].mTime);
 					}
-				}else if(countDownSecond2 == 0) {
+				}else if(countDownToHour == 0) {
 					ChangeLight();
-					countDownSecond2 = 3600;
+					countDownToHour = 3600;
 				}
 				float tempTime = 1;
 				while(tempTime >= 0) {
