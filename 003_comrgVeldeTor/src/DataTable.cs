@@ -1,7 +1,6 @@
 using System.IO;
 using com.rg;
 using ProtoBuf;
-using ProtoBuf.Meta;
 
 public class DataTable<T> where T : new()
 {
@@ -12,9 +11,8 @@ public class DataTable<T> where T : new()
     /// </summary>
     public T Load(byte[] bytes)
     {
-        MemoryStream maps = new MemoryStream(bytes);
-        ProtobufSerializer local = new ProtobufSerializer();
-        object obj2 = ((TypeModel)local).Deserialize(maps, null, typeof(T));
-        return (T)obj2;
+        MemoryStream stream = new MemoryStream(bytes);
+        ProtobufSerializer serializer = new ProtobufSerializer();
+        return (T)serializer.Deserialize(stream, null, typeof(T));
     }
 }
