@@ -20,8 +20,7 @@ namespace com.rg
             System.Collections.Generic.List<obdelin.CONFIG_ITEM> items = value.items;
             if (items != null)
             {
-                System.Collections.Generic.List<obdelin.CONFIG_ITEM> list = items;
-                foreach (obdelin.CONFIG_ITEM item in list)
+                foreach (obdelin.CONFIG_ITEM item in items)
                 {
                     // Each entry uses wire type String because a nested message travels
                     // length-prefixed, just like a string or bytes field.
@@ -61,13 +60,12 @@ namespace com.rg
                     int fieldNumber = reader.FieldNumber;
                     do
                     {
-                        System.Collections.Generic.List<obdelin.CONFIG_ITEM> target = list;
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // Passing null makes the nested Read build a fresh CONFIG_ITEM for every
                         // entry, so no two list entries share an instance.
                         obdelin.CONFIG_ITEM item = ProtobufSerializer.Read((obdelin.CONFIG_ITEM)null, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                        target.Add(item);
+                        list.Add(item);
                     }
                     while (reader.TryReadFieldHeader(fieldNumber));
                 }
@@ -538,8 +536,7 @@ namespace com.rg
             System.Collections.Generic.List<obdelin.CONFIG_ITEMSELL> items = value.items;
             if (items != null)
             {
-                System.Collections.Generic.List<obdelin.CONFIG_ITEMSELL> list = items;
-                foreach (obdelin.CONFIG_ITEMSELL item in list)
+                foreach (obdelin.CONFIG_ITEMSELL item in items)
                 {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
                     // The token from StartSubItem must reach EndSubItem, even though the nested
@@ -570,12 +567,11 @@ namespace com.rg
                     int fieldNumber = reader.FieldNumber;
                     do
                     {
-                        System.Collections.Generic.List<obdelin.CONFIG_ITEMSELL> target = list;
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // A null seed makes each entry a new CONFIG_ITEMSELL.
                         obdelin.CONFIG_ITEMSELL item = ProtobufSerializer.Read((obdelin.CONFIG_ITEMSELL)null, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                        target.Add(item);
+                        list.Add(item);
                     }
                     while (reader.TryReadFieldHeader(fieldNumber));
                 }
@@ -644,8 +640,7 @@ namespace com.rg
             System.Collections.Generic.List<obdelin.CONFIG_LV> items = value.items;
             if (items != null)
             {
-                System.Collections.Generic.List<obdelin.CONFIG_LV> list = items;
-                foreach (obdelin.CONFIG_LV item in list)
+                foreach (obdelin.CONFIG_LV item in items)
                 {
                     // Wire type String is required for nested messages, and Read relies on it to
                     // find each entry's length.
@@ -675,13 +670,12 @@ namespace com.rg
                     int fieldNumber = reader.FieldNumber;
                     do
                     {
-                        System.Collections.Generic.List<obdelin.CONFIG_LV> target = list;
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // Each entry is read into a new CONFIG_LV because the seed passed in is
                         // null.
                         obdelin.CONFIG_LV item = ProtobufSerializer.Read((obdelin.CONFIG_LV)null, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                        target.Add(item);
+                        list.Add(item);
                     }
                     while (reader.TryReadFieldHeader(fieldNumber));
                 }

@@ -409,11 +409,10 @@ namespace com.rg {
                         }
                         int fnum = source.FieldNumber;
                         do {
-                            List<obdelin.CONFIG_MAGICGIRL> list = items;
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                             obdelin.CONFIG_MAGICGIRL value = Read((obdelin.CONFIG_MAGICGIRL)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
-                            list.Add(value);
+                            items.Add(value);
                         }
                         while (source.TryReadFieldHeader(fnum));
                         break;
@@ -663,11 +662,10 @@ namespace com.rg {
                         }
                         int fnum = source.FieldNumber;
                         do {
-                            List<obdelin.CONFIG_MAIL> list = items;
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                             obdelin.CONFIG_MAIL value = Read((obdelin.CONFIG_MAIL)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
-                            list.Add(value);
+                            items.Add(value);
                         }
                         while (source.TryReadFieldHeader(fnum));
                         break;

@@ -217,8 +217,7 @@ namespace com.rg {
             // wire the two cases cannot be told apart.
             System.Collections.Generic.List<obdelin.CONFIG_MAKE> list = instance.items;
             if (list != null) {
-                System.Collections.Generic.List<obdelin.CONFIG_MAKE> list_0 = list;
-                System.Collections.Generic.List<obdelin.CONFIG_MAKE>.Enumerator enumerator = list_0.GetEnumerator();
+                System.Collections.Generic.List<obdelin.CONFIG_MAKE>.Enumerator enumerator = list.GetEnumerator();
                 while (enumerator.MoveNext()) {
                     obdelin.CONFIG_MAKE conf_make = enumerator.Current;
                     // Each element is written as field 1 with the length-delimited wire type. The
@@ -257,7 +256,6 @@ namespace com.rg {
                     // outer while then handles that entry.
                     int num_0 = source.FieldNumber;
                     do {
-                        System.Collections.Generic.List<obdelin.CONFIG_MAKE> list_0 = list;
                         // Each item is a length-delimited sub-message. StartSubItem bounds the
                         // reader to that length so the nested Read stops at the item's end and
                         // does not consume the entries that follow it.
@@ -269,7 +267,7 @@ namespace com.rg {
                         // EndSubItem must pair with StartSubItem on the same token. Skipping it
                         // would leave the reader bounded to the finished item.
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        list_0.Add(conf_make);
+                        list.Add(conf_make);
                     }
                     while (source.TryReadFieldHeader(num_0));
                     continue;
@@ -428,8 +426,7 @@ namespace com.rg {
             // sub-item.
             System.Collections.Generic.List<obdelin.CONFIG_MAPINFO> list = instance.items;
             if (list != null) {
-                System.Collections.Generic.List<obdelin.CONFIG_MAPINFO> list_0 = list;
-                System.Collections.Generic.List<obdelin.CONFIG_MAPINFO>.Enumerator enumerator = list_0.GetEnumerator();
+                System.Collections.Generic.List<obdelin.CONFIG_MAPINFO>.Enumerator enumerator = list.GetEnumerator();
                 while (enumerator.MoveNext()) {
                     obdelin.CONFIG_MAPINFO conf_mapinfo = enumerator.Current;
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, sink);
@@ -457,13 +454,12 @@ namespace com.rg {
                     // written.
                     int num_0 = source.FieldNumber;
                     do {
-                        System.Collections.Generic.List<obdelin.CONFIG_MAPINFO> list_0 = list;
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                         // Each entry is read into a new CONFIG_MAPINFO that is created by the
                         // nested Read.
                         obdelin.CONFIG_MAPINFO conf_mapinfo = Read(((obdelin.CONFIG_MAPINFO) null), source);
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        list_0.Add(conf_mapinfo);
+                        list.Add(conf_mapinfo);
                     }
                     while (source.TryReadFieldHeader(num_0));
                     continue;
@@ -746,8 +742,7 @@ namespace com.rg {
             // its own length-delimited field 1.
             System.Collections.Generic.List<obdelin.CONFIG_MAPMINE> list = instance.items;
             if (list != null) {
-                System.Collections.Generic.List<obdelin.CONFIG_MAPMINE> list_0 = list;
-                System.Collections.Generic.List<obdelin.CONFIG_MAPMINE>.Enumerator enumerator = list_0.GetEnumerator();
+                System.Collections.Generic.List<obdelin.CONFIG_MAPMINE>.Enumerator enumerator = list.GetEnumerator();
                 while (enumerator.MoveNext()) {
                     obdelin.CONFIG_MAPMINE conf_mapmine = enumerator.Current;
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, sink);
@@ -774,12 +769,11 @@ namespace com.rg {
                     // different field number returns control to the outer loop.
                     int num_0 = source.FieldNumber;
                     do {
-                        System.Collections.Generic.List<obdelin.CONFIG_MAPMINE> list_0 = list;
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                         // Each entry gets a new CONFIG_MAPMINE, which the nested Read builds.
                         obdelin.CONFIG_MAPMINE conf_mapmine = Read(((obdelin.CONFIG_MAPMINE) null), source);
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        list_0.Add(conf_mapmine);
+                        list.Add(conf_mapmine);
                     }
                     while (source.TryReadFieldHeader(num_0));
                     continue;

@@ -11,10 +11,10 @@ namespace com.rg
 			// Only the exact type is accepted. A derived instance throws instead of being written
 			// with the base layout and silently losing its extra members.
 			if (obj.GetType() != typeof(global::obdelin.CONFIG_BUFF_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUFF_ARRAY), obj.GetType());
-			System.Collections.Generic.List<global::obdelin.CONFIG_BUFF> items1 = obj.items;
+			System.Collections.Generic.List<global::obdelin.CONFIG_BUFF> items = obj.items;
 			// A null list writes nothing, so it reads back the same as an empty list.
-			if (items1 != null) { 
-			foreach (global::obdelin.CONFIG_BUFF i in items1)
+			if (items != null) { 
+			foreach (global::obdelin.CONFIG_BUFF i in items)
 			{
 				// Each element is its own field 1 entry, unpacked, as a length-delimited
 				// sub-message. Reading relies on all elements sharing field number 1.
@@ -44,22 +44,20 @@ namespace com.rg
 				// The instance is created before the list is touched, because obj may still be
 				// null on the first field.
 				if (obj == null) { obj = new global::obdelin.CONFIG_BUFF_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-				System.Collections.Generic.List<global::obdelin.CONFIG_BUFF> items2 = obj.items;
-				if (items2 == null) items2 = new System.Collections.Generic.List<global::obdelin.CONFIG_BUFF>();
-				int read;
-				read = reader.FieldNumber;
+				System.Collections.Generic.List<global::obdelin.CONFIG_BUFF> items = obj.items;
+				if (items == null) items = new System.Collections.Generic.List<global::obdelin.CONFIG_BUFF>();
+				int read = reader.FieldNumber;
 				// Consumes the whole run of consecutive field 1 entries in one pass.
 				// TryReadFieldHeader only advances when the next header has the same field number,
 				// so any other field drops back to the outer switch.
 				do
 				{
-					System.Collections.Generic.List<global::obdelin.CONFIG_BUFF> y = items2;
 					ProtoBuf.SubItemToken t = ProtoBuf.ProtoReader.StartSubItem(reader);
 					// Passing null makes the element reader allocate a fresh CONFIG_BUFF for each
 					// entry, never reusing one.
 					global::obdelin.CONFIG_BUFF x = Read((global::obdelin.CONFIG_BUFF)null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(t, reader);
-					y.Add(x);
+					items.Add(x);
 				}
 				while (reader.TryReadFieldHeader(read));
 				// Known fields continue the loop so they skip the extension-data step below.
@@ -78,9 +76,9 @@ namespace com.rg
 		private static void Write(global::obdelin.CONFIG_BROW_ARRAY obj, ProtoBuf.ProtoWriter writer)
 		{
 			if (obj.GetType() != typeof(global::obdelin.CONFIG_BROW_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BROW_ARRAY), obj.GetType());
-			System.Collections.Generic.List<global::obdelin.CONFIG_BROW> items3 = obj.items;
-			if (items3 != null) { 
-			foreach (global::obdelin.CONFIG_BROW i in items3)
+			System.Collections.Generic.List<global::obdelin.CONFIG_BROW> items = obj.items;
+			if (items != null) { 
+			foreach (global::obdelin.CONFIG_BROW i in items)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
 				ProtoBuf.SubItemToken t = ProtoBuf.ProtoWriter.StartSubItem(i, writer);
@@ -98,17 +96,15 @@ namespace com.rg
 			case 1:
 			{
 				if (obj == null) { obj = new global::obdelin.CONFIG_BROW_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-				System.Collections.Generic.List<global::obdelin.CONFIG_BROW> items4 = obj.items;
-				if (items4 == null) items4 = new System.Collections.Generic.List<global::obdelin.CONFIG_BROW>();
-				int read;
-				read = reader.FieldNumber;
+				System.Collections.Generic.List<global::obdelin.CONFIG_BROW> items = obj.items;
+				if (items == null) items = new System.Collections.Generic.List<global::obdelin.CONFIG_BROW>();
+				int read = reader.FieldNumber;
 				do
 				{
-					System.Collections.Generic.List<global::obdelin.CONFIG_BROW> y = items4;
 					ProtoBuf.SubItemToken t = ProtoBuf.ProtoReader.StartSubItem(reader);
 					global::obdelin.CONFIG_BROW x = Read((global::obdelin.CONFIG_BROW)null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(t, reader);
-					y.Add(x);
+					items.Add(x);
 				}
 				while (reader.TryReadFieldHeader(read));
 				continue;
@@ -123,9 +119,9 @@ namespace com.rg
 		private static void Write(global::obdelin.CONFIG_BUBBLE_ARRAY obj, ProtoBuf.ProtoWriter writer)
 		{
 			if (obj.GetType() != typeof(global::obdelin.CONFIG_BUBBLE_ARRAY)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::obdelin.CONFIG_BUBBLE_ARRAY), obj.GetType());
-			System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE> items5 = obj.items;
-			if (items5 != null) { 
-			foreach (global::obdelin.CONFIG_BUBBLE i in items5)
+			System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE> items = obj.items;
+			if (items != null) { 
+			foreach (global::obdelin.CONFIG_BUBBLE i in items)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
 				ProtoBuf.SubItemToken t = ProtoBuf.ProtoWriter.StartSubItem(i, writer);
@@ -143,17 +139,15 @@ namespace com.rg
 			case 1:
 			{
 				if (obj == null) { obj = new global::obdelin.CONFIG_BUBBLE_ARRAY(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-				System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE> items6 = obj.items;
-				if (items6 == null) items6 = new System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE>();
-				int read;
-				read = reader.FieldNumber;
+				System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE> items = obj.items;
+				if (items == null) items = new System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE>();
+				int read = reader.FieldNumber;
 				do
 				{
-					System.Collections.Generic.List<global::obdelin.CONFIG_BUBBLE> y = items6;
 					ProtoBuf.SubItemToken t = ProtoBuf.ProtoReader.StartSubItem(reader);
 					global::obdelin.CONFIG_BUBBLE x = Read((global::obdelin.CONFIG_BUBBLE)null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(t, reader);
-					y.Add(x);
+					items.Add(x);
 				}
 				while (reader.TryReadFieldHeader(read));
 				continue;
