@@ -351,13 +351,12 @@ namespace com.rg
             // list.
             if (items != null)
             {
-                var list = items;
                 var num = 0;
                 while (true)
                 {
-                    if (num < list.Count)
+                    if (num < items.Count)
                     {
-                        var innerObj = list[num];
+                        var innerObj = items[num];
                         // Each element goes out as its own field 1 with a length-delimited wire
                         // type, one header per element. This is the repeated layout that the
                         // TryReadFieldHeader loop in the reader expects.
@@ -365,9 +364,9 @@ namespace com.rg
                         // StartSubItem reserves room for the length prefix, and EndSubItem fills
                         // it in once the nested Write has finished. The two calls must stay paired
                         // around the nested Write, in this order.
-                        var value = ProtoBuf.ProtoWriter.StartSubItem(innerObj, dest);
+                        var token = ProtoBuf.ProtoWriter.StartSubItem(innerObj, dest);
                         Write(innerObj, dest);
-                        ProtoBuf.ProtoWriter.EndSubItem(value, dest);
+                        ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                         num++;
                         continue;
                     }
@@ -468,21 +467,19 @@ namespace com.rg
                 // string distinct from null. The same rule applies to every string field below.
                 if (item != null && item != "")
                 {
-                var item5 = item;
                 // Field numbers here must match the case labels in the CONFIG_ITEM reader.
                 // Renumbering one side alone would make the value land in a different member or
                 // end up in extension data.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item5, dest);
+                ProtoBuf.ProtoWriter.WriteString(item, dest);
                 }
             }
             {
                 var item2 = obj.type;
                 if (item2 != null && item2 != "")
                 {
-                var item6 = item2;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item6, dest);
+                ProtoBuf.ProtoWriter.WriteString(item2, dest);
                 }
             }
             {
@@ -500,36 +497,32 @@ namespace com.rg
                 var item3 = obj.info;
                 if (item3 != null && item3 != "")
                 {
-                var item7 = item3;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item7, dest);
+                ProtoBuf.ProtoWriter.WriteString(item3, dest);
                 }
             }
             {
                 var item4 = obj.desc;
                 if (item4 != null && item4 != "")
                 {
-                var item8 = item4;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item8, dest);
+                ProtoBuf.ProtoWriter.WriteString(item4, dest);
                 }
             }
             {
                 var item9 = obj.star;
                 if (item9 != null && item9 != "")
                 {
-                var item13 = item9;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item13, dest);
+                ProtoBuf.ProtoWriter.WriteString(item9, dest);
                 }
             }
             {
                 var item10 = obj.price;
                 if (item10 != null && item10 != "")
                 {
-                var item14 = item10;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item14, dest);
+                ProtoBuf.ProtoWriter.WriteString(item10, dest);
                 }
             }
             {
@@ -543,63 +536,56 @@ namespace com.rg
                 var item11 = obj.icon;
                 if (item11 != null && item11 != "")
                 {
-                var item15 = item11;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item15, dest);
+                ProtoBuf.ProtoWriter.WriteString(item11, dest);
                 }
             }
             {
                 var item12 = obj.bosom;
                 if (item12 != null && item12 != "")
                 {
-                var item16 = item12;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item16, dest);
+                ProtoBuf.ProtoWriter.WriteString(item12, dest);
                 }
             }
             {
                 var item17 = obj.lvl;
                 if (item17 != null && item17 != "")
                 {
-                var item21 = item17;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item21, dest);
+                ProtoBuf.ProtoWriter.WriteString(item17, dest);
                 }
             }
             {
                 var item18 = obj.maketext;
                 if (item18 != null && item18 != "")
                 {
-                var item22 = item18;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item22, dest);
+                ProtoBuf.ProtoWriter.WriteString(item18, dest);
                 }
             }
             {
                 var item19 = obj.need;
                 if (item19 != null && item19 != "")
                 {
-                var item23 = item19;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item23, dest);
+                ProtoBuf.ProtoWriter.WriteString(item19, dest);
                 }
             }
             {
                 var item20 = obj.item;
                 if (item20 != null && item20 != "")
                 {
-                var item24 = item20;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item24, dest);
+                ProtoBuf.ProtoWriter.WriteString(item20, dest);
                 }
             }
             {
                 var item25 = obj.typesell;
                 if (item25 != null && item25 != "")
                 {
-                var item29 = item25;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item29, dest);
+                ProtoBuf.ProtoWriter.WriteString(item25, dest);
                 }
             }
             {
@@ -718,18 +704,16 @@ namespace com.rg
                 var item26 = obj.drop;
                 if (item26 != null && item26 != "")
                 {
-                var item30 = item26;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item30, dest);
+                ProtoBuf.ProtoWriter.WriteString(item26, dest);
                 }
             }
             {
                 var item27 = obj.stacking;
                 if (item27 != null && item27 != "")
                 {
-                var item31 = item27;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(item31, dest);
+                ProtoBuf.ProtoWriter.WriteString(item27, dest);
                 }
             }
             // Extension data is appended last. It holds field numbers this writer does not handle,
