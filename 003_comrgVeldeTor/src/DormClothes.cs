@@ -391,7 +391,7 @@ namespace com.rg.VeldeTor{
 					// The count label only appears for counts above 1.
 					if (needNum > 1)
 					{
-						RgLabel needLabel = RgCreator.CreateText(slotBg.tf, needNum + string.Empty, 40f, -35f, slotBg.Depth + 2, 20, UIWidget.Pivot.Right);
+						RgLabel needLabel = RgCreator.CreateText(slotBg.tf, needNum.ToString(), 40f, -35f, slotBg.Depth + 2, 20, UIWidget.Pivot.Right);
 						needLabel.SetColor(Color.blue);
 					}
 					RgSprite tipBg = RgCreator.CreateSprite(slotCont, "internalNGUI/Atlas/Base/Base", "binfo_msgbg", -52f, 0f, slotBg.Depth + 3, UIWidget.Pivot.Right);
